@@ -1,0 +1,53 @@
+using RalreTra.Application.Controls.Business.CommandModels.Base;
+using RalreTra.Application.Controls.Business.Commands.Base;
+using RalreTra.Common.Interfaces;
+using RalreTra.Domain.Domain.ControllerDomain;
+using RalreTra.Domain.Enums;
+using RalreTra.Application.Controls.Business.Events;
+
+namespace RalreTra.Application.Controls.Business.Commands.ControllerMessages
+{
+  /// <summary>
+  /// Deletes one controller message on the server when asked, then tells local listeners it is
+  /// gone.
+  /// </summary>
+  internal class DeleteControllerMessageCommand : DeleteEntityCommand<ControllerMessage>
+  {
+    #region Private Members
+
+    /// <summary>
+    /// Reference of the client service communicator
+    /// </summary>
+    private readonly IDiscoveryFacade _discoveryService;
+
+    #endregion
+
+    public DeleteControllerMessageCommand(
+      CommonCommandInjectionBundle commanInjectionBundle, IDiscoveryFacade discoveryService)
+      : base(commanInjectionBundle)
+    {
+      _discoveryService = discoveryService;
+    }
+
+    /// <summary>
+    /// Executes the Command
+    /// </summary>
+    /// <param name="model">Command specific parameters</param>
+    /// <returns></returns>
+    protected override int ExecuteInner(DeleteEntityCommandModel<ControllerMessage> model)
+    {
+      // delete the controller message
+      int result = 1;
+      if (model.CallServer)
+      {
+        // The entity must not be null here; its Id is read without a check.
+        _discoveryService.DeleteControllerMessage(model.Entity.Id);
+      }
+
+      // and send a domain changed event to all entities that are registered
+      Messenger.Send(new DomainChangedEvent<ControllerMessage>(DeviceState.HasBeenDeleted, model.Entity));
+      // Always one, because the server call returns nothing that could lower it.
+      return result;
+    }
+  }
+}

@@ -1,0 +1,17 @@
+using GalaSoft.MvvmLight.Messaging;
+using RalreTra.Common;
+using RalreTra.Domain.Domain.Users;
+
+namespace RalreTra.Application.Controls.Communication.MvvmMessages
+{
+    /// <summary>
+    /// Signals that a login succeeded; no user data is attached.
+    /// </summary>
+    public class LoginSuccessMessage : MessageBase
+    {
+        public LoginSuccessMessage(object sender) : base(sender)
+        {
+
+        }
+    }
+}

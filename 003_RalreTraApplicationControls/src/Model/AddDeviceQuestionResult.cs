@@ -1,0 +1,16 @@
+namespace RalreTra.Application.Controls.Model
+{
+    /// <summary>
+    /// Defines text on the second button of the question message box
+    /// regarding to the next action
+    /// </summary>
+    public enum AddDeviceQuestionResult
+    {
+        /// <summary>
+        /// Chosen action when a device is added; Cancel stands for no further action.
+        /// </summary>
+        Update,
+        UpdateAndRemove,
+        Cancel
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.Serialization;
+using RalreTra.Common.Messaging.Base;
+
+namespace RalreTra.Common.Messaging.Users
+{
+    [Serializable]
+    [DataContract( IsReference = true )]
+    public class RequestKillUserSessionMessage : BaseMessage
+    {
+        [DataMember]
+        public string UserName { get; set; }
+
+        [DataMember]
+        public int UserId { get; set; }
+    }
+}

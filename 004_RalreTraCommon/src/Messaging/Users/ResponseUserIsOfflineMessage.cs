@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.Serialization;
+using RalreTra.Common.Messaging.Base;
+
+namespace RalreTra.Common.Messaging.Users
+{
+    [Serializable]
+    [DataContract( IsReference = true )]
+    public class ResponseUserIsOfflineMessage : BaseMessage
+    {
+        [DataMember]
+        public int UserId { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+namespace RalreTra.Controller.Enums
+{
+    /// <summary>
+    /// Filled by values, to represent the source of the data gathering. This is a property of online devices only.
+    /// </summary>
+    public enum FilledByValues
+    {
+        /// <summary>
+        /// Unknown is 0, so it is the value of a newly created variable of this type.
+        /// </summary>
+        [DescriptionAttribute("Unknown: Please Update Manager")]
+        Unknown,
+        DeviceList,
+        UDP_StateRequestIPv4,
+        UDP_DiscoveryRequest,
+        DeviceOnline,
+        DeviceOffline,
+        Manual,
+        Ping,
+        UDP_StateRequestIPv6,
+    }
+}

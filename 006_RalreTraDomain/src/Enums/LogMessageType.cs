@@ -1,0 +1,31 @@
+namespace RalreTra.Domain.Enums
+{
+    /// <summary>
+    /// Members are numbered from 0 in declaration order; inserting in the middle changes stored and
+    /// serialized values of those after it.
+    /// </summary>
+    public enum LogMessageType
+    {
+        Syslog,
+
+        SNMPV1,
+
+        SNMPV2,
+
+        SNMPV3,
+
+        ZeroTouchConfigNewDevice,
+
+        ZeroTouchConfigStartingFirmwareUpdate,
+
+        ZeroTouchConfigDeviceUpdate,
+
+        ControllerSwitchIsOffline,
+
+        ControllerFileImport,
+
+        ControllerSettingsChanged,
+
+        ControllerAutomaticUpdate
+    }
+}
