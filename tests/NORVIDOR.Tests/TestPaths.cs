@@ -1,0 +1,50 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace NORVIDOR.Tests
+{
+	/// <summary>Where the built programs lie, and how the tests start them (as the README does).</summary>
+	static class TestPaths
+	{
+		public static readonly string Root = FindRoot();
+
+		static string FindRoot()
+		{
+			var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (dir != null && !File.Exists(Path.Combine(dir.FullName, "NORVIDOR.sln")))
+				dir = dir.Parent;
+			return dir.FullName;
+		}
+
+		public static string Exe(string folder, string name)
+		{
+			return Path.Combine(Root, folder, "bin", "Debug", "net48", name);
+		}
+
+		public static string NewTempDir()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "norvidor-tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		/// <summary>Runs a .NET program under mono and returns what it printed.</summary>
+		public static string RunMono(string exe, params string[] args)
+		{
+			var psi = new ProcessStartInfo("mono")
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+			};
+			psi.Arguments = "\"" + exe + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\""));
+			using (var p = Process.Start(psi))
+			{
+				string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+				p.WaitForExit();
+				return output;
+			}
+		}
+	}
+}
