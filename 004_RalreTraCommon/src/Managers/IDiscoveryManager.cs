@@ -23,7 +23,9 @@ namespace RalreTra.Common.Managers
         [EnumMember()]
         Stopping,
         [EnumMember()]
-        Stopped
+        Stopped,
+        // Name the discovery view uses for Stopping.
+        Cancelling = Stopping
     }
 
     [DataContract()]

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using RalreTra.Controller;
-using RalreTra.Controller.Classes.TextDefines;
+using static RalreTra.Controller.Classes.TextDefines;
 using RalreTra.Controller.IO;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;

@@ -47,7 +47,7 @@ namespace RalreTra.Common.MasterConfig
 
             MasterObject master = new MasterObject();
 
-            master.MasterCheckBoxName = "master_tacacs_accounting_acct_mode";
+            master.MasterCheckBoxName = "master_tacacs_accounting_author_mode";
             master.GuiObjectName = "comboBox_tacacs_accounting_acct_mode";
             master.DisplayText = "TACACS accounting -> accounting Mode";
             master.Id = ++index;

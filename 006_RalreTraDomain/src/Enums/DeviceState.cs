@@ -18,6 +18,12 @@ namespace RalreTra.Domain.Enums
         [EnumMember]
         Modified, // Device has changed
         [EnumMember]
-        Deleted // [MARKED FOR] DELETION, can be reverted to 'Unchanged' state when deletion is interrupted before saving it back to database
+        Deleted, // [MARKED FOR] DELETION, can be reverted to 'Unchanged' state when deletion is interrupted before saving it back to database
+
+        // Other names of the same states, as the callers use them (no EnumMember: the wire keeps the names above).
+        Add = Added, ADDED = Added, New = Added, Created = Added, HasBeenSet = Added,
+        Existing = Unchanged,
+        Update = Modified, Updated = Modified, UPDATED = Modified, Changed = Modified, Moved = Modified,
+        Remove = Deleted, REMOVED = Deleted, DELETED = Deleted, HasBeenDeleted = Deleted
     }
 }

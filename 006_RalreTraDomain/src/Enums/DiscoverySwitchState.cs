@@ -9,6 +9,13 @@ namespace RalreTra.Domain.Enums
         NewSwitch,
         AlreadyInDatabase,
         DoubleIP,
-        FixedIP
+        FixedIP,
+
+        // Other names of the same states, as the callers use them.
+        New = NewSwitch,
+        InDatabase = AlreadyInDatabase,
+        Doubled = DoubleIP,
+        FixedIPAddress = FixedIP,
+        DoubleIPAndNotInDatabase = FixedIP
     }
 }

@@ -26,6 +26,17 @@ namespace RalreTra.Domain.Enums
 
         ControllerSettingsChanged,
 
-        ControllerAutomaticUpdate
+        ControllerAutomaticUpdate,
+
+        // Names by which the log view groups the SNMP, zero-touch (DHCP) and controller messages.
+        SnmpError = SNMPV1,
+        SnmpWarning = SNMPV2,
+        SnmpInformation = SNMPV3,
+        DhcpError = ZeroTouchConfigNewDevice,
+        DhcpWarning = ZeroTouchConfigStartingFirmwareUpdate,
+        DhcpInformation = ZeroTouchConfigDeviceUpdate,
+        ControllerError = ControllerSwitchIsOffline,
+        ControllerWarning = ControllerFileImport,
+        ControllerInformation = ControllerSettingsChanged
     }
 }

@@ -1,0 +1,20 @@
+using RalreTra.Domain.Domain.UserDomain;
+
+namespace RalreTra.Common.Interfaces
+{
+    /// <summary>
+    /// Loads the application state from the server and sets the logged-in user.
+    /// </summary>
+    public interface IApplicationStateManager
+    {
+        bool LoadSettings();
+
+        void SetToken(string token);
+
+        void SetCurrentUser(User user);
+
+        bool UpdateAutodiscoveryState();
+
+        bool UpdateLogMessagesListeningState();
+    }
+}
