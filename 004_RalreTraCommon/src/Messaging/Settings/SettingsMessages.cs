@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using GalaSoft.MvvmLight.Messaging;
-using RalreTra.Common.Helpers;
 using RalreTra.Common.Messaging.Base;
 using RalreTra.Domain.Domain.SettingsDomain;
 
