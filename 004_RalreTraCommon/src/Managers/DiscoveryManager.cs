@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
@@ -125,7 +126,10 @@ namespace RalreTra.Common.Managers
 
         public void StartLayer2Discovery(NetworkDevice interfaceToListen)
         {
-            _interfaceToListen = interfaceToListen;
+            // Without an interface, the setting "DiscoveryInterfaceAddress" names the address to
+            // listen on and broadcast from; without that too, every interface is used.
+            string settingsAddress = ConfigurationManager.AppSettings["DiscoveryInterfaceAddress"];
+            _interfaceToListen = interfaceToListen ?? (string.IsNullOrEmpty(settingsAddress) ? null : new NetworkDevice { IPAddress = settingsAddress });
             // Checked before any lock or state change, but after the interface is stored.
             if (_udpSettings.BroadcastInterval.TotalMilliseconds <= 0.0)
             {
