@@ -176,7 +176,7 @@ namespace SourceGrid.Cells.Controllers
 		public override void OnClick(CellContext sender, EventArgs e)
 		{
 			base.OnClick(sender, e);
-			if (sender.Cell.Editor == null || sender.Cell.Editor.EnableEdit) Executed?.Invoke(sender, e);
+			Executed?.Invoke(sender, e);
 		}
 	}
 

@@ -1,4 +1,4 @@
-// Stand-in for SourceGrid (grid control of SourceGrid/DevAge): only what NORVIDOR calls, on a painted WinForms UserControl.
+// Stand-in for SourceGrid (grid control of SourceGrid/DevAge): only what NORVIDOR calls, on a painted WinForms Panel.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -163,7 +163,7 @@ namespace SourceGrid
 	}
 
 	/// <summary>A grid of cells painted by their views; a cell's editor control is laid over the cell while it is edited.</summary>
-	public class Grid : UserControl
+	public class Grid : Panel
 	{
 		private readonly ColumnInfoCollection columns = new ColumnInfoCollection();
 		private Position hover = Position.Empty, focus = Position.Empty;
@@ -173,7 +173,8 @@ namespace SourceGrid
 		{
 			Rows = new RowInfoCollection(this);
 			Selection = new SelectionBase(this);
-			DoubleBuffered = true;
+			SetStyle(ControlStyles.Selectable | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+			TabStop = true;
 			AutoScroll = true;
 			BackColor = SystemColors.Window;
 			ToolTip = new ToolTip();
@@ -400,9 +401,11 @@ namespace SourceGrid
 		{
 			base.OnMouseDown(e);
 			Focus();
+			// an editor whose own validation refused the text keeps the focus, and the edit goes on
+			if (editing != null && editing.Cell.Editor.Control.ContainsFocus) return;
+			EndEditing(false);
 			var ctx = ContextAt(PositionAtPoint(e.Location));
 			if (ctx == null || e.Button != MouseButtons.Left) return;
-			EndEditing(false);
 			if (ctx.Position.Row >= FixedRows) Selection.Clicked(ctx.Position, (ModifierKeys & (Keys.Control | Keys.Shift)) != 0);
 			bool newFocus = !ctx.Position.Equals(focus);
 			focus = ctx.Position;
@@ -475,15 +478,20 @@ namespace SourceGrid
 			ctl.Focus();
 		}
 
-		private void EditorLeave(object sender, EventArgs e) => EndEditing(false);
+		// deferred, so that the control's own Validating/Validated run first; a control that kept the focus goes on editing
+		private void EditorLeave(object sender, EventArgs e) => BeginInvoke((Action)(() =>
+		{
+			if (editing != null && editing.Cell.Editor.Control == sender && !((Control)sender).ContainsFocus) EndEditing(false);
+		}));
 
 		private void EditorKeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)
 			{
 				e.Handled = e.SuppressKeyPress = true;
-				EndEditing(e.KeyCode == Keys.Escape);
+				if (e.KeyCode == Keys.Escape) EndEditing(true);
 				Focus();
+				if (!((Control)sender).ContainsFocus) EndEditing(false);
 			}
 		}
 
