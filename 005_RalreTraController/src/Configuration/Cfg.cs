@@ -892,5 +892,16 @@ namespace RalreTra.Controller.Configuration
             /// </summary>
             PORT_FLOW_CONTROL_STATE_ACTIVE_FORCED = 0x05
         };
+
+        /// <summary>
+        /// Bits of cfg_Cap.Global_Cap_2
+        /// </summary>
+        public enum GC2 : uint
+        {
+            /// <summary>
+            /// TACACS+ is supported
+            /// </summary>
+            TacacsAuthentication = 0x0008
+        };
     }
 }

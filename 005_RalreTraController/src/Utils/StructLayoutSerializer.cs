@@ -17,6 +17,8 @@ namespace RalreTra.Controller.Utils
             // size, not its managed size.
             int rawSize = Marshal.SizeOf(anything);
             IntPtr buffer = Marshal.AllocHGlobal(rawSize);
+            // Mono leaves the bytes after a char array's text unwritten, so they must start as zeros.
+            Marshal.Copy(new byte[rawSize], 0, buffer, rawSize);
             Marshal.StructureToPtr(anything, buffer, false);
             byte[] rawDatas = new byte[rawSize];
             Marshal.Copy(buffer, rawDatas, 0, rawSize);
