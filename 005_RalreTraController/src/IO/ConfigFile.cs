@@ -15,7 +15,7 @@ namespace RalreTra.Controller.IO
     public class ConfigFile
     {
         /// <summary>The length of a whole file: up to the end of the last block.</summary>
-        public static readonly int FileLength = (int)Pos.Cfg_Ext_2 + Marshal.SizeOf(typeof(Cfg_Ext_2));
+        private static readonly int FileLength = (int)Pos.Cfg_Ext_2 + Marshal.SizeOf(typeof(Cfg_Ext_2));
 
         private byte[] image = new byte[FileLength];
 
@@ -25,7 +25,7 @@ namespace RalreTra.Controller.IO
             FromImage();
         }
 
-        public Cfg Cfg { get; set; }
+        public Cfg Cfg { get; private set; }
         public string Filename { get; set; }
         /// <summary>The file comes from V2 firmware, which has only the first check sum.</summary>
         public bool CheckSumV2 { get; set; }
