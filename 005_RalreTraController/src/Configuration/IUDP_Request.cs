@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Net.Sockets;
-using RalreTra.Controller.Common;
 using RalreTra.Controller.Configuration;
-using RalreTra.Controller.Interfaces;
 
 namespace RalreTra.Controller.Configuration
 {

@@ -20,5 +20,10 @@ namespace RalreTra.Controller.Enums
         Manual,
         Ping,
         UDP_StateRequestIPv6,
+
+        // Names the UDP reply mappers use: a life packet answers the discovery request, a version
+        // state reply answers the state request.
+        FromLifePacket = UDP_DiscoveryRequest,
+        FromVersionState = UDP_StateRequestIPv4,
     }
 }

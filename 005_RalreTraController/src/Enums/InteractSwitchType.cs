@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 
-using RalreTra.Controller.Interfaces;
-using RalreTra.Controller.Common;
 
 namespace RalreTra.Controller.Enums
 {
@@ -48,7 +46,51 @@ namespace RalreTra.Controller.Enums
         /// get Script File from Managed Device
         /// </summary>
         [DescriptionAttribute("Get Script File")]
-        GetScriptFile
+        GetScriptFile,
+
+        // Names the starters (main window, editor) and the worker (InteractSwitch) use for the
+        // same jobs; each stands for the value of the job it starts or runs.
+        ReadConfig = GET,
+        GET_CONFIG = GET,
+        ReadDeviceInformation = GET,
+        WriteConfig = PUT,
+        WRITE_CONFIG = PUT,
+        WriteFirmware = FIRMWARE,
+        UpdateFirmware = FIRMWARE,
+        UploadFirmware = FIRMWARE,
+        WriteConfigMasterSwitch = MASTER,
+        CopyMasterToSelectedSwitches = MASTER,
+        CopyDeviceConfigFromMaster = MASTER,
+        GetAll = IPDiscover,
+        IP_DISCOVERY = IPDiscover,
+        DiscoverDevices = IPDiscover,
+        DiscoverSwitches = IPDiscover,
+        AutodiscoveryLayer3 = IPDiscover,
+        ResetSwitchCounter = ResetCounter,
+        ResetCounterAndClearEvents = ResetCounter,
+        NullCounter = ResetCounter,
+        PortCounterReset = ResetCounter,
+        DetailedCliConfigRequest = GetCLIConfig,
+        READ_CONFIG = GetCLIConfig,
+        ReadCli = GetCLIConfig,
+        ReadCLIAllConfig = GetCLIConfig,
+        ShowCLIConfig = GetCLIConfig,
+        ReadLocalLog = GetLocalLog,
+        READ_LOCAL_LOG = GetLocalLog,
+        GetLocalLogging = GetLocalLog,
+        RebootCliConfigRequest = GetRebootCLIConfig,
+        READ_REBOOT_CLI_CONFIG = GetRebootCLIConfig,
+        ShowRebootCLIConfig = GetRebootCLIConfig,
+        DefaultCliConfigRequest = GetDefaultCLIConfig,
+        READ_DEFAULT_CLI_CONFIG = GetDefaultCLIConfig,
+        ShowDefaultCLIConfig = GetDefaultCLIConfig,
+        WriteScriptFile = PutScriptFile,
+        PutScript = PutScriptFile,
+        ReadScriptFile = GetScriptFile,
+        GetScript = GetScriptFile,
+        RUN_SCRIPT = GetScriptFile,
+        GetHTTPScriptLogging = GetScriptFile,
+        ShowScriptFile = GetScriptFile
 
     }
 }

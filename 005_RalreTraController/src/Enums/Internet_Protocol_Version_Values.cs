@@ -7,6 +7,12 @@ namespace RalreTra.Controller.Enums
         /// </summary>
         IPv6_first_then_IPv4 = 1,
         IPv4_only,
-        IPv6_only
+        IPv6_only,
+
+        // Other names the callers use for the same choices.
+        IPv4 = IPv4_only,
+        IPv6 = IPv6_only,
+        PreferIPv6 = IPv6_first_then_IPv4,
+        Dual = IPv6_first_then_IPv4
     }
 }

@@ -175,6 +175,11 @@ namespace RalreTra.Controller.Net
         /// </summary>
         Error = -1,
         Ok = 0,
-        InterfaceNotFound = 10049
+        InterfaceNotFound = 10049,
+
+        // Other names the callers use for the same results.
+        WSAEADDRNOTAVAIL = InterfaceNotFound,
+        NoInterfaceFound = InterfaceNotFound,
+        Exception = Error
     }
 }

@@ -816,9 +816,6 @@ namespace RalreTra.Controller.Net
                 EndPoint endpoint = new IPEndPoint(ipAddress, 0);
                 try
                 {
-                    byte[] inValue = BitConverter.GetBytes((int)0);
-                    udpSocket.IOControl(IOControlCode.DataToRead, (byte[])null, inValue);
-
                     int timeElapsed = 0;
                     while (udpSocket.Available <= 1)// hack for SNMPList: fix Win10 Bug with WSAENOTCONN (10057) => no response at SocketException ex.ErrorCode == 10060
                     {

@@ -100,13 +100,13 @@ namespace RalreTra.Controller.Utils
             return rx.Match(value).Success;
         }
 
-        public static bool IsInBit(uint val1, uint val2)
+        public static bool IsInBit(this uint val1, uint val2)
         {
             // True when every bit of val2 is set in val1. A val2 of zero is always true.
             return (val1 & val2) == val2;  
         }
 
-        public static byte ValueInRange(byte value, byte min, byte max, byte defaultValue)
+        public static byte ValueInRange(this byte value, byte min, byte max, byte defaultValue)
         {
             // Both bounds are inclusive. If min is greater than max, the default is always
             // returned.
@@ -379,13 +379,13 @@ namespace RalreTra.Controller.Utils
             return IsMacAddress(mac1) && IsMacAddress(mac2) && string.Equals(mac1.ToUpper().Replace(":MC",string.Empty), mac2.ToUpper().Replace(":MC", string.Empty));
         }
 
-        public static bool IsEmptyIPAddress(IPAddress ipAddress)
+        public static bool IsEmptyIPAddress(this IPAddress ipAddress)
         {
             // Both the IPv4 and IPv6 any-addresses count as empty.
             return (ipAddress.ToString() == IPAddress.Any.ToString() || ipAddress.ToString() == IPAddress.IPv6Any.ToString());
         }
 
-        public static bool IsEmptyOrInvalidIPAddress(string ipAddress)
+        public static bool IsEmptyOrInvalidIPAddress(this string ipAddress)
         {
             IPAddress ip;
             // Null, blank or unparsable text is treated the same as an empty address.

@@ -34,7 +34,7 @@ namespace RalreTra.Controller.Utils
         /// </summary>
         /// <param name="loUint"></param>
         /// <returns></returns>
-        public static IPAddress FromUint(uint loUint)
+        public static IPAddress FromUint(this uint loUint)
         {
             var bytes = BitConverter.GetBytes(loUint);
             // Reverses the little-endian bytes back into network order, so 0xC0A8010A gives
