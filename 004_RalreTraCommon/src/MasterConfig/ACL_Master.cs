@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.IO;
-using RalreTra.Controller.Logger;
 
 namespace RalreTra.Common.MasterConfig
 {

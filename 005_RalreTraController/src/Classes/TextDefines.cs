@@ -379,7 +379,17 @@ namespace RalreTra.Controller.Classes
             GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITH_DOT,   // e.g.: "NEXUS_SFP+_3_10-GBit-6Ports,Location,Contact,00:0C:13:03:33:90"
             GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITHOUT_DOT,   // e.g.: "NEXUS_SFP+_3_10-GBit-6Ports,Location,Contact,000C13033390"
             GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITH_DOT, // e.g.: "NEXUS_SFP+_3_10-GBit-6Ports,Location,Contact,Domain,00:0C:13:03:33:90"
-            GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITHOUT_DOT // e.g.: "NEXUS_SFP+_3_10-GBit-6Ports,Location,Contact,Domain,000C13033390"
+            GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITHOUT_DOT, // e.g.: "NEXUS_SFP+_3_10-GBit-6Ports,Location,Contact,Domain,000C13033390"
+
+            // The names the master copy uses: Device = MAC with colons, MAC = plain hex.
+            GetName_Method_File_Device_Name = GET_NAME_CSV_MAC_ADRESS_WITH_DOT,
+            GetName_Method_File_MAC_Name = GET_NAME_CSV_MAC_ADRESS_WITHOUT_DOT,
+            GetName_Method_File_Device_Name_Location = GET_NAME_LOCATION_CSV_MAC_ADRESS_WITH_DOT,
+            GetName_Method_File_MAC_Name_Location = GET_NAME_LOCATION_CSV_MAC_ADRESS_WITHOUT_DOT,
+            GetName_Method_File_Device_Name_Location_Contact = GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITH_DOT,
+            GetName_Method_File_MAC_Name_Location_Contact = GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITHOUT_DOT,
+            GetName_Method_File_Device_Name_Location_Contact_Domain = GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITH_DOT,
+            GetName_Method_File_MAC_Name_Location_Contact_Domain = GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITHOUT_DOT
         }
     }
 }
