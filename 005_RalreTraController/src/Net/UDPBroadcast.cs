@@ -14,6 +14,14 @@ namespace RalreTra.Controller.Net
     /// </summary>
     public class UDPBroadcast
     {
+        /// <summary>
+        /// IPv4 target of the broadcasts: the setting "BroadcastAddress", else 255.255.255.255.
+        /// </summary>
+        public static IPAddress BroadcastAddress
+        {
+            get { return IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255"); }
+        }
+
         public static void SendBroadcastPacket(int destinationPort, int localPort, byte[] content,
             NetworkDevice interfaceToSend, Enums.Internet_Protocol_Version_Values internet_Protocol_Version)
         {
@@ -85,14 +93,14 @@ namespace RalreTra.Controller.Net
                 localIpEP = new IPEndPoint(localDeviceIpAdress, localPort);
 
                 // IPv6 has no broadcast address, so the target comes from IpAddressHelper; IPv4
-                // uses 255.255.255.255.
+                // uses BroadcastAddress.
                 if (localDeviceIpAdress.AddressFamily == AddressFamily.InterNetworkV6)
                 {
                     remoteIpEP = new IPEndPoint(IpAddressHelper.IPv6Broadcast(), destinationPort);
                 }
                 else
                 {
-                    remoteIpEP = new IPEndPoint(IPAddress.Broadcast, destinationPort);
+                    remoteIpEP = new IPEndPoint(BroadcastAddress, destinationPort);
                 }
 
                 udpc = new BroadcastUdpClient(localIpEP);
@@ -132,7 +140,7 @@ namespace RalreTra.Controller.Net
                 }
                 else
                 {
-                    remoteIpEP = new IPEndPoint(IPAddress.Broadcast, destinationPort);
+                    remoteIpEP = new IPEndPoint(BroadcastAddress, destinationPort);
                 }
 
                 // Receive overwrites this endpoint with each sender's address; the initial value

@@ -28,7 +28,8 @@ namespace RalreTra.Controller.Utils
 
             // Use WMI to create NetworkDevice information
             ManagementObjectSearcher totalNWCards = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'");
-            ManagementObjectCollection moc = totalNWCards.Get();
+            ManagementObjectCollection moc = null;
+            try { moc = totalNWCards.Get(); } catch (NotImplementedException) { } // Mono has no WMI: the adapters below alone
             IList<InterfaceInfo> results = new List<InterfaceInfo>();
             // Adapters from NetworkInformation are added first, so they win over WMI entries with
             // the same address.
@@ -73,6 +74,10 @@ namespace RalreTra.Controller.Utils
                 }
             }
 
+            if (moc == null)
+            {
+                return nwList;
+            }
             // WMI adapters add devices whose address was not already found above, filling the
             // gateway, subnet and index from WMI fields.
             foreach (ManagementBaseObject mo in moc)
