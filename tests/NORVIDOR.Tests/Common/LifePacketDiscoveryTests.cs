@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using NLog;
+using RalreTra.Common.Exceptions;
+using RalreTra.Common.Listeners;
+using RalreTra.Common.Managers;
+using RalreTra.Common.Messaging;
+using RalreTra.Controller.Configuration;
+using RalreTra.Controller.Enums;
+using RalreTra.Controller.Net;
+using RalreTra.Controller.Utils;
+using RalreTra.Domain.Domain.SwitchDomain;
+using Xunit;
+
+// Several tests bind the fixed UDP ports (50266, 50268) on loopback: run them one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NORVIDOR.Tests.Common
+{
+	/// <summary>
+	/// Layer-2 discovery as the client joins it: the DiscoveryManager listens (App.config points its
+	/// settings at 127.0.0.1), the Layer2DeviceListener gathers what the mapper makes of each life packet.
+	/// </summary>
+	public class LifePacketDiscoveryTests
+	{
+		static readonly ILogger Log = LogManager.GetCurrentClassLogger();
+
+		static DiscoveryManager Manager(TimeSpan broadcastInterval)
+		{
+			var udp = new UdpSettings(broadcastInterval, TimeSpan.FromMilliseconds(100), TimeSpan.FromMilliseconds(500), 1, TimeSpan.FromSeconds(5));
+			return new DiscoveryManager(Log, udp, new GeneralSettings { InternetProtocolVersion = Internet_Protocol_Version_Values.IPv4_only });
+		}
+
+		static byte[] LifePacket(ushort vendor, string name, string mac, byte macState = 0, ushort flags = 0)
+		{
+			var p = new UDP_Response_Life_Packet_t { vendor_value = vendor, response_type = 9, ip_address = Converter.IPAddress2Number("127.0.0.9"), switch_type = 12, mgmt_hw_version = 5, mac_state = macState, status_flags = flags };
+			p.switch_name = Converter.String2Byte(name, UDP_Request.NAME_LEN);
+			p.switch_sw_version = Converter.String2Byte("3.70", Cfg.CFG_MGMT_SW_VERSION_LEN);
+			p.switch_descr = Converter.String2Byte("NEXUS 8 Ports", Cfg.CFGGBEZLEN);
+			p.mac_addr_ascii = Converter.String2Byte(mac, 12);
+			return StructLayoutSerializer.RawSerialize(p);
+		}
+
+		[Fact]
+		public void ALifePacketOnLoopbackBecomesOneFoundSwitch()
+		{
+			using (var manager = Manager(TimeSpan.FromSeconds(1)))
+			using (var listener = new Layer2DeviceListener(manager, Log))
+			using (var device = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0)))
+			{
+				listener.Start(null);
+				Assert.Equal(DiscoveryState.Up, manager.Layer2State);
+				var target = new IPEndPoint(IPAddress.Loopback, NscmUDPClient.UDPPortLifePacket);
+				byte[] foreign = LifePacket(0x0101, "Fremd", "0080634a0b01");
+				byte[] own = LifePacket(Cfg.UDP_VENDOR_VALUE, "Halle 7 ", "0080634a0b0e");
+				IList<SwitchlistObject> found = new List<SwitchlistObject>();
+				for (int i = 0; i < 50 && found.Count == 0; i++)
+				{
+					device.Send(foreign, foreign.Length, target);
+					device.Send(own, own.Length, target);
+					Thread.Sleep(100);
+					found = listener.GrabFoundDevices(s => true);
+				}
+
+				var sw = Assert.Single(found);
+				Assert.Equal("Halle 7", sw.SwitchName);
+				Assert.Equal("127.0.0.9", sw.IpAddress);
+				Assert.Equal("00:80:63:4A:0B:0E", sw.MacAddress);
+				Assert.Equal("3.70", sw.FirmwareVersion);
+				Assert.Equal(5, sw.MgmtHWVersion);
+				Assert.Equal(FilledByValues.FromLifePacket, sw.FilledBy);
+				Thread.Sleep(300);
+				Assert.Empty(listener.GrabFoundDevices(s => true));
+				listener.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheMapperMarksMemoryCardAddressesAndTheFlashingBit()
+		{
+			var packet = (UDP_Response_Life_Packet_t)StructLayoutSerializer.RawDeserialize(LifePacket(Cfg.UDP_VENDOR_VALUE, "mc", "0080634a0b0f", 1, 1 << 6), typeof(UDP_Response_Life_Packet_t));
+			var sw = UdpResponse2SwitchObjMapper.ToSwitchObj(new UDP_Response_Life_Packet(packet));
+
+			Assert.Equal("00:80:63:4A:0B:0F:MC", sw.MacAddress);
+			Assert.True(sw.IsFlashing);
+			Assert.True(sw.IsOnline);
+		}
+
+		[Fact]
+		public void DiscoveryWithoutBroadcastIntervalDoesNotStart()
+		{
+			using (var manager = Manager(TimeSpan.Zero))
+			{
+				Assert.Throws<DiscoveryException>(() => manager.StartLayer2Discovery(null));
+				Assert.Equal(DiscoveryState.Down, manager.Layer2State);
+			}
+		}
+	}
+}
