@@ -91,6 +91,14 @@ namespace NORVIDOR.Tests.Common
 		}
 
 		[Fact]
+		public void WithoutWmiTheLocalInterfacesStillAreFound()
+		{
+			IDictionary<string, RalreTra.Controller.Classes.NetworkDevice> devices = NetUtils.GetMyLocalNetworkDevices();
+
+			Assert.All(devices, d => Assert.True(IPAddress.TryParse(d.Value.IPAddress, out _)));
+		}
+
+		[Fact]
 		public void DiscoveryWithoutBroadcastIntervalDoesNotStart()
 		{
 			using (var manager = Manager(TimeSpan.Zero))
