@@ -48,6 +48,12 @@ namespace NORVIDOR.Tests.Common
 		[Fact]
 		public void ALifePacketOnLoopbackBecomesOneFoundSwitch()
 		{
+			// A listener another test has just stopped may still hold the port for a moment.
+			for (int i = 0; i < 50; i++)
+			{
+				try { new UdpClient(new IPEndPoint(IPAddress.Loopback, NscmUDPClient.UDPPortLifePacket)).Close(); break; }
+				catch (SocketException) { Thread.Sleep(100); }
+			}
 			using (var manager = Manager(TimeSpan.FromSeconds(1)))
 			using (var listener = new Layer2DeviceListener(manager, Log))
 			using (var device = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0)))
