@@ -6,7 +6,7 @@ using System.Text;
 namespace RalreTra.Common.Helper
 {
     /// <summary>
-    /// AES for the database password in the config file. The key is derived from the shared secret
+    /// Password hash for the users, and AES for the database password in the config file. The key is derived from the shared secret
     /// (a fixed one when null); the random IV stands before the cipher text, all Base64.
     /// </summary>
     public static class Cryptography
@@ -36,6 +36,17 @@ namespace RalreTra.Common.Helper
                     cs.Write(plain, 0, plain.Length);
                 }
                 return Convert.ToBase64String(ms.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// One-way hash of a user password (SHA-256, Base64), as the client sends a new password.
+        /// </summary>
+        public static string CreateHash(string password)
+        {
+            using (var sha = SHA256.Create())
+            {
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(password ?? string.Empty)));
             }
         }
 
