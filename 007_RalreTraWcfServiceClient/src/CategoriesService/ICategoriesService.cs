@@ -1,7 +1,5 @@
 using RalreTra.Common.Messaging.Categories;
-using RalreTra.Common.Messaging.Exceptions;
 using System.ServiceModel;
-using RalreTra.Domain.Domain.DeviceDomain;
 
 namespace RalreTra.WcfServiceClient.CategoriesService
 {

@@ -2,7 +2,6 @@ using CommonServiceLocator;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.Messaging.Base;
 using RalreTra.Common.Messaging.Files;
-using RalreTra.Common.Messaging.UserAccounts;
 using RalreTra.WcfServiceClient.FileService;
 
 namespace RalreTra.WcfServiceClient.Facades

@@ -5,7 +5,6 @@ using CommonServiceLocator;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.Messaging.Base;
 using RalreTra.Common.Messaging.Users;
-using RalreTra.Common.Messaging.Users.ListDefinitions;
 using RalreTra.WcfServiceClient.UsersService;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.Domain.Domain.UserDomain;
@@ -49,12 +48,12 @@ namespace RalreTra.WcfServiceClient.Facades
 
         /// <summary>
         /// Stamps the session token on each outgoing BaseMessage. Login is excluded because no
-        /// token exists before authentication succeeds. Messages that are not BaseMessage pass
-        /// through unchanged.
+        /// token exists before authentication succeeds; logout (a RequestLoginMessage too) is not.
+        /// Messages that are not BaseMessage pass through unchanged.
         /// </summary>
         protected override void BeforeExecute<TInput>(TInput message)
         {
-            if (message is RequestLoginMessage) return;
+            if (message is RequestLoginMessage && !(message is RequestLogoutMessage)) return;
             // The token is read through the service locator's IUsersFacade, not from _token
             // directly, so another IUsersFacade registration would change which token is sent.
             if (message is BaseMessage) (message as BaseMessage).UserToken = ServiceLocator.Current.GetInstance<IUsersFacade>().Token;

@@ -3,6 +3,7 @@ namespace RalreTra.WcfServiceClient.FileService
     using System.ComponentModel;
     using System.Diagnostics;
     using System.ServiceModel;
+    using RalreTra.Common.Messaging.Files;
     
     [DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -1,3 +1,5 @@
+using RalreTra.Common.Messaging.Files;
+
 namespace RalreTra.WcfServiceClient.FileService {
     
     
