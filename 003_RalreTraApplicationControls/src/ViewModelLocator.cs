@@ -141,7 +141,7 @@ namespace RalreTra.Application.Controls
                     // The lambda runs on first resolve and the result is cached. StartScheduler,
                     // StopScheduler, PauseScheduler, ResumeScheduler and TriggerJob therefore all
                     // act on one scheduler.
-                    SimpleIoc.Default.Register(() => ServiceLocator.Current.GetInstance<ISchedulerFactory>().GetScheduler());
+                    SimpleIoc.Default.Register(() => ServiceLocator.Current.GetInstance<ISchedulerFactory>().GetScheduler().GetAwaiter().GetResult());
                 }
             }
 
@@ -513,7 +513,7 @@ namespace RalreTra.Application.Controls
             try
             {
                 // Shutdown is called on the scheduler instance cached in the container.
-                ServiceLocator.Current.GetInstance<IScheduler>().Shutdown();
+                ServiceLocator.Current.GetInstance<IScheduler>().Shutdown().GetAwaiter().GetResult();
             }
             finally
             {
@@ -533,7 +533,7 @@ namespace RalreTra.Application.Controls
             // restart it.
             if (!scheduler.IsStarted)
             {
-                scheduler.Start();
+                scheduler.Start().GetAwaiter().GetResult();
             }
             IsStopping = false;
             // The flags are cleared only after the scheduler has been started.
@@ -552,7 +552,7 @@ namespace RalreTra.Application.Controls
             // returned.
             if (!IsStopping && !IsStopped && !IsPaused)
             {
-                scheduler.PauseAll();
+                scheduler.PauseAll().GetAwaiter().GetResult();
                 IsPaused = true;
             }
         }
@@ -565,7 +565,7 @@ namespace RalreTra.Application.Controls
             // a stopped or unpaused scheduler does nothing.
             if (!IsStopping && !IsStopped && IsPaused)
             {
-                scheduler.ResumeAll();
+                scheduler.ResumeAll().GetAwaiter().GetResult();
                 IsPaused = false;
             }
         }
@@ -579,7 +579,7 @@ namespace RalreTra.Application.Controls
             if (!IsStopping && !IsStopped && !IsPaused)
             {
                 // A null key falls back to JobNames.SynchUsersListJob.
-                scheduler.TriggerJob(jobKey ?? JobNames.SynchUsersListJob);
+                scheduler.TriggerJob(jobKey ?? JobNames.SynchUsersListJob).GetAwaiter().GetResult();
             }
         }
 

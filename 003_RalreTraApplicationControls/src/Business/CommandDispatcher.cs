@@ -1,3 +1,4 @@
+using RalreTra.Application.Controls.Business.CommandModels.Base;
 using System;
 
 namespace RalreTra.Application.Controls.Business

@@ -1,6 +1,5 @@
+using RalreTra.Application.Controls.Business.CommandModels.Base;
 using RalreTra.Domain.Domain;
-using RalreTra.WcfContracts;
-using RalreTra.Application.Controls.Application.Policies;
 using RalreTra.Domain.Common;
 
 namespace RalreTra.Application.Controls.Business

@@ -1,3 +1,5 @@
+using RalreTra.Application.Controls.Business.CommandModels.Base;
+
 namespace RalreTra.Application.Controls.Business
 {
     /// <summary>

@@ -31,7 +31,8 @@ namespace RalreTra.Application.Controls.Dialogs
         {
             BusyForm = 0x01,
             WaitCursor = 0x02,
-            FormAndCursor = BusyForm | WaitCursor
+            FormAndCursor = BusyForm | WaitCursor,
+            Startup = FormAndCursor
         }
 
         private bool _isBusy;

@@ -1,4 +1,5 @@
 using AutoMapper;
+using RalreTra.Application.Controls.Business.Configuration;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Common.Messaging;
 using RalreTra.Controller.Enums;
@@ -26,10 +27,14 @@ namespace RalreTra.Application.Controls.Helpers
         /// </summary>
         public static void Configure()
         {
+            // The static configuration is built once per call, all maps in one Initialize; Reset
+            // lets a later call of Init build it again.
+            Mapper.Reset();
+            Mapper.Initialize(cfg => {
             #region Category
 
             // Go from Category to CategoryModel  
-            MappingHelper.IgnoreAuditable<Category, CategoryModel>(Mapper.CreateMap<Category, CategoryModel>()
+            MappingHelper.IgnoreAuditable<Category, CategoryModel>(cfg.CreateMap<Category, CategoryModel>()
                 .ForMember(m => m.Devices, o => o.Ignore())
                 .ForMember(m => m.CountAlarms, o => o.Ignore())
                 .ForMember(m => m.CountChildren, o => o.Ignore())
@@ -41,7 +46,7 @@ namespace RalreTra.Application.Controls.Helpers
                 .ForMember(m => m.Parent, o => o.Ignore()));
 
             // Go from CategoryModel to Category  
-            MappingHelper.IgnoreAuditable<CategoryModel, Category>(Mapper.CreateMap<CategoryModel, Category>()
+            MappingHelper.IgnoreAuditable<CategoryModel, Category>(cfg.CreateMap<CategoryModel, Category>()
                 .ForMember(m => m.DevicetoCategories, o => o.Ignore())
                 .ForMember(m => m.SwitchList, o => o.Ignore()));
             #endregion
@@ -49,9 +54,9 @@ namespace RalreTra.Application.Controls.Helpers
             #region Switch List
 
             // Switch List
-            Mapper.CreateMap<SwitchList, SwitchListModel>()
+            cfg.CreateMap<SwitchList, SwitchListModel>()
                 .ForMember(m => m.Users, o => o.Ignore())
-                .ForMember(m => m.Categories, o => o.ResolveUsing(s => {
+                .ForMember(m => m.Categories, o => o.MapFrom((s, d) => {
 
                         // Add the children
                         foreach (Category sourceCategory in s.Categories.ToList())
@@ -80,8 +85,8 @@ namespace RalreTra.Application.Controls.Helpers
 
             // AllDevices, ModifiedBy and DateModified are left untouched on the destination, so a
             // later save must fill them from somewhere else.
-            MappingHelper.IgnoreAuditable<SwitchListModel, SwitchList>(Mapper.CreateMap<SwitchListModel, SwitchList>()
-                .ForMember(m => m.Categories, o => o.ResolveUsing(s =>
+            MappingHelper.IgnoreAuditable<SwitchListModel, SwitchList>(cfg.CreateMap<SwitchListModel, SwitchList>()
+                .ForMember(m => m.Categories, o => o.MapFrom((s, d) =>
                 {
                     // Add the children
                     foreach (CategoryModel sourceCategory in s.Categories.ToList())
@@ -111,7 +116,7 @@ namespace RalreTra.Application.Controls.Helpers
             #region User
 
             // Go from UserModel to user
-            Mapper.CreateMap<UserModel, User>()
+            cfg.CreateMap<UserModel, User>()
                 .ForMember(m => m.Token, o => o.Ignore())
                 .ForMember(m => m.ModifiedBy, o => o.Ignore())
                 .ForMember(m => m.DateModified, o => o.Ignore())
@@ -119,7 +124,7 @@ namespace RalreTra.Application.Controls.Helpers
                 .ForMember(m => m.IsOnline, o => o.MapFrom(u => u.IsOnline));
 
             // Go from user to UserModel
-            Mapper.CreateMap<User, UserModel>()
+            cfg.CreateMap<User, UserModel>()
                 .ForMember(m => m.NewPassword, o => o.Ignore())
                 .ForMember(m => m.NewPasswordConfirm, o => o.Ignore())
                 .ForMember(m => m.ValidatePassword, o => o.Ignore())
@@ -133,7 +138,7 @@ namespace RalreTra.Application.Controls.Helpers
 
             // Server switch record to screen model. Fields with differing names are mapped by
             // hand; ignored members are screen-only state that the record does not carry.
-            Mapper.CreateMap<SwitchlistObject, SwitchModel>()
+            cfg.CreateMap<SwitchlistObject, SwitchModel>()
                 .ForMember(m => m.Id, o => o.MapFrom(f => f.Id))
                 .ForMember(m => m.McMACAddress, o => o.MapFrom(f => f.McMacAddress))
                 .ForMember(m => m.CustomerDefaultConfigChecksum, o => o.MapFrom(f => f.CustomerDefaultConfigChecksum))
@@ -161,7 +166,7 @@ namespace RalreTra.Application.Controls.Helpers
                 .ForMember(m => m.MgmtFirmwareVers, o => o.MapFrom(f => f.FirmwareVersion))
                 .ForMember(m => m.MgmtHardwareVers, o => o.MapFrom(f => f.MgmtHWVersion.ToString()))
                 .ForMember(m => m.Name, o => o.MapFrom(f => f.SwitchName))
-                .ForMember(m => m.PoE, o => o.ResolveUsing(f =>
+                .ForMember(m => m.PoE, o => o.MapFrom((f, d) =>
                 {
                     // PoEState is turned into display text from the resource table, so the model
                     // holds localized text rather than the raw number. Any value outside 0 to 3,
@@ -198,7 +203,7 @@ namespace RalreTra.Application.Controls.Helpers
                 ;
 
             // Go from Switch to switchlist object
-            Mapper.CreateMap<SwitchModel, SwitchlistObject>()
+            cfg.CreateMap<SwitchModel, SwitchlistObject>()
                 .ForMember(m => m.IsOnline, o => o.MapFrom(s => s.IsOnline))
                 .ForMember(m => m.ActiveLinks, o => o.Ignore())
                 .ForMember(m => m.Devices, o => o.Ignore())
@@ -206,18 +211,18 @@ namespace RalreTra.Application.Controls.Helpers
                 .ForMember(m => m.MacAddress, o => o.MapFrom(f => f.ActiveMacAddress))
                 .ForMember(m => m.DeviceMacAdress, o => o.MapFrom(f => f.DeviceMACAddress))
                 .ForMember(m => m.FirmwareUpdateName, o => o.MapFrom(f => f.FirmwareUpdate))
-                .ForSourceMember(m => m.FirmwareUpdateRunning, o => o.Ignore())
-                .ForSourceMember(m => m.HasAlarms, o => o.Ignore())
-                .ForSourceMember(m => m.ActiveMacAddress, o => o.Ignore())
-                .ForSourceMember(m => m.DefVLAN, o => o.Ignore())
-                .ForSourceMember(m => m.HasBeenUpdated, o => o.Ignore())
+                .ForSourceMember(m => m.FirmwareUpdateRunning, o => o.DoNotValidate())
+                .ForSourceMember(m => m.HasAlarms, o => o.DoNotValidate())
+                .ForSourceMember(m => m.ActiveMacAddress, o => o.DoNotValidate())
+                .ForSourceMember(m => m.DefVLAN, o => o.DoNotValidate())
+                .ForSourceMember(m => m.HasBeenUpdated, o => o.DoNotValidate())
                 .ForMember(m => m.ActiveIPv6Address, o => o.MapFrom(f => f.IPv6Address))
                 .ForMember(m => m.SwitchName, o => o.MapFrom(f => f.Name))
                 .ForMember(m => m.PoEState, o => o.Ignore())
-                .ForSourceMember(m => m.PortDefaultVoiceVLANs, o => o.Ignore())
+                .ForSourceMember(m => m.PortDefaultVoiceVLANs, o => o.DoNotValidate())
                 .ForMember(m => m.RedundancySetup, o => o.MapFrom(f => f.Redundancy))
-                .ForSourceMember(m => m.RedundancyDetails, o => o.Ignore())
-                .ForSourceMember(m => m.TotalBootsValue, o => o.Ignore())
+                .ForSourceMember(m => m.RedundancyDetails, o => o.DoNotValidate())
+                .ForSourceMember(m => m.TotalBootsValue, o => o.DoNotValidate())
                 .ForMember(m => m.FirmwareUpdateTime, o => o.MapFrom(f => f.TimeScheduledFirmwareUpdate))
                 .ForMember(m => m.TotalBoots, o => o.Ignore())
                 .ForMember(m => m.ActiveVoiceVlanIds, o => o.MapFrom(f => f.VoiceVLAN))
@@ -280,8 +285,8 @@ namespace RalreTra.Application.Controls.Helpers
                 .ForMember(m => m.TpHeadPosition, o => o.Ignore())
                 .ForMember(m => m.SystemUptime, o => o.Ignore())
                 .ForMember(m => m.PoEState, o => o.Ignore())
-                .ForSourceMember(m => m.CanMoveToDeviceList, o => o.Ignore())
-                .ForSourceMember(m => m.IsDirty, o => o.Ignore())
+                .ForSourceMember(m => m.CanMoveToDeviceList, o => o.DoNotValidate())
+                .ForSourceMember(m => m.IsDirty, o => o.DoNotValidate())
                 .ForMember(m => m.active_link, o => o.Ignore())
                 .ForMember(m => m.isFixedIpAddress, o => o.Ignore())
                 .ForMember(d => d.PortSecuritySetupStr, o => o.Ignore())
@@ -313,7 +318,7 @@ namespace RalreTra.Application.Controls.Helpers
             // ignored so mapping status into a record never changes its identity, and every other
             // unnamed destination member is left out by IgnoreAllNonExisting. Members of
             // SwitchStatus that are not named here are therefore never copied.
-            IgnoreAllNonExisting<SwitchStatus, SwitchlistObject>(Mapper.CreateMap<SwitchStatus, SwitchlistObject>()
+            IgnoreAllNonExisting<SwitchStatus, SwitchlistObject>(cfg.CreateMap<SwitchStatus, SwitchlistObject>()
                 .ForMember(so => so.InputPowerPoE, o => o.MapFrom(st => st.InputPowerPoE))
                 .ForMember(so => so.InputVoltagePoE, o => o.MapFrom(st => st.InputVoltagePoE))
                 .ForMember(so => so.InputVoltageStatePoE, o => o.MapFrom(st => st.InputVoltageStatePoE))
@@ -332,60 +337,60 @@ namespace RalreTra.Application.Controls.Helpers
             #region Predefined Device
 
             // Go from PredefinedDeviceModel  to PredefinedDevice 
-            MappingHelper.IgnoreAuditable<PredefinedDeviceModel, PredefinedDevice>(Mapper.CreateMap<PredefinedDeviceModel, PredefinedDevice>()
+            MappingHelper.IgnoreAuditable<PredefinedDeviceModel, PredefinedDevice>(cfg.CreateMap<PredefinedDeviceModel, PredefinedDevice>()
                 .ForMember(m => m.ModifiedBy, o => o.Ignore())
                 .ForMember(m => m.DateModified, o => o.Ignore())
                 .ForMember(m => m.State, o => o.Ignore()));
 
             // Go from PredefinedDevice to PredefinedDeviceModel
-            MappingHelper.IgnoreAuditable<PredefinedDevice, PredefinedDeviceModel>(Mapper.CreateMap<PredefinedDevice, PredefinedDeviceModel>()
+            MappingHelper.IgnoreAuditable<PredefinedDevice, PredefinedDeviceModel>(cfg.CreateMap<PredefinedDevice, PredefinedDeviceModel>()
                 .ForMember(m => m.HasErrors, o => o.Ignore())
                 .ForMember(m => m.IsValid, o => o.Ignore())
                 .ForMember(m => m.ValidationResult, o => o.Ignore()));
 
             // Go from PredefinedDeviceModel to PredefinedDeviceModel
-            MappingHelper.IgnoreAuditable<PredefinedDeviceModel, PredefinedDeviceModel>(Mapper.CreateMap<PredefinedDeviceModel, PredefinedDeviceModel>());
+            MappingHelper.IgnoreAuditable<PredefinedDeviceModel, PredefinedDeviceModel>(cfg.CreateMap<PredefinedDeviceModel, PredefinedDeviceModel>());
 
             #endregion
 
             #region TimeScheduledConfig
 
             // Go from TimeScheduledConfigurationModel  to TimeScheduledConfiguration 
-            MappingHelper.IgnoreAuditable<TimeScheduledConfigurationModel, TimeScheduledConfiguration>(Mapper.CreateMap<TimeScheduledConfigurationModel, TimeScheduledConfiguration>()
+            MappingHelper.IgnoreAuditable<TimeScheduledConfigurationModel, TimeScheduledConfiguration>(cfg.CreateMap<TimeScheduledConfigurationModel, TimeScheduledConfiguration>()
                 .ForMember(m => m.ModifiedBy, o => o.Ignore())
                 .ForMember(m => m.DateModified, o => o.Ignore())
                 .ForMember(m => m.State, o => o.Ignore()));
 
             // Go from TimeScheduledConfiguration to TimeScheduledConfigurationModel
-            MappingHelper.IgnoreAuditable<TimeScheduledConfiguration, TimeScheduledConfigurationModel>(Mapper.CreateMap<TimeScheduledConfiguration, TimeScheduledConfigurationModel>()
+            MappingHelper.IgnoreAuditable<TimeScheduledConfiguration, TimeScheduledConfigurationModel>(cfg.CreateMap<TimeScheduledConfiguration, TimeScheduledConfigurationModel>()
                 .ForMember(m => m.HasErrors, o => o.Ignore())
                 .ForMember(m => m.IsValid, o => o.Ignore())
                 .ForMember(m => m.ValidationResult, o => o.Ignore()));
 
             // Go from TimeScheduledConfigurationModel to TimeScheduledConfigurationModel
-            MappingHelper.IgnoreAuditable<TimeScheduledConfigurationModel, TimeScheduledConfigurationModel>(Mapper.CreateMap<TimeScheduledConfigurationModel, TimeScheduledConfigurationModel>());
+            MappingHelper.IgnoreAuditable<TimeScheduledConfigurationModel, TimeScheduledConfigurationModel>(cfg.CreateMap<TimeScheduledConfigurationModel, TimeScheduledConfigurationModel>());
 
             #endregion
 
             #region Settings
 
             // Go from settings poll to contracts setting
-            Mapper.CreateMap<PollSettingsModel, PollSettings>();
+            cfg.CreateMap<PollSettingsModel, PollSettings>();
             // The poll, discovery and mail settings share member names on both sides, so plain
             // convention mapping covers them. A member added to only one side makes the validation
             // at the end throw.
-            Mapper.CreateMap<PollSettings, PollSettingsModel>();
+            cfg.CreateMap<PollSettings, PollSettingsModel>();
             // Convention mapping only; a member renamed on one side must get an explicit rule
             // here.
-            Mapper.CreateMap<AutoDiscoverySettingsModel, AutoDiscoverySettings>();
-            Mapper.CreateMap<AutoDiscoverySettings, AutoDiscoverySettingsModel>();
+            cfg.CreateMap<AutoDiscoverySettingsModel, AutoDiscoverySettings>();
+            cfg.CreateMap<AutoDiscoverySettings, AutoDiscoverySettingsModel>();
             // Convention mapping only; the validation call at the end catches any member that
             // exists on one side only.
-            Mapper.CreateMap<EMailSettingsModel, EMailSettings>();
-            Mapper.CreateMap<EMailSettings, EMailSettingsModel>();
+            cfg.CreateMap<EMailSettingsModel, EMailSettings>();
+            cfg.CreateMap<EMailSettings, EMailSettingsModel>();
 
             // Go from settings poll to contracts setting
-            MappingHelper.IgnoreAuditable<GeneralSettingsModel, GeneralSettings>(Mapper.CreateMap<GeneralSettingsModel, GeneralSettings>()
+            MappingHelper.IgnoreAuditable<GeneralSettingsModel, GeneralSettings>(cfg.CreateMap<GeneralSettingsModel, GeneralSettings>()
                 .ForMember(m => m.ClientKnownSwitchesAutodiscoveryInterval, o => o.MapFrom(m => m.SwitchOfflineInterval))
                 .ForMember(m => m.ClientUserSessionTimeout, o => o.MapFrom(m => m.UserSessionTimeout))
                 .ForMember(m => m.DatabasePath, o => o.MapFrom(m => m.DatabasePath))
@@ -406,7 +411,7 @@ namespace RalreTra.Application.Controls.Helpers
                 .ForMember(m => m.SwitchPassword, o => o.MapFrom(m => m.SwitchPassword))
                 );
             // Go from settings poll to contracts setting
-            MappingHelper.IgnoreAuditable<GeneralSettings, GeneralSettingsModel>(Mapper.CreateMap<GeneralSettings, GeneralSettingsModel>()
+            MappingHelper.IgnoreAuditable<GeneralSettings, GeneralSettingsModel>(cfg.CreateMap<GeneralSettings, GeneralSettingsModel>()
                 .ForMember(s => s.SwitchOfflineInterval, o => o.MapFrom(s => s.ClientKnownSwitchesAutodiscoveryInterval))
                 .ForMember(s => s.UserSessionTimeout, o => o.MapFrom(s => s.ClientUserSessionTimeout))
                 .ForMember(s => s.DatabasePath, o => o.MapFrom(s => s.DatabasePath))
@@ -431,20 +436,20 @@ namespace RalreTra.Application.Controls.Helpers
             );
 
             // Go from settings poll to contracts setting
-            Mapper.CreateMap<LogMessagesSettingsModel, LogMessagesSettings >();
+            cfg.CreateMap<LogMessagesSettingsModel, LogMessagesSettings >();
             // Convention mapping, like the other plain settings pairs; the names on both sides
             // must stay aligned.
-            Mapper.CreateMap<LogMessagesSettings , LogMessagesSettingsModel>();
+            cfg.CreateMap<LogMessagesSettings , LogMessagesSettingsModel>();
             // The UDP settings pair also maps by name alone.
-            Mapper.CreateMap<UdpSettingsModel, UdpSettings>();
+            cfg.CreateMap<UdpSettingsModel, UdpSettings>();
             // A new member on UdpSettings without a match on the model fails the validation below.
-            Mapper.CreateMap<UdpSettings, UdpSettingsModel>();
+            cfg.CreateMap<UdpSettings, UdpSettingsModel>();
 
             #endregion
 
             #region Diag Log
             // Go from syslog to diag log message
-            MappingHelper.IgnoreAuditable<SyslogMessage, LogMessageModel>(Mapper.CreateMap<SyslogMessage, LogMessageModel>()
+            MappingHelper.IgnoreAuditable<SyslogMessage, LogMessageModel>(cfg.CreateMap<SyslogMessage, LogMessageModel>()
                 .ForMember(s => s.Id, o => o.MapFrom(m => m.Id))
                 .ForMember(s => s.Message, o => o.MapFrom(m => m.Message))
                 .ForMember(s => s.SenderIPAddress, o => o.MapFrom(m => m.SenderIPAddress))
@@ -453,7 +458,7 @@ namespace RalreTra.Application.Controls.Helpers
                 );
 
             // Go from diag log message to syslog
-            MappingHelper.IgnoreAuditable<LogMessageModel, SyslogMessage>(Mapper.CreateMap<LogMessageModel, SyslogMessage>()
+            MappingHelper.IgnoreAuditable<LogMessageModel, SyslogMessage>(cfg.CreateMap<LogMessageModel, SyslogMessage>()
                 .ForMember(m => m.Id, o => o.MapFrom(s => s.Id))
                 .ForMember(m => m.Message, o => o.MapFrom(s => s.Message))
                 .ForMember(m => m.MessageType, o => o.MapFrom(s => s.MessageType))
@@ -465,7 +470,7 @@ namespace RalreTra.Application.Controls.Helpers
                 );
 
             // Go from snmp trap to diag log message
-            MappingHelper.IgnoreAuditable<SnmpTrapMessage, LogMessageModel>(Mapper.CreateMap<SnmpTrapMessage, LogMessageModel>()
+            MappingHelper.IgnoreAuditable<SnmpTrapMessage, LogMessageModel>(cfg.CreateMap<SnmpTrapMessage, LogMessageModel>()
                 .ForMember(s => s.Id, o => o.MapFrom(m => m.Id))
                 .ForMember(s => s.Message, o => o.MapFrom(m => m.Message))
                 .ForMember(s => s.SenderIPAddress, o => o.MapFrom(m => m.SenderIPAddress))
@@ -474,7 +479,7 @@ namespace RalreTra.Application.Controls.Helpers
                 );
 
             // Go from diag log message to snmp trap
-            MappingHelper.IgnoreAuditable<LogMessageModel, SnmpTrapMessage>(Mapper.CreateMap<LogMessageModel, SnmpTrapMessage>()
+            MappingHelper.IgnoreAuditable<LogMessageModel, SnmpTrapMessage>(cfg.CreateMap<LogMessageModel, SnmpTrapMessage>()
                 .ForMember(m => m.Id, o => o.MapFrom(s => s.Id))
                 .ForMember(m => m.Info, o => o.Ignore())
                 .ForMember(m => m.Message, o => o.MapFrom(s => s.Message))
@@ -484,7 +489,7 @@ namespace RalreTra.Application.Controls.Helpers
                 );
 
             // Go from zero touch config message to diag log message
-            MappingHelper.IgnoreAuditable<ZeroTouchConfigMessage, LogMessageModel>(Mapper.CreateMap<ZeroTouchConfigMessage, LogMessageModel>()
+            MappingHelper.IgnoreAuditable<ZeroTouchConfigMessage, LogMessageModel>(cfg.CreateMap<ZeroTouchConfigMessage, LogMessageModel>()
                 .ForMember(s => s.Id, o => o.MapFrom(m => m.Id))
                 .ForMember(s => s.Message, o => o.MapFrom(m => m.Message))
                 .ForMember(s => s.SenderIPAddress, o => o.MapFrom(m => m.SenderIPAddress))
@@ -493,7 +498,7 @@ namespace RalreTra.Application.Controls.Helpers
                 );
 
             // Go from diag log message to zero touch config message
-            MappingHelper.IgnoreAuditable<LogMessageModel, ZeroTouchConfigMessage>(Mapper.CreateMap<LogMessageModel, ZeroTouchConfigMessage>()
+            MappingHelper.IgnoreAuditable<LogMessageModel, ZeroTouchConfigMessage>(cfg.CreateMap<LogMessageModel, ZeroTouchConfigMessage>()
                 .ForMember(m => m.Id, o => o.MapFrom(s => s.Id))
                 .ForMember(m => m.MessageType, o => o.MapFrom(s => s.MessageType))
                 .ForMember(m => m.SenderIPAddress, o => o.MapFrom(s => s.SenderIPAddress))
@@ -505,7 +510,7 @@ namespace RalreTra.Application.Controls.Helpers
             );
 
             // Go from controller message to diag log message
-            MappingHelper.IgnoreAuditable<ControllerMessage, LogMessageModel>(Mapper.CreateMap<ControllerMessage, LogMessageModel>()
+            MappingHelper.IgnoreAuditable<ControllerMessage, LogMessageModel>(cfg.CreateMap<ControllerMessage, LogMessageModel>()
                 .ForMember(s => s.Id, o => o.MapFrom(m => m.Id))
                 .ForMember(s => s.Message, o => o.MapFrom(m => m.Message))
                 .ForMember(s => s.SenderIPAddress, o => o.MapFrom(m => m.SenderIPAddress))
@@ -514,7 +519,7 @@ namespace RalreTra.Application.Controls.Helpers
                 );
 
             // Go from diag log message to controller message
-            MappingHelper.IgnoreAuditable<LogMessageModel, ControllerMessage>(Mapper.CreateMap<LogMessageModel, ControllerMessage>()
+            MappingHelper.IgnoreAuditable<LogMessageModel, ControllerMessage>(cfg.CreateMap<LogMessageModel, ControllerMessage>()
                 .ForMember(m => m.Id, o => o.MapFrom(s => s.Id))
                 .ForMember(m => m.MessageType, o => o.MapFrom(s => s.MessageType))
                 .ForMember(m => m.SenderIPAddress, o => o.MapFrom(s => s.SenderIPAddress))
@@ -522,6 +527,8 @@ namespace RalreTra.Application.Controls.Helpers
                 .ForMember(m => m.Message, o => o.MapFrom(s => s.Message))
             );
             ///Https://github.com/jbogard/AutoMapper/wiki/Configuration-validation
+            MappingConfiguration.CreateSwitchMapping(cfg);
+            });
             Mapper.AssertConfigurationIsValid();
             #endregion
         }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RalreTra.Application.Base;
 using RalreTra.Application.Controls.Model;
 
 namespace RalreTra.Application.Controls.Interfaces

@@ -23,6 +23,11 @@ namespace RalreTra.Application.Controls.Model
             return IsUserInRole(user, "admin");
         }
 
+        public static bool IsAdmin(this User user)
+        {
+            return user != null && user.Roles != null && user.Roles.Any(r => "admin".Equals(r.Code, StringComparison.CurrentCultureIgnoreCase));
+        }
+
         public static bool IsUser(this UserModel user)
         {
             return IsUserInRole(user, "user");

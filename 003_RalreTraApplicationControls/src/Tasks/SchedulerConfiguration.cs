@@ -41,7 +41,7 @@ namespace RalreTra.Application.Controls.Tasks
 					.RepeatForever())
 				.Build();
 
-			_scheduler.ScheduleJob(jobDetail, trigger);
+			_scheduler.ScheduleJob(jobDetail, trigger).GetAwaiter().GetResult();
 		}
 
 		private void ScheduleTriggerLayer2DiscoveryJob()
@@ -56,9 +56,9 @@ namespace RalreTra.Application.Controls.Tasks
 					.RepeatForever())
 				.Build();
 
-			_scheduler.ScheduleJob(jobDetail, trigger);
+			_scheduler.ScheduleJob(jobDetail, trigger).GetAwaiter().GetResult();
 			// Discovery is registered paused and runs only after something resumes it by this key.
-			_scheduler.PauseJob(JobNames.ScheduleLayer2Discovery);
+			_scheduler.PauseJob(JobNames.ScheduleLayer2Discovery).GetAwaiter().GetResult();
 		}
 
 		private void SynchUsersListJob()
@@ -73,7 +73,7 @@ namespace RalreTra.Application.Controls.Tasks
 					.RepeatForever())
 				.Build();
 
-			_scheduler.ScheduleJob(jobDetail, trigger);
+			_scheduler.ScheduleJob(jobDetail, trigger).GetAwaiter().GetResult();
 		}
 
 		private void SyncKnownSwitchesLevel2()
@@ -88,7 +88,7 @@ namespace RalreTra.Application.Controls.Tasks
 					.RepeatForever())
 				.Build();
 
-			_scheduler.ScheduleJob(jobDetail, trigger);
+			_scheduler.ScheduleJob(jobDetail, trigger).GetAwaiter().GetResult();
 		}
 	}
 }

@@ -11,16 +11,16 @@ namespace RalreTra.Application.Controls.Tasks
 			// without triggers.
 			if (!scheduler.IsStarted || scheduler.IsShutdown) return null;
 
-			var jobDetail = scheduler.GetJobDetail(jobKey);
+			var jobDetail = scheduler.GetJobDetail(jobKey).GetAwaiter().GetResult();
 			if (jobDetail == null)
 				return null;
 
-			var triggers = scheduler.GetTriggersOfJob(jobDetail.Key);
+			var triggers = scheduler.GetTriggersOfJob(jobDetail.Key).GetAwaiter().GetResult();
 			if (!triggers.Any()) return null;
 
 			foreach (var trigger in triggers)
 			{
-				var triggerState = scheduler.GetTriggerState(trigger.Key);
+				var triggerState = scheduler.GetTriggerState(trigger.Key).GetAwaiter().GetResult();
 				// One paused trigger is enough to report the job as paused.
 				if (TriggerState.Paused.Equals(triggerState))
 				{

@@ -2,7 +2,6 @@ using System.Windows.Input;
 
 using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.Model;
-using RalreTra.Application.Controls.Localization_;
 using RalreTra.Application.Controls.ViewModel.Base;
 
 namespace RalreTra.Application.Controls.ViewModel

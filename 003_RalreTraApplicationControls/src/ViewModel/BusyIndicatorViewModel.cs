@@ -1,12 +1,8 @@
 using Microsoft.Win32;
 
 using RalreTra.Application.Controls.Helpers.Commands;
-using RalreTra.Application.Controls.Misc;
 using RalreTra.Application.Controls.Model;
-using RalreTra.Application.Controls.Policies;
 using RalreTra.Application.Controls.ViewModel.Base;
-using RalreTra.Application.Controls.Localization_;
-using RalreTra.Application.Controls.Services.Interfaces;
 using RalreTra.Common.Interfaces;
 
 namespace RalreTra.Application.Controls.ViewModel

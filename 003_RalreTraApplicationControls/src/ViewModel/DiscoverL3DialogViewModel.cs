@@ -13,7 +13,6 @@ using Telerik.Windows.Controls.GridView;
 using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.Common.Interfaces;
-using RalreTra.Common.IpAddressing;
 using RalreTra.Controller.Utils;
 using RalreTra.Application.Controls.Dialogs;
 using RalreTra.Domain.Domain.UserDomain;

@@ -4,7 +4,6 @@ using GalaSoft.MvvmLight;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
 using RalreTra.Application.Controls.Dialogs;
-using RalreTra.Application.Controls.Extentions;
 using RalreTra.Application.Controls.Helpers;
 using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.Model;
@@ -896,7 +895,7 @@ namespace RalreTra.Application.Controls.ViewModel
             // The list is cleared whenever discovery starts, so entries from an earlier run or
             // another mode are not mixed in.
             DiscoveredSwitches.Clear();
-            _scheduler.ResumeJob(JobNames.ScheduleLayer2Discovery);
+            _scheduler.ResumeJob(JobNames.ScheduleLayer2Discovery).GetAwaiter().GetResult();
             CanChangeDiscoverySettings = false;
             StartListener();
             CommandManager.InvalidateRequerySuggested();
@@ -1011,7 +1010,7 @@ namespace RalreTra.Application.Controls.ViewModel
             // A shut-down scheduler cannot be paused, so this check skips the pause for it.
             // Closing during shutdown then does not throw.
             if (!_scheduler.IsShutdown)
-                _scheduler.PauseJob(JobNames.ScheduleLayer2Discovery);
+                _scheduler.PauseJob(JobNames.ScheduleLayer2Discovery).GetAwaiter().GetResult();
             CanChangeDiscoverySettings = true;
             StopListener();
             CommandManager.InvalidateRequerySuggested();

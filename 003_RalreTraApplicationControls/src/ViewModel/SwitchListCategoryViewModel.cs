@@ -4,7 +4,6 @@ using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
 using RalreTra.Application.Controls.Dialogs;
-using RalreTra.Application.Controls.Exceptions;
 using RalreTra.Application.Controls.Helpers;
 using RalreTra.Application.Controls.Helpers.Behaviours.DragDropHelpers;
 using RalreTra.Application.Controls.Helpers.Commands;
@@ -12,10 +11,8 @@ using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.Properties;
 using RalreTra.Application.Controls.Tasks.Jobs;
 using RalreTra.Application.Controls.ViewModel.Base;
-using RalreTra.Common.ExceptionHandling;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.Messaging.Discovery;
-using RalreTra.Common.Messaging.MessageHandling;
 using RalreTra.Common.Messaging.SwitchLists;
 using RalreTra.Domain;
 using RalreTra.Domain.Domain.SwitchDomain;
@@ -36,7 +33,6 @@ using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.TreeListView;
 using Telerik.Windows.DragDrop;
 using Telerik.Windows.DragDrop.Behaviors;
-using ExceptionHandling = RalreTra.Common.ExceptionHandling;
 
 namespace RalreTra.Application.Controls.ViewModel
 {
@@ -560,7 +556,7 @@ namespace RalreTra.Application.Controls.ViewModel
             // null check.
             var switchInfo = new SwitchObjectLockDto
             {
-                User = msg.User ?? new User { Id = 0 },
+                User = msg.User ?? new RalreTra.Domain.Domain.UserDomain.User { Id = 0 },
                 IsLocked = msg.IsLocked
             };
 

@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight.Messaging;
-using RalreTra.Application.Business;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Domain.Domain.UserDomain;
 using RalreTra.Domain.Enums;

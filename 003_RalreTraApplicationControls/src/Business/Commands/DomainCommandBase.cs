@@ -1,3 +1,4 @@
+using RalreTra.Application.Controls.Business.CommandModels.Base;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Application.Controls.Business.CommandModels;
 using RalreTra.Application.Controls.Business.Commands.Base;

@@ -1,4 +1,3 @@
-using RalreTra.Application.Controls.Extensions;
 
 namespace RalreTra.Application.Controls.Business.Commands
 {

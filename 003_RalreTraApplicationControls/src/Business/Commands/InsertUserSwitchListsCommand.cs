@@ -3,12 +3,9 @@ using GalaSoft.MvvmLight.Messaging;
 using System.Linq;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Common.Messaging.SwitchLists;
-using RalreTra.Controller.Utils.Extensions;
-using RalreTra.Domain.Attributes;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.Domain.Domain.UserDomain;
 using RalreTra.Domain.Enums;
-using RalreTra.Domain.Extensions;
 
 namespace RalreTra.Application.Controls.Business.Commands
 {

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using RalreTra.Domain.Domain.SwitchDomain;
-using RalreTra.Controller.Business.CommandModels.CategoryCommandModels;
-using RalreTra.Domain.Domain.ScenarioDomain;
 using RalreTra.Domain.Enums;
 using GalaSoft.MvvmLight.Messaging;
 using RalreTra.Common.Interfaces;

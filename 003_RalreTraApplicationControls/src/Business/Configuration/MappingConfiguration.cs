@@ -8,20 +8,20 @@ namespace RalreTra.Application.Controls.Business.Configuration
     {
         public static void CreateMappingConfiguration()
         {
-            CreateSwitchMapping();
-            // Validation runs after every map is created, so an unmapped destination member fails
-            // here at startup rather than at the first copy.
+            // The maps below are created by AutoMapperConfig.Configure, in its Initialize. Validation
+            // runs after every map is created, so an unmapped destination member fails here at
+            // startup rather than at the first copy.
             Mapper.AssertConfigurationIsValid();
         }
-        private static void CreateSwitchMapping()
+        internal static void CreateSwitchMapping(IMapperConfigurationExpression cfg)
         {
             // Devices is left out of the copy, and properties without a public setter are skipped
             // so validation does not reject them.
-            Mapper.CreateMap<SwitchlistObject, SwitchlistObject>().ForMember(s => s.Devices, o => { o.Ignore(); }).IgnoreAllPropertiesWithAnInaccessibleSetter();
+            cfg.CreateMap<SwitchlistObject, SwitchlistObject>().ForMember(s => s.Devices, o => { o.Ignore(); }).IgnoreAllPropertiesWithAnInaccessibleSetter();
             // AllDevices is excluded, so copying a switch list leaves that collection on the
             // destination untouched.
-            Mapper.CreateMap<SwitchList, SwitchList>().ForMember(s => s.AllDevices, o => { o.Ignore(); });
-            Mapper.CreateMap<Category, Category>();
+            cfg.CreateMap<SwitchList, SwitchList>().ForMember(s => s.AllDevices, o => { o.Ignore(); });
+            cfg.CreateMap<Category, Category>();
         }
     }
 }

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
 using RalreTra.Common;
-using RalreTra.Domain.Domain.Users;
 
 namespace RalreTra.Application.Controls.Communication.MvvmMessages
 {

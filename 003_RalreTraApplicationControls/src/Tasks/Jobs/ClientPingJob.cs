@@ -5,12 +5,12 @@ using GalaSoft.MvvmLight.Messaging;
 using Newtonsoft.Json;
 using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Business.Events;
-using RalreTra.Application.Controls.Utils;
 using RalreTra.Common.Interfaces;
 using RalreTra.Domain;
 using RalreTra.Domain.Domain.Base;
 using RalreTra.Domain.Enums;
 using NLog;
+using System.Threading.Tasks;
 using Quartz;
 using RalreTra.Common.Models;
 
@@ -53,22 +53,22 @@ namespace RalreTra.Application.Controls.Tasks.Jobs
             get { return ViewModelLocator.Current; }
         }
 
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             if (!_applicationState.Domain.Devices.Loaded)
             {
-                return;
+                return Task.CompletedTask;
             }
             if (_inProgress)
             {
-                return;
+                return Task.CompletedTask;
             }
             // Set before the stopped check, so that return bypasses the finally block and leaves
             // the flag set.
             _inProgress = true;
             if (Locator.IsStopped)
             {
-                return;
+                return Task.CompletedTask;
             }
 
             try
@@ -99,6 +99,7 @@ namespace RalreTra.Application.Controls.Tasks.Jobs
             {
                 _inProgress = false;
             }
+            return Task.CompletedTask;
         }
 
         /// <summary>

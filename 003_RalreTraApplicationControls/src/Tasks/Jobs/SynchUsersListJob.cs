@@ -1,10 +1,10 @@
 using System;
 using CommonServiceLocator;
 using GalaSoft.MvvmLight.Messaging;
+using System.Threading.Tasks;
 using Quartz;
 using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Business.Events;
-using RalreTra.Application.Controls.Utils;
 using RalreTra.Common.Interfaces;
 using RalreTra.Domain.Domain.SwitchDomain;
 using NLog;
@@ -49,22 +49,22 @@ namespace RalreTra.Application.Controls.Tasks.Jobs
             get { return ViewModelLocator.Current; }
         }
 
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             if (!_applicationState.Domain.Devices.Loaded)
             {
-                return;
+                return Task.CompletedTask;
             }
             if (_inProgress)
             {
-                return;
+                return Task.CompletedTask;
             }
             // Set before the stopped check, so that return skips the finally block below and
             // leaves the flag set.
             _inProgress = true;
             if (Locator.IsStopped)
             {
-                return;
+                return Task.CompletedTask;
             }
 
             try
@@ -96,6 +96,7 @@ namespace RalreTra.Application.Controls.Tasks.Jobs
             {
                 _inProgress = false;
             }
+            return Task.CompletedTask;
         }
 
         #endregion

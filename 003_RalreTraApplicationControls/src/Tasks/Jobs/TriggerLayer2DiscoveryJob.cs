@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
+using System.Threading.Tasks;
 using Quartz;
-using RalreTra.Application.Controls.Communication.Apply;
-using RalreTra.Application.Controls.Communication.Discovery;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
 
 namespace RalreTra.Application.Controls.Tasks.Jobs
@@ -12,7 +11,7 @@ namespace RalreTra.Application.Controls.Tasks.Jobs
     internal class TriggerLayer2DiscoveryJob : IJob
     {
         #region Implementation of IJob
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             // Invoke is synchronous, so the job does not finish until the message handlers have
             // run.
@@ -20,6 +19,7 @@ namespace RalreTra.Application.Controls.Tasks.Jobs
             {
                 Messenger.Default.Send(new DiscoverLayer2Message(this));
             }));
+            return Task.CompletedTask;
         }
         #endregion
     }

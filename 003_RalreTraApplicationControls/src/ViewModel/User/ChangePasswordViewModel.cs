@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using Microsoft.Practices.ServiceLocation;
 using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.ViewModel.Base;

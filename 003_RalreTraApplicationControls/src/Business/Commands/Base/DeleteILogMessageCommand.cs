@@ -2,7 +2,6 @@ using System.Linq;
 using RalreTra.Application.Controls.Business.CommandModels.SyslogMessages;
 using RalreTra.Application.Controls.Business.Commands.Base;
 using RalreTra.Application.Controls.Business.Events;
-using RalreTra.Common.Database.Interfaces;
 using RalreTra.Common.Interfaces;
 using RalreTra.Domain.Domain.ControllerDomain;
 using RalreTra.Domain.Domain.SnmpDomain;

@@ -3,7 +3,6 @@ using RalreTra.Application.Controls.Business.CommandModels.Base;
 using RalreTra.Application.Controls.Business.CommandModels.SnmpTrapMessages;
 using RalreTra.Application.Controls.Business.Commands.Base;
 using RalreTra.Application.Controls.Business.Events;
-using RalreTra.Common.Database.Interfaces;
 using RalreTra.Common.Interfaces;
 using RalreTra.Domain.Domain.SnmpDomain;
 using RalreTra.Domain.Enums;

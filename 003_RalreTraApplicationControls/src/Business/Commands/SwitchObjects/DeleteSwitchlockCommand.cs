@@ -1,6 +1,5 @@
 using RalreTra.Application.Controls.Business.CommandModels.Base;
 using RalreTra.Application.Controls.Business.Commands.Base;
-using RalreTra.Application.Controls.Contracts;
 using RalreTra.Domain.Domain.UserDomain;
 
 namespace RalreTra.Application.Controls.Business.Commands.SwitchObjects

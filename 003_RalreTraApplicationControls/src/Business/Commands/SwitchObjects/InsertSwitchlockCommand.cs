@@ -1,8 +1,6 @@
 using System.ServiceModel;
 using RalreTra.Application.Controls.Business.CommandModels.Base;
 using RalreTra.Application.Controls.Business.Commands.Base;
-using RalreTra.Application.Controls.Contracts;
-using RalreTra.Common.Messaging.User;
 using RalreTra.Domain.Domain.UserDomain;
 using RalreTra.Domain.Interfaces;
 

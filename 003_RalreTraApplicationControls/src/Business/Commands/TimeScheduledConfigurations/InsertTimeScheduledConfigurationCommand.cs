@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using RalreTra.Domain.Domain.SwitchDomain;
-using RalreTra.Controller.Business.CommandModels.CategoryCommandModels;
-using RalreTra.Domain.Domain.ScenarioDomain;
 using GalaSoft.MvvmLight.Messaging;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Common.Interfaces;

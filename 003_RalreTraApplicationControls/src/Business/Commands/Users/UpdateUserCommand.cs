@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
 using RalreTra.Domain.Domain.SwitchDomain;
-using RalreTra.Controller.Business.CommandModels.CategoryCommandModels;
-using RalreTra.Domain.Domain.ScenarioDomain;
 using RalreTra.Common.Interfaces;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
 using RalreTra.Domain.Domain.UserDomain;
