@@ -10,11 +10,13 @@ using RalreTra.Application.Controls.Business.Configuration;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
 using RalreTra.Application.Controls.Dialogs;
 using RalreTra.Application.Controls.Helpers;
+using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.Interfaces;
 using RalreTra.Application.Controls.Tasks;
 using RalreTra.Application.Controls.ViewModel;
 using RalreTra.Application.Controls.ViewModel.Base;
 using RalreTra.Application.Controls.ViewModel.User;
+using RalreTra.Common.CustomExceptions;
 using RalreTra.Common.Helper;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.Listeners;
@@ -427,6 +429,17 @@ namespace RalreTra.Application.Controls
             // All server error text passes through this single handler, which shows it in the
             // ServerNotificationDialog.
             Messenger.Default.Register<ShowServerErrorMessage>(this, m => ServiceLocator.Current.GetInstance<ServerNotificationDialog>().Show(m.NotificationMessage));
+
+            // The view models' commands hand an exception of their action on here: the message of
+            // a check (CommandValidationException, UserFriendlyException) as a warning, any other as
+            // an error.
+            Messenger.Default.Register<GenericMessage<Exception>>(this, m =>
+            {
+                if (m.Content is CommandValidationException || m.Content is UserFriendlyException)
+                    WPFMessageBoxes.ShowWarning(m.Content.Message);
+                else
+                    WPFMessageBoxes.ShowError(m.Content.Message);
+            });
 
             Messenger.Default.Register<NORVIDORServiceFaultMessage>(this, m =>
             {

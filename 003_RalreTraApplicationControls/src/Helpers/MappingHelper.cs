@@ -5,11 +5,11 @@ namespace RalreTra.Application.Controls.Helpers
 {
     public static class MappingHelper
     {
-        private static readonly string[] AuditableMembers = { "DateCreated", "CreatedBy", "DateModified", "ModifiedBy" };
+        private static readonly string[] AuditableMembers = { "DateCreated", "CreatedBy", "DateModified", "ModifiedBy", "State" };
 
         /// <summary>
-        /// Leaves the audit fields of the destination (who created or changed it and when) as they
-        /// are; only those the destination has are named.
+        /// Leaves the audit fields of the destination (who created or changed it and when, and its
+        /// change state) as they are; only those the destination has are named.
         /// </summary>
         public static IMappingExpression<TSource, TDestination> IgnoreAuditable<TSource, TDestination>(IMappingExpression<TSource, TDestination> expression)
         {
