@@ -140,6 +140,12 @@ namespace RalreTra.Application.Controls.Model
         public bool ValidateUsername { get; set; }
 
         [Display(AutoGenerateField = false)]
+        public bool IsSystemDomain { get; set; }
+
+        [Display(AutoGenerateField = false)]
+        public bool Editable { get; set; }
+
+        [Display(AutoGenerateField = false)]
         public int? LastSwitchListId { get; set; }
 
         [Display(AutoGenerateField = false)]

@@ -1,3 +1,4 @@
+using RalreTra.Common.Messaging.Files;
 using RalreTra.Common.Messaging.Settings;
 
 namespace RalreTra.Common.Interfaces
@@ -22,5 +23,13 @@ namespace RalreTra.Common.Interfaces
         ResponseSaveTimeScheduledConfigurationMessage SaveTimeScheduledConfiguration(RequestSaveTimeScheduledConfigurationMessage message);
 
         bool DeleteTimeScheduledConfiguration(RequestDeleteTimeScheduledConfigurationMessage message);
+
+        ResponseUniquePredefinedDeviceConfirmationMessage IsPredefinedDeviceUnique(RequestUniquePredefinedDeviceConfirmationMessage message);
+
+        ResponseGetPredefinedDevicesMessage GetPredefinedDevices(RequestGetPredefinedDevicesMessage message);
+
+        ResponseGetConfigFilesOnServerMessage GetConfigFilesOnServer(RequestGetConfigFilesOnServerMessage message);
+
+        ResponseGetTimeScheduledConfigurationsMessage GetTimeScheduledConfigurations(RequestGetTimeScheduledConfigurationsMessage message);
     }
 }

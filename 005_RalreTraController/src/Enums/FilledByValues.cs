@@ -20,6 +20,11 @@ namespace RalreTra.Controller.Enums
         Manual,
         Ping,
         UDP_StateRequestIPv6,
+        // Further sources the client's device grid (003 SwitchModel) tells apart.
+        File,
+        Temporary,
+        SNMP,
+        Mixed,
 
         // Names the UDP reply mappers use: a life packet answers the discovery request, a version
         // state reply answers the state request.

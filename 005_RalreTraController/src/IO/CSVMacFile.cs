@@ -26,5 +26,14 @@ namespace RalreTra.Controller.IO
             }
             return new List<string>();
         }
+
+        /// <summary>
+        /// The fields of every line that is not blank, in file order.
+        /// </summary>
+        public static IEnumerable<List<string>> GetValuesFromFile(string filename, char separator)
+        {
+            return File.ReadAllLines(filename).Where(line => line.Trim().Length > 0)
+                .Select(line => line.Split(separator).Select(f => f.Trim()).ToList()).ToList();
+        }
     }
 }

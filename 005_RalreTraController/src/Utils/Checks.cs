@@ -131,7 +131,7 @@ namespace RalreTra.Controller.Utils
             return al.IndexOf(colName) >= 0;
         }
 
-        public static bool IsIpAddress(string ipaddr)
+        public static bool IsIpAddress(this string ipaddr)
         {
             try
             {
@@ -145,7 +145,7 @@ namespace RalreTra.Controller.Utils
             }
         }
 
-        public static bool IsMacAddress(string macAddr)
+        public static bool IsMacAddress(this string macAddr)
         {
             if (macAddr.Length == 12)
             {
@@ -372,7 +372,7 @@ namespace RalreTra.Controller.Utils
             return false;
         }
 
-        public static bool MACAdressesIdentical(string mac1, string mac2)
+        public static bool MACAdressesIdentical(this string mac1, string mac2)
         {
             if (string.IsNullOrEmpty(mac1) || string.IsNullOrEmpty(mac2)) return false;
             // Addresses are compared case-insensitively, with any ":MC" marker removed.

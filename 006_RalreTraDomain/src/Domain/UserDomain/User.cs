@@ -54,6 +54,9 @@ namespace RalreTra.Domain.Domain.UserDomain
         [DataMember]
         public List<Port> Ports { get; set; }
 
+        [DataMember]
+        public List<SwitchDomain.SwitchList> SwitchList { get; set; }
+
         [NotMapped]
         [DataMember]
         public string Token { get; set; }
