@@ -10,11 +10,13 @@ using RalreTra.Application.Controls.Business.Configuration;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
 using RalreTra.Application.Controls.Dialogs;
 using RalreTra.Application.Controls.Helpers;
+using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.Interfaces;
 using RalreTra.Application.Controls.Tasks;
 using RalreTra.Application.Controls.ViewModel;
 using RalreTra.Application.Controls.ViewModel.Base;
 using RalreTra.Application.Controls.ViewModel.User;
+using RalreTra.Common.CustomExceptions;
 using RalreTra.Common.Helper;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.Listeners;
@@ -141,7 +143,7 @@ namespace RalreTra.Application.Controls
                     // The lambda runs on first resolve and the result is cached. StartScheduler,
                     // StopScheduler, PauseScheduler, ResumeScheduler and TriggerJob therefore all
                     // act on one scheduler.
-                    SimpleIoc.Default.Register(() => ServiceLocator.Current.GetInstance<ISchedulerFactory>().GetScheduler());
+                    SimpleIoc.Default.Register(() => ServiceLocator.Current.GetInstance<ISchedulerFactory>().GetScheduler().GetAwaiter().GetResult());
                 }
             }
 
@@ -428,6 +430,17 @@ namespace RalreTra.Application.Controls
             // ServerNotificationDialog.
             Messenger.Default.Register<ShowServerErrorMessage>(this, m => ServiceLocator.Current.GetInstance<ServerNotificationDialog>().Show(m.NotificationMessage));
 
+            // The view models' commands hand an exception of their action on here: the message of
+            // a check (CommandValidationException, UserFriendlyException) as a warning, any other as
+            // an error.
+            Messenger.Default.Register<GenericMessage<Exception>>(this, m =>
+            {
+                if (m.Content is CommandValidationException || m.Content is UserFriendlyException)
+                    WPFMessageBoxes.ShowWarning(m.Content.Message);
+                else
+                    WPFMessageBoxes.ShowError(m.Content.Message);
+            });
+
             Messenger.Default.Register<NORVIDORServiceFaultMessage>(this, m =>
             {
                 string s = m.FaultCode;
@@ -513,7 +526,7 @@ namespace RalreTra.Application.Controls
             try
             {
                 // Shutdown is called on the scheduler instance cached in the container.
-                ServiceLocator.Current.GetInstance<IScheduler>().Shutdown();
+                ServiceLocator.Current.GetInstance<IScheduler>().Shutdown().GetAwaiter().GetResult();
             }
             finally
             {
@@ -533,7 +546,7 @@ namespace RalreTra.Application.Controls
             // restart it.
             if (!scheduler.IsStarted)
             {
-                scheduler.Start();
+                scheduler.Start().GetAwaiter().GetResult();
             }
             IsStopping = false;
             // The flags are cleared only after the scheduler has been started.
@@ -552,7 +565,7 @@ namespace RalreTra.Application.Controls
             // returned.
             if (!IsStopping && !IsStopped && !IsPaused)
             {
-                scheduler.PauseAll();
+                scheduler.PauseAll().GetAwaiter().GetResult();
                 IsPaused = true;
             }
         }
@@ -565,7 +578,7 @@ namespace RalreTra.Application.Controls
             // a stopped or unpaused scheduler does nothing.
             if (!IsStopping && !IsStopped && IsPaused)
             {
-                scheduler.ResumeAll();
+                scheduler.ResumeAll().GetAwaiter().GetResult();
                 IsPaused = false;
             }
         }
@@ -579,7 +592,7 @@ namespace RalreTra.Application.Controls
             if (!IsStopping && !IsStopped && !IsPaused)
             {
                 // A null key falls back to JobNames.SynchUsersListJob.
-                scheduler.TriggerJob(jobKey ?? JobNames.SynchUsersListJob);
+                scheduler.TriggerJob(jobKey ?? JobNames.SynchUsersListJob).GetAwaiter().GetResult();
             }
         }
 
