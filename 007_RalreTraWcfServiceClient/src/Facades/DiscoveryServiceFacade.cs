@@ -670,8 +670,9 @@ namespace RalreTra.WcfServiceClient.Facades
 		{
 			BaseResponse res = null;
 		    // The log messages are sent as an object list. The server works out which kind each
-		    // one is.
-		    var request = new ValueListRequest<object>(iLogMessagesRequest);
+		    // one is. They go in an object[] of their own: the ILogMessage[] itself only stands in
+		    // for one, and Mono's serializer cannot write it as such.
+		    var request = new ValueListRequest<object>(System.Linq.Enumerable.ToArray<object>(iLogMessagesRequest));
 
 			ExecuteServiceMethod(request, msg =>
 			{

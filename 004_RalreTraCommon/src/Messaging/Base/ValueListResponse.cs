@@ -1,8 +1,15 @@
 using System;
 using System.Runtime.Serialization;
+using RalreTra.Domain.Domain.ControllerDomain;
+using RalreTra.Domain.Domain.SnmpDomain;
+using RalreTra.Domain.Domain.SyslogDomain;
+using RalreTra.Domain.Domain.ZeroTouchConfig;
 
 namespace RalreTra.Common.Messaging.Base
 {
+    // The log messages an object list carries (GetAllLogMessages, DeleteLogMessages): the contracts
+    // name them as [ServiceKnownType], which Mono's serializer does not read.
+    [KnownType(typeof(SyslogMessage)), KnownType(typeof(SnmpTrapMessage)), KnownType(typeof(ZeroTouchConfigMessage)), KnownType(typeof(ControllerMessage))]
     [Serializable]
     [DataContract( IsReference = true , Name = "ValueListResponseOfType{0}" )]
     public class ValueListResponse< T > : BaseResponse
