@@ -7,7 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
+using System.Threading;
 using NLog;
 using RalreTra.Common.Listeners;
 using RalreTra.Common.Managers;
@@ -245,7 +245,8 @@ namespace RalreTra.StandInServer
 				if (m.EnableLogMessagesListening && _syslog == null)
 				{
 					_syslog = new UdpClient(new IPEndPoint(_address, _syslogPort));
-					Task.Run(() => Receive(_syslog));
+					var socket = _syslog;
+					new Thread(() => Receive(socket)) { IsBackground = true }.Start();
 				}
 				else if (!m.EnableLogMessagesListening && _syslog != null)
 				{
@@ -253,6 +254,7 @@ namespace RalreTra.StandInServer
 					_syslog = null;
 				}
 				S.Settings.AppSettings.LogMessagesListeningRunning = m.EnableLogMessagesListening;
+				S.ControllerLog(s, LogMessageType.ControllerSettingsChanged, "Log messages listening " + (m.EnableLogMessagesListening ? "started" : "stopped"));
 				return true;
 			});
 		}

@@ -10,7 +10,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
+using System.Threading;
 
 namespace RalreTra.StandInServer
 {
@@ -23,7 +23,7 @@ namespace RalreTra.StandInServer
 			var listener = new HttpListener();
 			listener.Prefixes.Add(prefix);
 			listener.Start();
-			Task.Run(() =>
+			new Thread(() =>
 			{
 				while (true)
 				{
@@ -43,7 +43,7 @@ namespace RalreTra.StandInServer
 					}
 					context.Response.Close();
 				}
-			});
+			}) { IsBackground = true }.Start();
 		}
 
 		static void Upload(HttpListenerRequest request)

@@ -82,6 +82,9 @@ namespace RalreTra.StandInServer
 			if (!IPAddress.TryParse(uri.Host, out address))
 				address = IPAddress.Loopback;
 			int syslogPort = args.Length > 1 ? int.Parse(args[1]) : 514;
+			// Mono's service hosts each keep pool threads waiting for requests; without more pool
+			// threads at hand, the first requests wait seconds for the pool to grow.
+			ThreadPool.SetMinThreads(64, 64);
 
 			Host(baseUrl, "/UsersService/", typeof(IUsersService), new UsersService());
 			Host(baseUrl, "/DiscoveryService/", typeof(IDiscoveryService), new DiscoveryService(address, syslogPort));

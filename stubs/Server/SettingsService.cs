@@ -54,7 +54,9 @@ namespace RalreTra.StandInServer
 			return removed.Count > 0;
 		}
 
-		public ResponseGetAllSettingsMessage GetAllSettings(RequestGetAllSettingsMessage m) { return Do(m, s => Settings); }
+		// The client loads the settings at login before it keeps its token (LoginViewModel.DoLogin),
+		// so they are served without a session.
+		public ResponseGetAllSettingsMessage GetAllSettings(RequestGetAllSettingsMessage m) { lock (S.Lock) return Settings; }
 		public ResponseGetAutoDiscoverySettingsMessage GetAutoDiscoverySettings(RequestGetAutoDiscoverySettingsMessage m) { return Do(m, s => new ResponseGetAutoDiscoverySettingsMessage { AutoDiscoverySettings = Settings.AutoDiscoverySettings }); }
 		public ResponseGetAppSettingsMessage GetAppSettings(RequestGetAppSettingsMessage m) { return Do(m, s => new ResponseGetAppSettingsMessage { AppSettings = Settings.AppSettings }); }
 		public ResponseGetGeneralSettingsMessage GetGeneralSettings(RequestGetGeneralSettingsMessage m) { return Do(m, s => new ResponseGetGeneralSettingsMessage { GeneralSettings = Settings.GeneralSettings }); }

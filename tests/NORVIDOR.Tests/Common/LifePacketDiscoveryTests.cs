@@ -35,7 +35,7 @@ namespace NORVIDOR.Tests.Common
 			return new DiscoveryManager(Log, udp, new GeneralSettings { InternetProtocolVersion = Internet_Protocol_Version_Values.IPv4_only });
 		}
 
-		static byte[] LifePacket(ushort vendor, string name, string mac, byte macState = 0, ushort flags = 0)
+		internal static byte[] LifePacket(ushort vendor, string name, string mac, byte macState = 0, ushort flags = 0)
 		{
 			var p = new UDP_Response_Life_Packet_t { vendor_value = vendor, response_type = 9, ip_address = Converter.IPAddress2Number("127.0.0.9"), switch_type = 12, mgmt_hw_version = 5, mac_state = macState, status_flags = flags };
 			p.switch_name = Converter.String2Byte(name, UDP_Request.NAME_LEN);

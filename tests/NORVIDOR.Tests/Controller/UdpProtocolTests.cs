@@ -18,7 +18,7 @@ namespace NORVIDOR.Tests.Controller
 	/// </summary>
 	public class UdpProtocolTests
 	{
-		static readonly IPAddress Device = IPAddress.Parse("127.0.0.5");
+		internal static readonly IPAddress Device = IPAddress.Parse("127.0.0.5");
 
 		static NscmUDPClient Client()
 		{
@@ -26,7 +26,7 @@ namespace NORVIDOR.Tests.Controller
 		}
 
 		/// <summary>Answers each request on port 50266 with what answer makes of it.</summary>
-		static UdpClient FakeDevice(Func<UDP_Request, object> answer)
+		internal static UdpClient FakeDevice(Func<UDP_Request, object> answer)
 		{
 			var socket = new UdpClient(new IPEndPoint(Device, NscmUDPClient.UDPPort));
 			new Thread(() =>
