@@ -25,6 +25,7 @@ namespace Switch
         public static IDisposable Listen(Device device, IPAddress address)
         {
             var listener = new TcpListener(address, 22);
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             var config = new SshSessionConfiguration(true, false, false);
             config.KeyExchangeAlgorithms.Clear();
