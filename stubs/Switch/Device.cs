@@ -62,7 +62,6 @@ namespace Switch
         {
             this.folder = folder;
             Directory.CreateDirectory(folder);
-            ports = options.ContainsKey("-ports") ? int.Parse(options["-ports"]) : 8;
             if (File.Exists(DatFile))
             {
                 Config.ReadConfigFile(DatFile);
@@ -71,6 +70,7 @@ namespace Switch
             {
                 // First start: the type plate from the start arguments, then factory settings with the name.
                 mac = Converter.MacAddrWithoutSeparator(mac);
+                int ports = options.ContainsKey("-ports") ? int.Parse(options["-ports"]) : 8;
                 var plate = Config.Cfg_EEPROM;
                 plate.GBez = Fixed("Stand-in switch " + ports + " ports", Cfg.CFGGBEZLEN);
                 plate.GType = Fixed(ports.ToString("0000"), 4);
@@ -88,6 +88,7 @@ namespace Switch
                 Factory(Config);
                 Config.Cfg_All.SwIdent.Name = Converter.String2Char(name, UDP_Request.NAME_LEN);
             }
+            ports = Config.Cfg_Cap.Port_Type_Cap.Count(t => t != 0);
             Config.Cfg_EEPROM.MacAdr = Fixed(Converter.MacAddrWithoutSeparator(mac), Cfg.MAC_ADDR_BYTES_ASCII);
             Address = address;
             Config.Cfg_All.IPCfg.IP_Addr = Converter.IPAddress2Number(address.ToString());

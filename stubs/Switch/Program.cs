@@ -4,6 +4,8 @@
 // It answers the UDP requests on <ip>:50266, sends life packets to 127.0.0.1:50268 every S seconds
 // (default 5, 0 = none), serves TFTP on <ip>:69, SCP (SSH) on <ip>:22 and SNMPv3 on <ip>:161 (the
 // ports below 1024 need root), and prints "ready" once it listens. It runs until it is killed.
+// The name (and the -fw/-ports type plate) is taken on the first start in a folder; later starts
+// keep what config.dat holds. Address, MAC, -user, -password and -auth apply on every start.
 using System;
 using System.Collections.Generic;
 using System.IO;
