@@ -219,7 +219,7 @@ namespace Telerik.WinControls.UI
         {
             var row = new GridViewRowInfo(grid, null);
             for (int i = 0; i < values.Length && i < grid.Columns.Count; i++) row.Values[grid.Columns[i]] = values[i];
-            Add(row);
+            base.Add(row);
             return row;
         }
     }

@@ -190,7 +190,7 @@ namespace Telerik.WinControls.UI
             updating++;
             Rows.Clear();
             if (dataSource is IList list)
-                foreach (var item in list) Rows.Add(old.TryGetValue(item, out var row) ? row : new GridViewRowInfo(this, item));
+                foreach (var item in list) Rows.Insert(Rows.Count, old.TryGetValue(item, out var row) ? row : new GridViewRowInfo(this, item));
             selected.IntersectWith(Rows);
             EndUpdate();
         }
