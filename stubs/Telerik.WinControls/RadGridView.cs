@@ -323,6 +323,7 @@ namespace Telerik.WinControls.UI
 
         void ColumnHeaderMouseClickHandler(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right) OpenMenu(-1, e.ColumnIndex);
             if (e.Button != MouseButtons.Left || !EnableSorting) return;
             var name = shown[e.ColumnIndex].Name;
             var sort = SortDescriptors.FirstOrDefault(d => FindColumn(d.PropertyName) == shown[e.ColumnIndex]);
@@ -330,18 +331,23 @@ namespace Telerik.WinControls.UI
             if (sort == null || sort.Direction == ListSortDirection.Descending) SortDescriptors.Add(name, sort == null ? ListSortDirection.Ascending : ListSortDirection.Descending);
         }
 
-        /// <summary>A right click selects the row under it, then offers the grid's menu through ContextMenuOpening.</summary>
+        /// <summary>A right click on a cell selects its row, then offers the grid's menu through ContextMenuOpening.</summary>
         void CellMouseDownHandler(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Right || e.ColumnIndex < 0) return;
-            if (e.RowIndex >= 0 && !view.Rows[e.RowIndex].Selected)
+            if (e.Button != MouseButtons.Right || e.ColumnIndex < 0 || e.RowIndex < 0) return;
+            if (!view.Rows[e.RowIndex].Selected)
             {
                 ClearSelection();
                 view.CurrentCell = view[e.ColumnIndex, e.RowIndex];
             }
-            var cell = Element(e.RowIndex, e.ColumnIndex);
+            OpenMenu(e.RowIndex, e.ColumnIndex);
+        }
+
+        void OpenMenu(int row, int column)
+        {
+            var cell = Element(row, column);
             var menu = new RadContextMenu();
-            if (e.RowIndex < 0) HeaderMenu(menu, shown[e.ColumnIndex]);
+            if (row < 0) HeaderMenu(menu, shown[column]);
             else menu.Items.Add(Item("Copy", "Copy", CopySelection));
             var args = new ContextMenuOpeningEventArgs(cell, menu);
             ContextMenuOpening?.Invoke(this, args);
