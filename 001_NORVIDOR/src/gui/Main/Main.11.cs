@@ -72,6 +72,9 @@ namespace NORVIDOR.gui.Main
             None = 0,
             Insert = 1,
             Update = 2,
+            // The names other callers use for the same results.
+            Add = Insert,
+            NotAdded = None,
         };
 
         #endregion
@@ -160,7 +163,7 @@ namespace NORVIDOR.gui.Main
 
                 // Disable some context menus and buttons
                 EnableSingleGridActions(false);
-                EnableSimultaneousGridActions(false);
+                EnableSimultaneousGridActions(false, false, false, false);
 
                 string timeStarted;
 
@@ -382,7 +385,7 @@ namespace NORVIDOR.gui.Main
             }
 
             EnableSingleGridActions(true);
-            EnableSimultaneousGridActions(true);
+            EnableSimultaneousGridActions(true, false, false, false);
             ClearRadGridViewSelectionForCheckedColumnUpdate();
 
             if (Globals.ClientServer && args.InteractSwitchType == InteractSwitchType.UpdateFirmware)

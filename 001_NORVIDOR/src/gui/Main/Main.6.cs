@@ -109,7 +109,7 @@ namespace NORVIDOR.gui.Main
                             dir += @"history\";
                             // The history folder is created first so Directory.GetFiles does not
                             // throw when it does not exist yet.
-                            FileUtils.CreatePaths(dir);
+                            FileUtils.CreatePaths(new[] { dir });
 
                             String[] files = Directory.GetFiles(dir, filenameWPath + "*.*");
                             foreach (var file in files)

@@ -43,6 +43,7 @@ using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.Model.Search;
 using RalreTra.Application.Controls.ViewModel;
+using SwitchListViewModel = NORVIDOR.common.SwitchListViewModel;
 using RalreTra.Controller.Net;
 using RalreTra.Domain.Domain.UserDomain.AccessRights;
 using RalreTra.Domain.Messages.DeviceListMessages;
@@ -108,7 +109,7 @@ namespace NORVIDOR.gui.Main
             var counter = 0;
             var max = loadSwitchlistBackgroundWorkerArguments.Switches.Count;
             var newViewModels = new List<SwitchListViewModel>();
-            foreach (var switchlistObject in loadSwitchlistBackgroundWorkerArguments.Switches)
+            foreach (SwitchlistObject switchlistObject in loadSwitchlistBackgroundWorkerArguments.Switches)
             {
                 // The post-increment passes the count before this device, so the bar runs from 0
                 // to max-1. Only every 10th device asks for a redraw, which keeps the status strip
@@ -293,7 +294,7 @@ namespace NORVIDOR.gui.Main
                 ShowStatusInStatusStrip(false, string.Empty, false, 0, 0, 0, true);
 
                 ShowStatusInStatusStrip(true, "Inserting devices", true, 0, parameters.Categories.Count, 0, true);
-                foreach (var switchlistObject in parameters.Switches)
+                foreach (SwitchlistObject switchlistObject in parameters.Switches)
                 {
                     _logger.Info("\tInserting device " + switchlistObject.IPAddressVX(NorvoNia.managerInternetProtocolVersion));
                     ShowStatusInStatusStrip(true, "Inserting devices", true, 0, max,
@@ -588,7 +589,7 @@ namespace NORVIDOR.gui.Main
 
             _threadArray.Stop();
 
-            EnableSimultaneousGridActions(true);
+            EnableSimultaneousGridActions(true, false, false, false);
             EnableSingleGridActions(true);
             UpdateLabelNumCheckSwitches();
             ShowStatusInStatusStrip(false, String.Empty, false, 0, 0, 0, true);

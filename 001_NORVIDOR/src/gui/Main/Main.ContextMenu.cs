@@ -55,7 +55,7 @@ namespace NORVIDOR.gui.Main
             // step.
             _scpfiletransfer.UpdatesFinished += (o, args) => EnableSimultaneousGridActions(true, false, false, false);
             _scpfiletransfer.UpdatesFinished += (o, args) => EnableSingleGridActions(true);
-            _scpfiletransfer.UpdatesFinished += (o, args) => ShowStatusInStatusStrip(false, string.Empty, false);
+            _scpfiletransfer.UpdatesFinished += (o, args) => ShowStatusInStatusStrip(false, string.Empty, false, 0, 0, 0, true);
             _scpfiletransfer.UpdatesFinished += (o, args) => UpdateLabelNumCheckSwitches();
             _scpfiletransfer.UpdatesFinished += (o, args) => FitFirmwareProgressColumn();
             _scpfiletransfer.UpdatesFinished += (o, args) => ClearRadGridViewSelectionForCheckedColumnUpdate();
@@ -88,7 +88,7 @@ namespace NORVIDOR.gui.Main
             EnableSimultaneousGridActions(true, false, false, false);
             EnableSingleGridActions(true);
             UpdateLabelNumCheckSwitches();
-            ShowStatusInStatusStrip(false, string.Empty, false);
+            ShowStatusInStatusStrip(false, string.Empty, false, 0, 0, 0, true);
             FitFirmwareProgressColumn();
             ClearRadGridViewSelectionForCheckedColumnUpdate();
         }

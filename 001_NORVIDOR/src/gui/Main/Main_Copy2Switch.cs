@@ -284,7 +284,7 @@ namespace NORVIDOR.gui.Main
 
                     if (!lockedObject.IsLocked || lockedObject.User.Id == ViewModelLocator.Current.LoginViewModel.CurrentUser.Id)
                     {
-                        ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id);
+                        ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, true);
                     }
                 }
 
@@ -298,7 +298,7 @@ namespace NORVIDOR.gui.Main
                     cfgFile.Cfg_Ext.Reset_Action == 11;
 
 
-                var doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) DoInteractKind.Read);
+                var doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) InteractSwitchType.ReadConfig);
 
                 // If an IPv6 read fails and was not cancelled, the read is retried once over the
                 // device's IPv4 address, provided it has one. The login dialog is turned off so
@@ -311,7 +311,7 @@ namespace NORVIDOR.gui.Main
                 {
                     interactSwitch.ShowLoginDialog = false;
                     interactSwitch.IPAddress = swObject.Value.IPAddressVX(AddressFamily.InterNetwork);
-                    doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) DoInteractKind.Read);
+                    doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) InteractSwitchType.ReadConfig);
                 }
 
                 // A failure with no LogDialog means the interaction never got going, which is
@@ -524,7 +524,7 @@ namespace NORVIDOR.gui.Main
                     continue;
                 }
 
-                doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) DoInteractKind.Write);
+                doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) InteractSwitchType.WriteConfig);
 
                 // The write falls back to IPv4 under the same conditions as the read, except that
                 // return code 7 is excluded. Cancellation is not checked here.
@@ -534,7 +534,7 @@ namespace NORVIDOR.gui.Main
                     && !Checks.IsEmptyIPAddress(swObject.Value.IPAddressVX(AddressFamily.InterNetwork)))
                 {
                     interactSwitch.IPAddress = swObject.Value.IPAddressVX(AddressFamily.InterNetwork);
-                    doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) DoInteractKind.Write);
+                    doInteractWithSwitch = interactSwitch.DoInteractSwitch((int) InteractSwitchType.WriteConfig);
                 }
 
                 // Once success is false it stays false. A later device that succeeds cannot make

@@ -57,13 +57,6 @@ namespace NORVIDOR.gui.Main
             public int NumberOfTasks { get; set; }
         }
 
-        public enum AddOrUpdateSwitchState
-        {
-            None = 0,
-            Add = 1,
-            Update = 2
-        }
-
         public enum ExportInventoryTypes
         {
             XML = 0,
