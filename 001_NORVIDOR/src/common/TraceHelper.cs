@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using NORVIDOR.code.Configuration;
 using NLog;
 using Logger = NLog.Logger;
 

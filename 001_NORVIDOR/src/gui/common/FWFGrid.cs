@@ -177,6 +177,14 @@ namespace NORVIDOR.gui.common
             }
         }
 
+        /// <summary>
+        /// InitGrid without IP address columns.
+        /// </summary>
+        public void InitGrid(string[] columnNames, bool sortable = false)
+        {
+            InitGrid(columnNames, sortable, new string[0]);
+        }
+
         private void FWFGrid_SortedRangeRows(object sender, SortRangeRowsEventArgs e)
         {
             this.ReOrderRowView();

@@ -110,7 +110,7 @@ namespace NORVIDOR.gui.common
         /// non-Master editors in client-server mode, the switch is flagged as locked before the
         /// file check, including on the paths that return false.
         /// </summary>
-        public static bool LockDatabaseFile(string ipAddress, SwitchlistObject switchlistObject, string dbPath, Editor.EditorTypeValues editorType)
+        public static bool LockDatabaseFile(string ipAddress, SwitchlistObject switchlistObject, string dbPath, Editor.EditorTypeValues editorType = Editor.EditorTypeValues.Normal)
         {
             if (editorType != Editor.EditorTypeValues.Master && RalreTra.Controller.Globals.Globals.ClientServer)
             {
@@ -159,7 +159,7 @@ namespace NORVIDOR.gui.common
             return true;
         }
         
-        public static void LockDatabaseFileRemove(string ipAddress, SwitchlistObject switchlistObject, string dbPath, Editor.EditorTypeValues editorType)
+        public static void LockDatabaseFileRemove(string ipAddress, SwitchlistObject switchlistObject, string dbPath, Editor.EditorTypeValues editorType = Editor.EditorTypeValues.Normal)
         {
             if (editorType != Editor.EditorTypeValues.Master && RalreTra.Controller.Globals.Globals.ClientServer)
             {
