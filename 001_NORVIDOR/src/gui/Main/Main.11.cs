@@ -19,41 +19,22 @@ namespace NORVIDOR.gui.Main
     using SourceGrid;
     using SourceGrid.Cells;
     using SourceGrid.Cells.Editors;
-    using SourceGrid.Selection;
     using GalaSoft.MvvmLight.Messaging;
     using System.Timers;
 
 
-    using RalreTra.Controller.AlarmManager;
     using RalreTra.Controller.Enums;
     using RalreTra.Controller.Globals;
     using RalreTra.Controller.Resources;
     using RalreTra.Controller.Utils;
     using RalreTra.Domain.Domain.Base;
     using RalreTra.Domain.Domain.SwitchDomain;
-    using RalreTra.Domain.Utils;
 
     using NORVIDOR.common;
-    using NORVIDOR.dbobjects;
-    using NORVIDOR.config;
-    using NORVIDOR.config.forms;
     using NORVIDOR.gui;
-    using NORVIDOR.gui.About;
     using NORVIDOR.gui.common;
-    using NORVIDOR.gui.Controls;
-    using NORVIDOR.gui.deviceconfigwebgui;
-    using NORVIDOR.gui.deviceconfigtools;
-    using NORVIDOR.gui.logdialogs;
-    using NORVIDOR.gui.options;
-    using NORVIDOR.gui.scanner;
-    using NORVIDOR.gui.DeviceLinks;
-    using NORVIDOR.gui.IPScanner;
-    using NORVIDOR.gui.Reports;
-    using NORVIDOR.gui.switchproperties;
-    using NORVIDOR.gui.Utils;
     using NORVIDOR.gui.Logdialogs;
     using NORVIDOR.IO;
-    using NORVIDOR.logview;
     using NORVIDOR.net;
     using NORVIDOR.utils;
 

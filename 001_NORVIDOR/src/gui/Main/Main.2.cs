@@ -15,8 +15,6 @@ using NORVIDOR.gui.Login;
 using RalreTra.Application.Controls;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
-using RalreTra.Application.Controls.Converters;
-using RalreTra.Controller.Controllers.SwitchController;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Resources;
 using RalreTra.Common.Interfaces;

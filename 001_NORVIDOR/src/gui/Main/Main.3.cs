@@ -17,8 +17,6 @@ using NORVIDOR.common;
 using NORVIDOR.gui.Editor;
 using RalreTra.Controller.Globals;
 using System.Net.Sockets;
-using HelpingHand.Localization.GridView.Data;
-using HelpingHand.Localization.Localization;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using RalreTra.Controller.IO;
@@ -27,23 +25,14 @@ using RalreTra.Controller.Resources;
 using RalreTra.Domain;
 using DevAge.Drawing;
 using DevAge.Windows.Forms;
-using DevAge.Windows.Forms.VisualElements;
 using NORVIDOR.gui.common;
-using NORVIDOR.gui.Settings;
 using NORVIDOR.IO;
-using RalreTra.Common.Constants;
-using NORVIDOR.gui.Quicklauncher;
-using NORVIDOR.gui.Comment;
 using RalreTra.Application.Controls;
-using DevAge.Windows.Forms.Gestures;
 using System.ComponentModel;
-using NORVIDOR.common.SNMP;
-using NORVIDOR.gui.DevChanger;
 using NLog;
 using Quartz;
 using Quartz.Impl;
 using CommonServiceLocator;
-using SNMP_API;
 
 namespace NORVIDOR.gui.Main
 {

@@ -7,8 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
-using NORVIDOR.enums;
-using NORVIDOR.interaction;
 using NORVIDOR.common;
 using NORVIDOR.utils;
 using NORVIDOR.IO;
@@ -16,10 +14,8 @@ using RalreTra.Controller.Enums;
 using RalreTra.Domain.Domain.SwitchDomain;
 using NORVIDOR.gui.common;
 using NORVIDOR.gui.Editor;
-using NORVIDOR.gui.EditorWeblyNW;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;
-using RalreTra.Application.Controls.Telerik.Dialogs;
 using Telerik.WinControls.UI;
 
 namespace NORVIDOR.gui.Main

@@ -18,7 +18,6 @@ using RalreTra.Application.Controls.ViewModel;
 using RalreTra.Common.MasterConfig;
 using RalreTra.Common.MasterConfig.Action;
 using RalreTra.Controller;
-using RalreTra.Controller.Constants;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.IO;
