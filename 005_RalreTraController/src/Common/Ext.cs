@@ -6,6 +6,9 @@ namespace RalreTra.Controller.Common
 {
     public static class Ext
     {
+        /// <summary>Entries of the enhanced VLAN table (Cfg_Ext.VLAN_Table_Enhanced_ID).</summary>
+        public const int VLAN_TABLE_ENHANCED_SIZE = Cfg.VLAN_TABLE_ENTRIES_ENHANCED;
+
         public static class Ext_Values
         {
             /// <summary>Values of Cfg_Ext.Dot1x_mac_bypass.</summary>
@@ -43,6 +46,9 @@ namespace RalreTra.Controller.Common
 
     public static class Ext_2
     {
+        /// <summary>Entries of the 256 VLAN table (Cfg_Ext_2.VLAN_256_ID).</summary>
+        public const int VLAN_TABLE_SIZE_256 = Cfg.VLAN_256_TABLE_ENTRIES;
+
         /// <summary>Values of Cfg_Ext_2.dot1x_reauth_inaccessible_mode.</summary>
         public enum Reauth_Inaccessible_Mode_Values : byte
         {

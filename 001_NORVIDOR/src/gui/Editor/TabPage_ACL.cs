@@ -10,7 +10,6 @@ using RalreTra.Domain.Domain.UserDomain;
 using RalreTra.Common;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.MasterConfig;
-using RalreTra.Domain.Domain.Device;
 using RalreTra.Controller;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Globals;

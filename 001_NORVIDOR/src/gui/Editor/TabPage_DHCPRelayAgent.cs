@@ -2,6 +2,7 @@ using NORVIDOR.common;
 using RalreTra.Common;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.MasterConfig;
+using MasterConfig = RalreTra.Common.MasterConfig;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Utils;
@@ -19,7 +20,6 @@ using RalreTra.Domain.Domain.UserDomain;
 using NORVIDOR.gui.common;
 using NORVIDOR.gui.Editor;
 using NORVIDOR.gui.Editor.subs;
-using Device = RalreTra.Controller.Configuration.Device;
 
 
 namespace NORVIDOR.gui.Editor

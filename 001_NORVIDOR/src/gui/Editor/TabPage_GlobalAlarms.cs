@@ -4,10 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using RalreTra.Common.Interfaces;
-using RalreTra.Common.MasterConfig.Properties;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Globals;
-using RalreTra.Controller.Messages;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;
 using NORVIDOR.common;
@@ -16,7 +14,6 @@ using RalreTra.Domain.Domain.UserDomain;
 using NORVIDOR.gui.common;
 using RalreTra.Common.MasterConfig;
 using CommonServiceLocator;
-using NORVIDOR.gui.common.Manager;
 
 namespace NORVIDOR.gui.Editor
 {

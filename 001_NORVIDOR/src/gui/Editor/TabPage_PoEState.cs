@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using NORVIDOR.gui.common;
 using RalreTra.Controller.Utils;
 using RalreTra.Controller.Resources;
-using RalreTra.Controller.Gui;
 using NORVIDOR.common;
 using System.Collections.Generic;
 using RalreTra.Controller.Classes;

@@ -7,14 +7,10 @@ using System.Data;
 using Cfg = RalreTra.Controller.Configuration.Cfg;
 using Config = RalreTra.Controller.Configuration;
 using NorvoNia = NORVIDOR.common.NorvoNia;
-using Language = NORVIDOR.gui.dbTranslations.dsDBTranslation;
-using GUIfunctions = NORVIDOR.common.function.Functions;
 using NORVIDOR.common;
 using MyMessageBox = NORVIDOR.gui.common.MessageBoxes;
 using Resources = RalreTra.Controller.Resources;
-using Ctrl = RalreTra.Controller.Cfg.CfgCtrl;
 using RalreTra.Controller.Utils;
-using GUI = RalreTra.Controller.GuiRules.GuiRules;
 using MasterConfig = RalreTra.Common.MasterConfig;
 
 using NORVIDOR.gui.Editor.subs;

@@ -23,7 +23,6 @@ using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common.Interfaces;
 using RalreTra.Domain;
 using RalreTra.Domain.Domain.UserDomain;
-using RalreTra.Controller.Controller;
 using CommonServiceLocator;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Utils;

@@ -11,6 +11,7 @@ using NORVIDOR.gui.Editor.subs;
 using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.MasterConfig;
+using MasterConfig = RalreTra.Common.MasterConfig;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Resources;

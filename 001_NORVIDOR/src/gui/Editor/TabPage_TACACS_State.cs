@@ -2,6 +2,7 @@ using NORVIDOR.gui.common;
 using RalreTra.Controller;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Resources;
+using Utils = RalreTra.Controller.Utils;
 using Telerik.WinControls.UI;
 using System;
 using System.Collections.Generic;

@@ -12,6 +12,7 @@ using NORVIDOR.gui.common;
 using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common;
 using RalreTra.Common.Interfaces;
+using RalreTra.Controller.Common;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Resources;
@@ -249,9 +250,9 @@ namespace NORVIDOR.gui.Editor
 
 
 			gridVLANTable.Columns[0].Width = 60;   
-			gridVLANTable.Columns[0].AutoSizeMode = AutoSizeMode.None;
+			gridVLANTable.Columns[0].AutoSizeMode = SourceGrid.AutoSizeMode.None;
 			gridVLANTable.Columns[1].Width = 220;
-			gridVLANTable.Columns[1].AutoSizeMode = AutoSizeMode.None;
+			gridVLANTable.Columns[1].AutoSizeMode = SourceGrid.AutoSizeMode.None;
 
             var permissionForAll = false;
             List<int> lstPortsNumbers = null;
@@ -266,21 +267,21 @@ namespace NORVIDOR.gui.Editor
 			if(!IsPortBased)
 			{
 				gridVLANTable.Columns[2].Width = 45;
-				gridVLANTable.Columns[2].AutoSizeMode = AutoSizeMode.None;
+				gridVLANTable.Columns[2].AutoSizeMode = SourceGrid.AutoSizeMode.None;
 				for (int i = 3; i < MaxPortNum; i++)
 				{
 					gridVLANTable.Columns[i].Width = 35;
-					gridVLANTable.Columns[i].AutoSizeMode = AutoSizeMode.None;
+					gridVLANTable.Columns[i].AutoSizeMode = SourceGrid.AutoSizeMode.None;
 				}
 			}
 
-			gridVLANTable.Columns[MaxPortNum].AutoSizeMode = AutoSizeMode.EnableStretch;
+			gridVLANTable.Columns[MaxPortNum].AutoSizeMode = SourceGrid.AutoSizeMode.EnableStretch;
 			gridVLANTable.Columns[MaxPortNum].Width = 120;
 
 			if(IsISID)
 			{
 			 gridVLANTable.Columns[MaxPortNum + 1].Width = 85;
-			 gridVLANTable.Columns[MaxPortNum + 1].AutoSizeMode = AutoSizeMode.None;
+			 gridVLANTable.Columns[MaxPortNum + 1].AutoSizeMode = SourceGrid.AutoSizeMode.None;
 			}
 
 			if(!IsPortBased)
@@ -344,7 +345,7 @@ namespace NORVIDOR.gui.Editor
 			cell.View = gridVLANTable.ViewRow;
             
 			gridVLANTable.Columns[MaxPortNum].Width = 90;
-			gridVLANTable.Columns[MaxPortNum].AutoSizeMode = AutoSizeMode.Default;
+			gridVLANTable.Columns[MaxPortNum].AutoSizeMode = SourceGrid.AutoSizeMode.Default;
 			gridVLANTable[(int)VlanTablePos.RowTrunkingMode, MaxPortNum] = cell;
 
 			if(IsISID)

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using CommonServiceLocator;
-using DevAge.ComponentModel.Validator;
 using DevAge.Windows.Forms;
 using NORVIDOR.common;
 using NORVIDOR.gui.common;

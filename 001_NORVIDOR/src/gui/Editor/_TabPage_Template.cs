@@ -5,7 +5,6 @@ using System.Resources;
 using System.Windows.Forms;
 using NORVIDOR.common;
 using NORVIDOR.gui.common;
-using NORVIDOR.gui.MainForm;
 using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.MasterConfig;

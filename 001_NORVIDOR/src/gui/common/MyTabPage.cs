@@ -2,7 +2,6 @@ namespace NORVIDOR.gui.common
 {
     using SourceGrid;
     using SourceGrid.Cells;
-    using DevAge.ComponentModel.Validator;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

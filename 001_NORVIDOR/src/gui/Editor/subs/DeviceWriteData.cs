@@ -1,24 +1,14 @@
 using System.Windows.Forms;
 using NLog;
-using RalreTra.Controller.Firmware;
-using NORVIDOR.Editor_netx.subs;
 using System;
-using NORVIDOR.Telnet_NX;
 using NORVIDOR.common;
 using RalreTra.Controller;
-using RalreTra.Controller.State;
 using NORVIDOR.gui.common;
-using RalreTra.Controller.Managment;
 using System.Security.Cryptography;
-using RalreTra.Controller.Utils.PortHelper;
 using System.Linq;
 using SourceGrid.Cells.Views;
-using static NORVIDOR.firmware.Logic_Ports;
 using System.Windows;
 using RalreTra.Controller.Utils;
-using NORVIDOR.gui.Editor.subs.Wizzard_Network;
-using NORVIDOR.gui.Editor.subs.old;
-using NORVIDOR.gui.old;
 
 namespace NORVIDOR.gui.Editor.subs
 {

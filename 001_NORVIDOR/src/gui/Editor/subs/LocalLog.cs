@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net;
 using NORVIDOR.common;
-using NORVIDOR.dao.core;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.Controller;
 using RalreTra.Controller.Configuration;

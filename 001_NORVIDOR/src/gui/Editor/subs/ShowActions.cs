@@ -7,11 +7,10 @@ using NORVIDOR.common;
 using NORVIDOR.gui;
 using NORVIDOR.net;
 using NORVIDOR.gui.common;
-using RalreTra.Controller.DataProcessing;
 using RalreTra.Controller.Utils;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Enums;
-using RalreTra.Controller.Configuration.UDP_Request;
+using static RalreTra.Controller.Configuration.UDP_Request;
 
 namespace NORVIDOR.gui.Editor.subs
 {
