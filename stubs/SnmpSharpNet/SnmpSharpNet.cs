@@ -42,7 +42,7 @@ namespace SnmpSharpNet
         public SnmpAuthenticationException(string message) : base(message) { }
     }
 
-    public class OctetString
+    public class OctetString : AsnType
     {
         public byte[] Value = new byte[0];
 
@@ -53,6 +53,16 @@ namespace SnmpSharpNet
         public OctetString(string value)
         {
             Value = Encoding.ASCII.GetBytes(value);
+        }
+
+        public OctetString(byte[] value)
+        {
+            Value = value.ToArray();
+        }
+
+        public byte[] ToArray()
+        {
+            return Value.ToArray();
         }
 
         public void Set(OctetString value)
@@ -128,6 +138,11 @@ namespace SnmpSharpNet
         public override SnmpVersion Version => SnmpVersion.Ver3;
 
         public UserSecurityModel USM { get; } = new UserSecurityModel();
+
+        /// <summary>
+        /// The PDU of an answer to UdpTarget.Request.
+        /// </summary>
+        public Pdu ScopedPdu { get; internal set; }
 
         /// <summary>
         /// Reads the user name, before the secrets for decode are set.

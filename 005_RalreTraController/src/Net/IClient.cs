@@ -161,7 +161,18 @@ namespace RalreTra.Controller.Net
         FileTransferMasterConfig,
         GetRebootCli,
         GetDefaultCli,
-        GetScript   // get Script File from Managed Device.-
+        GetScript,   // get Script File from Managed Device.-
+
+        // Other names the callers (InteractSwitch, the main window's menus and its read worker) use for the same requests.
+        Upload = Normal, none = Normal, GetCompleteCliConfig = Normal,
+        FALSE = GetCli, changed_config = GetCli,
+        all_config = GetCliAll, SetConfigAndReboot = GetCliAll,
+        LocalLog = GetLocalLog, get_logging_logging_logging = GetLocalLog, GetLocalLogFile = GetLocalLog,
+        RebootCliCfg = GetRebootCli, rebooted_config = GetRebootCli, GetRebootConfig = GetRebootCli,
+        DefaultCliCfg = GetDefaultCli, default_config = GetDefaultCli, GetDefaultConfig = GetDefaultCli,
+        ScriptFile = GetScript, read_script_files = GetScript, GetRebootScriptfile = GetScript,
+        Configfile = FileTransferScript, Backup = FileTransferCustomerDefault,
+        ImagNES = FirmwareGiga, ImagSW = FirmwareImg, Download = FirmwareElse
     }
 
     /// <summary>
