@@ -389,7 +389,16 @@ namespace RalreTra.Controller.Classes
             GetName_Method_File_Device_Name_Location_Contact = GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITH_DOT,
             GetName_Method_File_MAC_Name_Location_Contact = GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITHOUT_DOT,
             GetName_Method_File_Device_Name_Location_Contact_Domain = GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITH_DOT,
-            GetName_Method_File_MAC_Name_Location_Contact_Domain = GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITHOUT_DOT
+            GetName_Method_File_MAC_Name_Location_Contact_Domain = GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITHOUT_DOT,
+            // The names the Agent tab uses: no suffix = MAC with colons, Normal = plain hex.
+            GetName = GET_NAME_CSV_MAC_ADRESS_WITH_DOT,
+            GetNameNormal = GET_NAME_CSV_MAC_ADRESS_WITHOUT_DOT,
+            GetName_Location = GET_NAME_LOCATION_CSV_MAC_ADRESS_WITH_DOT,
+            GetName_LocationNormal = GET_NAME_LOCATION_CSV_MAC_ADRESS_WITHOUT_DOT,
+            GetName_Location_Contact = GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITH_DOT,
+            GetName_Location_ContactNormal = GET_NAME_LOCATION_CONTACT_CSV_MAC_ADRESS_WITHOUT_DOT,
+            GetName_Location_Contact_Domain = GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITH_DOT,
+            GetName_Location_Contact_DomainNormal = GET_NAME_LOCATION_CONTACT_DOMAIN_CSV_MAC_ADRESS_WITHOUT_DOT
         }
     }
 }

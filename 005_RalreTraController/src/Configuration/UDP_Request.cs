@@ -57,6 +57,12 @@ namespace RalreTra.Controller.Configuration
             OccLAC_Get = UDP_REQUEST_TYPE_GET_LINK_AGGREGATION_STATE,
             OccSRLS_Get = 44,
             OccDHCP_Relay_Request_ = 45,
+            // The editor's state dialogs: port_number holds the MSTP instance (255 = CIST) or the
+            // port + 1 whose neighbours are asked for (0 = all).
+            REQUEST_RSTP_STATE = 46,
+            REQUEST_MSTP_STATE = 47,
+            REQUEST_IGMP_STATE = 48,
+            REQUEST_NEIGHBORS = 49,
 
             // Sub-commands of the local log request (105), sent in port_number; the reply's
             // local_log_command has the same bits set for the buttons that may be used next.
@@ -82,7 +88,11 @@ namespace RalreTra.Controller.Configuration
             UDP_RESPONSE_TYPE_STATE_LINK_AGGREGATION = 55,
             OccLAC_Get_Response = UDP_RESPONSE_TYPE_STATE_LINK_AGGREGATION,
             ORG_SRLS_Get_Response = 56,
-            OccDHCPRelayAnswer = 57
+            OccDHCPRelayAnswer = 57,
+            RESPONSE_RSTP_STATE = 58,
+            RESPONSE_MSTP_STATE = 59,
+            RESPONSE_IGMP_STATE = 60,
+            RESPONSE_NEIGHBORS = 61
         }
 
         public ushort request_type;

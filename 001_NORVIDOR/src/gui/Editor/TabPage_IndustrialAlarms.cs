@@ -21,6 +21,7 @@ using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Views;
 using ICell = SourceGrid.Cells.ICell;
 using CheckBox = SourceGrid.Cells.CheckBox;
+using Cell = SourceGrid.Cells.Cell;
 
 namespace NORVIDOR.gui.Editor
 {

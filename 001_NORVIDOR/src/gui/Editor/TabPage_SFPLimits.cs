@@ -16,6 +16,8 @@ using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Views;
 using SourceGrid.Cells;
 using SourceGrid.Cells.Editors;
+using Cell = SourceGrid.Cells.Cell;
+using Button = System.Windows.Forms.Button;
 
 namespace NORVIDOR.gui.Editor
 {

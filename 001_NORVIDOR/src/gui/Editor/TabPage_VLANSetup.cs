@@ -1437,8 +1437,8 @@ namespace NORVIDOR.gui.Editor
             // nb_port_auth_unsecure_vlan_id
             // 
             this.nb_port_auth_unsecure_vlan_id.Location = new System.Drawing.Point(271, 23);
-            this.nb_port_auth_unsecure_vlan_id.MaxValue = ((uint)(0u));
-            this.nb_port_auth_unsecure_vlan_id.MinValue = ((uint)(0u));
+            this.nb_port_auth_unsecure_vlan_id.MaxValue = ((int)(0u));
+            this.nb_port_auth_unsecure_vlan_id.MinValue = ((int)(0u));
 		    this.nb_port_auth_unsecure_vlan_id.Name = "nb_port_auth_unsecure_vlan_id";
 		    this.nb_port_auth_unsecure_vlan_id.Size = new System.Drawing.Size(56, 20);
 		    this.nb_port_auth_unsecure_vlan_id.TabIndex = 11;
@@ -1488,8 +1488,8 @@ namespace NORVIDOR.gui.Editor
             // nb_Dot1x_auth_fail_vlan_id
             // 
             this.nb_Dot1x_auth_fail_vlan_id.Location = new System.Drawing.Point(271, 104);
-            this.nb_Dot1x_auth_fail_vlan_id.MaxValue = ((uint)(0u));
-            this.nb_Dot1x_auth_fail_vlan_id.MinValue = ((uint)(0u));
+            this.nb_Dot1x_auth_fail_vlan_id.MaxValue = ((int)(0u));
+            this.nb_Dot1x_auth_fail_vlan_id.MinValue = ((int)(0u));
 		    this.nb_Dot1x_auth_fail_vlan_id.Name = "nb_Dot1x_auth_fail_vlan_id";
 		    this.nb_Dot1x_auth_fail_vlan_id.Size = new System.Drawing.Size(56, 20);
 		    this.nb_Dot1x_auth_fail_vlan_id.TabIndex = 17;
@@ -1542,8 +1542,8 @@ namespace NORVIDOR.gui.Editor
             // nb_guest_vlan_id
             // 
             this.nb_guest_vlan_id.Location = new System.Drawing.Point(271, 50);
-            this.nb_guest_vlan_id.MaxValue = ((uint)(0u));
-            this.nb_guest_vlan_id.MinValue = ((uint)(0u));
+            this.nb_guest_vlan_id.MaxValue = ((int)(0u));
+            this.nb_guest_vlan_id.MinValue = ((int)(0u));
             this.nb_guest_vlan_id.Name = "nb_guest_vlan_id";
             this.nb_guest_vlan_id.Size = new System.Drawing.Size(56, 20);
             this.nb_guest_vlan_id.TabIndex = 3;
@@ -1580,8 +1580,8 @@ namespace NORVIDOR.gui.Editor
             // nb_radius_inaccessible_vlan_id
             // 
             this.nb_radius_inaccessible_vlan_id.Location = new System.Drawing.Point(271, 77);
-            this.nb_radius_inaccessible_vlan_id.MaxValue = ((uint)(0u));
-            this.nb_radius_inaccessible_vlan_id.MinValue = ((uint)(0u));
+            this.nb_radius_inaccessible_vlan_id.MaxValue = ((int)(0u));
+            this.nb_radius_inaccessible_vlan_id.MinValue = ((int)(0u));
             this.nb_radius_inaccessible_vlan_id.Name = "nb_radius_inaccessible_vlan_id";
             this.nb_radius_inaccessible_vlan_id.Size = new System.Drawing.Size(56, 20);
             this.nb_radius_inaccessible_vlan_id.TabIndex = 5;

@@ -8,7 +8,7 @@ using Telerik.WinControls;
 using NORVIDOR.gui.common;
 using RalreTra.Controller;
 using RalreTra.Controller.Configuration;
-using RalreTra.Controller.Globals;
+using Globals = RalreTra.Controller.Globals;
 using CommonServiceLocator;
 using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Controller.Utils;
