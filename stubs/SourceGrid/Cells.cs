@@ -82,9 +82,10 @@ namespace SourceGrid.Cells
 			View = Views.CheckBox.Default;
 			AddController(Controllers.CheckBox.Default);
 		}
-		public bool Checked
+		/// <summary>Null while the cell holds no bool.</summary>
+		public bool? Checked
 		{
-			get => Value is bool b && b;
+			get => Value as bool?;
 			set => Value = value;
 		}
 		public override string DisplayText => caption ?? "";

@@ -82,6 +82,7 @@ namespace SourceGrid.Cells.Editors
 	{
 		private readonly System.Windows.Forms.ComboBox control = new System.Windows.Forms.ComboBox { Visible = false };
 		private readonly bool exclusive;
+		public ComboBox(Type valueType) : this(valueType, new object[0], false) { }
 		public ComboBox(Type valueType, ICollection standardValues, bool standardValuesExclusive) : base(valueType)
 		{
 			exclusive = standardValuesExclusive;

@@ -3,6 +3,11 @@ using System.Collections;
 
 namespace NORVIDOR.common
 {
+    public enum ComboBoxFillMode
+    {
+        ValueLower
+    }
+
     /// <summary>
     /// Represents a holder for combobox values, and returns the displayed text or a value.
     /// </summary>
@@ -35,6 +40,17 @@ namespace NORVIDOR.common
         }
 
         /// <summary>
+        /// Constructor for a fill mode: ValueLower shows the texts in ascending order of their
+        /// values, whatever order they are added in.
+        /// </summary>
+        public ComboBoxValues(ComboBoxFillMode fillMode) : this()
+        {
+            sortByValue = fillMode == ComboBoxFillMode.ValueLower;
+        }
+
+        private readonly bool sortByValue;
+
+        /// <summary>
         /// Add a key value pair.
         /// </summary>
         /// <param name="text">DisplayMember of the ComboBox</param>
@@ -45,7 +61,10 @@ namespace NORVIDOR.common
             if (!htTextValues.ContainsKey(text))
             {
                 htTextValues.Add(text, val);
-                alDisplayedText.Add(text);
+                int pos = alDisplayedText.Count;
+                while (sortByValue && pos > 0 && (byte)htTextValues[alDisplayedText[pos - 1]] > val)
+                    pos--;
+                alDisplayedText.Insert(pos, text);
             }
         }
 
