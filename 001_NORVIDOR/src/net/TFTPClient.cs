@@ -49,18 +49,12 @@ namespace NORVIDOR.net
         }
 
         /// <summary>
-        /// Reads the device's file into LocalFile. A transfer that fails (no answer, or an error
-        /// packet from the device) is reported through Success and Error, not thrown, so a caller
-        /// can go on with another transport; the local file is then left short or empty.
+        /// Reads the device's file into LocalFile. A failure (no answer, or an error packet from the
+        /// device) is thrown as TFTP_Client_Exception and also left in Success, Error and Retry.
         /// </summary>
         public void Get(RemoteRequests remoteRequests)
         {
-            try
-            {
-                Run(false, remoteRequests, null);
-            }
-            catch (TFTP_Client_Exception) { }
-            catch (SocketException) { }
+            Run(false, remoteRequests, null);
         }
 
         public void Get(string localFile, RemoteRequests remoteRequests)
@@ -70,9 +64,8 @@ namespace NORVIDOR.net
         }
 
         /// <summary>
-        /// Writes LocalFile to the device; a failure is thrown (TFTP_Client_Exception), a cancel
-        /// through the token ends as OperationCanceledException, a Kill without it as
-        /// ClientExeptionUserAbort.
+        /// Writes LocalFile to the device; failures as for Get. A cancel through the token ends as
+        /// OperationCanceledException, a Kill without it as ClientExeptionUserAbort.
         /// </summary>
         public void Put(RemoteRequests remoteRequests, CancellationTokenSource cancellationToken)
         {

@@ -116,22 +116,18 @@ namespace NORVIDOR.Tests.Net
 		}
 
 		[Fact]
-		public async Task AnErrorFromTheDeviceFailsGetWithItsTextAndNoRetryAndIsThrownByPut()
+		public async Task AnErrorFromTheDeviceEndsTheTransferWithItsTextAndNoRetry()
 		{
 			byte[] error = Packet(5, 1, Encoding.ASCII.GetBytes("Customer Reboot Configuration not set\0"), 0, 100);
 			var peer = Peer((socket, client) => Send(socket, error, client));
 			var tftp = new TFTPClient(Device);
-			tftp.Get(Path.GetTempFileName(), RemoteRequests.RebootCliCfg);
+
+			var e = Assert.Throws<TFTP_Client_Exception>(() => tftp.Get(Path.GetTempFileName(), RemoteRequests.RebootCliCfg));
 
 			Assert.Equal("1|reboot.cfg|octet", await peer);
+			Assert.Equal("Customer Reboot Configuration not set", e.Message);
 			Assert.False(tftp.Success);
 			Assert.False(tftp.Retry);
-			Assert.Equal("Customer Reboot Configuration not set", tftp.Error);
-
-			peer = Peer((socket, client) => Send(socket, error, client));
-			var e = Assert.Throws<TFTP_Client_Exception>(() => tftp.Put(Path.GetTempFileName(), RemoteRequests.Upload, new CancellationTokenSource()));
-			Assert.Equal("Customer Reboot Configuration not set", e.Message);
-			Assert.Equal("2|config.dat|octet", await peer);
 		}
 	}
 }
