@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using NORVIDOR.gui.Logdialogs;
@@ -12,8 +13,9 @@ namespace NORVIDOR.net
     /// <summary>
     /// File transfers with a device over SNMPv3 (port 161, the device's user name and password,
     /// SHA1 authentication). A file is read and written as a column of OctetString blocks of the
-    /// device's file table, OID FileTable.request.block with blocks counted from 1; a block shorter
-    /// than 1024 bytes ends the file, as in TFTP. Failures are thrown as ClientException.
+    /// device's file table, OID FileTable.name.block: the file's name (as TFTP names it) as an
+    /// SNMP string index (length, then each character), blocks counted from 1; a block shorter than
+    /// 1024 bytes ends the file, as in TFTP. Failures are thrown as ClientException.
     /// </summary>
     public class NEXMANV3SnmpClient : IClient
     {
@@ -129,7 +131,8 @@ namespace NORVIDOR.net
             Success = false;
             Retry = true;
             _killed = false;
-            string column = FileTable + (int)remoteRequests + ".";
+            string name = TFTPClient.RemoteFile(remoteRequests, LocalFile);
+            string column = FileTable + name.Length + "." + string.Join(".", name.Select(c => (int)c)) + ".";
             try
             {
                 using (var file = put ? File.OpenRead(LocalFile) : File.Create(LocalFile))
