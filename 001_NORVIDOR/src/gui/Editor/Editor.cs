@@ -566,7 +566,8 @@ namespace NORVIDOR.gui.Editor
                 menu.Items.Add(CreateToolsMenu());
 
             tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
-            tabs = new TabControl { Dock = DockStyle.Fill };
+            // The tree is the page list, so the tab headers are hidden.
+            tabs = new TabControl { Dock = DockStyle.Fill, Appearance = TabAppearance.FlatButtons, ItemSize = new Size(0, 1), SizeMode = TabSizeMode.Fixed };
             foreach (var group in pages.GroupBy(p => (string)p.Tag))
             {
                 var groupNode = tree.Nodes.Add(group.Key);
