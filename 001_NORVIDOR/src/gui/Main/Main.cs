@@ -85,6 +85,9 @@ namespace NORVIDOR.gui.Main
             InitForm(true);
 
             if (Globals.ClientServer)
+                // Client-server mode only. As a lambda this block is a method of its own, so standalone
+                // mode, which never runs it, does not load the WPF views and view models (Mono has no WPF).
+                new Action(() =>
             {
                 //show loginscreen at the start of the application
                 ExecuteLogin();
@@ -160,7 +163,7 @@ namespace NORVIDOR.gui.Main
                 radDockMain.ActiveWindow = documentWindowDeviceList;
 
                 this.documentWindowLogMessages.AllowedDockState = AllowedDockState.All;
-            }
+            })();
             else
             {
                 // Standalone has no server category strip or live-information button. The freed
