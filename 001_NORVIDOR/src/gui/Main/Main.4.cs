@@ -615,7 +615,9 @@ namespace NORVIDOR.gui.Main
                             MessageBoxes.ShowWarning(RalreTra.Controller.Resources.ResourcesMessageBox.mbtWarningRestartDeviceEditor);
                         }
 
-                        if (Globals.ClientServer) {
+                        // As a lambda the client-server block is a method of its own, so standalone mode
+                        // does not load the WPF message box types (Mono has no WPF).
+                        if (Globals.ClientServer) new Action(() => {
                             // Changes to the poll or refresh interval are stored in the
                             // application state; closing with a relogin applies them.
                             if (_appState.PollControllerInterval != NorvoNia.pollControllerInterval || _appState.LiveInformationRefreshInterval != NorvoNia.liveInformationRefreshInterval) {
@@ -628,7 +630,7 @@ namespace NORVIDOR.gui.Main
                                 }
                             }
 
-                        }
+                        })();
                     }
                     finally {
                         Cursor = Cursors.Default;
