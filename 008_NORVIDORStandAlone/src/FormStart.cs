@@ -171,9 +171,9 @@ namespace NORVIDOR_StandAlone
 		[STAThread]
         static void Main(string[] argv)
 		{
-            // SetProcessDPIAware exists only from Windows Vista (major version 6), so older
-            // systems skip the call rather than fail to find the entry point.
-            if (Environment.OSVersion.Version.Major >= 6)
+            // SetProcessDPIAware exists only on Windows from Vista (major version 6), so older
+            // or other systems skip the call rather than fail to find the entry point.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
             {
                 SetProcessDPIAware();
             }
@@ -601,7 +601,7 @@ namespace NORVIDOR_StandAlone
             // On failure, the log dialog stays open until the user closes it or autoCloseSec
             // seconds pass. The clipboard then gets "code#text".
             int returnCode = this.PutGetSwitch(InteractSwitchUpdate, !noAuth, false, bCheckSumV2);
-            if (returnCode != (int)ReturnCodes.Ret_OK)
+            if (returnCode != (int)InteractSwitch.ReturnCodeType.OK)
             {
                 if (this.logMessages != null)
                 {
@@ -744,7 +744,7 @@ namespace NORVIDOR_StandAlone
 			FormStart.ipAddress = ipaddr;
 			// Reading uses interaction code 0, waits for warnings and never uses checksum V2.
 			returnValue = this.PutGetSwitch((int)AutoOpenTypes.Normal, !FormStart.noAuth, true, false);
-			if (returnValue != (int)ReturnCodes.Ret_OK)
+			if (returnValue != (int)InteractSwitch.ReturnCodeType.OK)
 			{
 				if (this.logMessages != null)
 				{
