@@ -15,15 +15,12 @@ using NORVIDOR.gui.common;
 using RalreTra.Application.Controls;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.ViewModel;
-using RalreTra.Common.Enum;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;
-using RalreTra.Controller.Xml.Utils;
 using RalreTra.Domain;
 using RalreTra.Domain.Domain.SwitchDomain;
-using RalreTra.Domain.Domain.WholeSwitchDomain;
 using Telerik.WinControls.UI;
 
 namespace NORVIDOR.IO

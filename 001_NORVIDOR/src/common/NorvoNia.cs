@@ -18,7 +18,6 @@ using RalreTra.Controller.Classes;
 using RalreTra.Controller.Enums;
 using System.Net;
 using System.Net.NetworkInformation;
-using RalreTra.Controller.Status;
 using System.ComponentModel;
 
 namespace NORVIDOR.common

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RalreTra.Domain.Domain.SwitchDomain;
 using Telerik.WinControls.UI;
-using NORVIDOR.viewmodels;
 using NORVIDOR.gui.common;
 using System.Windows;
 using System.Windows.Controls;

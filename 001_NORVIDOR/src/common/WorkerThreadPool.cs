@@ -9,7 +9,6 @@ using RalreTra.Common;
 using RalreTra.Controller;
 using RalreTra.Controller.Resources;
 using RalreTra.Domain.Domain;
-using RalreTra.Domain.Domain.Tasks;
 using NORVIDOR.net;
 
 namespace NORVIDOR.common

@@ -877,7 +877,7 @@ namespace NORVIDOR.utils
         /// <param name="filename">Inventory File</param>
         public void WriteExcelInventoryWithMacAndLldp(String templateFile, String filename)
         {
-            // Uses Excel Interop instead of Jet, so Excel must be installed. Values are written
+            // Uses Excel through COM automation (late bound) instead of Jet, so Excel must be installed. Values are written
             // straight into worksheet cells.
             if (!File.Exists(templateFile))
             {
@@ -896,21 +896,21 @@ namespace NORVIDOR.utils
             }
 
             // Open Excel document:
-            var excelApplication = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
+            dynamic excelApplication = Activator.CreateInstance(
                 Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
             try
             {
                 // DisplayAlerts off keeps Save from showing dialogs in the hidden Excel instance.
                 excelApplication.DisplayAlerts = false;
                 excelApplication.Visible = false;
-                Microsoft.Office.Interop.Excel.Workbook excelWorkbook = excelApplication.Workbooks.Open(filename,
+                dynamic excelWorkbook = excelApplication.Workbooks.Open(filename,
                                                                         Type.Missing, Type.Missing, Type.Missing,
                                                                         Type.Missing, Type.Missing, Type.Missing,
                                                                         Type.Missing, Type.Missing, Type.Missing,
                                                                         Type.Missing, Type.Missing, Type.Missing,
                                                                         Type.Missing, Type.Missing);
                 // Always writes into the first worksheet. The template's header must sit in row 1.
-                var excelWorksheet = excelWorkbook.Worksheets[1] as Microsoft.Office.Interop.Excel.Worksheet;
+                var excelWorksheet = excelWorkbook.Worksheets[1];
                 if (excelWorksheet != null)
                 {
                     if (excelWorksheet.Rows.Count > 0)

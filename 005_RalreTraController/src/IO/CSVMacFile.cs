@@ -35,5 +35,14 @@ namespace RalreTra.Controller.IO
             return File.ReadAllLines(filename).Where(line => line.Trim().Length > 0)
                 .Select(line => line.Split(separator).Select(f => f.Trim()).ToList()).ToList();
         }
+
+        /// <summary>
+        /// Writes (replaces) the file: one line per MAC address, followed by its values, in the
+        /// list's order.
+        /// </summary>
+        public static void WriteMacAdressToFile(string filename, IEnumerable<KeyValuePair<string, IList<string>>> list, char separator)
+        {
+            File.WriteAllLines(filename, list.Select(entry => string.Join(separator.ToString(), new[] { entry.Key }.Concat(entry.Value))));
+        }
     }
 }

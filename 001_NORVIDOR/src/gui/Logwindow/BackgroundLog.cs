@@ -27,7 +27,7 @@ namespace NORVIDOR.gui.Logwindow {
         /// The log file path is copied here, so a later change to the config's globalLogfile does
         /// not reach SaveLogMessage().
         /// </summary>
-        public BackgroundLog(ref common.NorvoNia norvoNia) {
+        public BackgroundLog(ref NORVIDOR.common.NorvoNia norvoNia) {
             logwindow = new Logwindow(ref norvoNia);
             norvoNiaGlobalLogfile = norvoNia.globalLogfile;
             this.WorkerReportsProgress = true;

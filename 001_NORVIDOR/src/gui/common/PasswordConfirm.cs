@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using NORVIDOR.gui.common;
-using RalreTra.Controller.Resources.Views.Network.ConnectedDevices;
 using RalreTra.Controller;
 using RalreTra.Controller.Resources;
-using RalreTra.Controller.Resources.Views.PcNetwork;
 using RalreTra.Controller.Utils;
 
 

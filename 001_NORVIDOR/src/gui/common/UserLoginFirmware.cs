@@ -3,12 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using NORVIDOR.gui.common;
-using RalreTra.Controller.Resources.Views.Network.ConnectedDevices;
 using RalreTra.Controller.Resources;
-using RalreTra.Controller.Resources.Views.PcNetwork;
-using RalreTra.Controller.Resources.Views.FirmwareUpdate;
-using RalreTra.Controller.Resources.Views.Network;
-using RalreTra.Controller.Resources.Views.Network.NetworkDiscovery;
 
 
 namespace NORVIDOR.gui.common

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using NORVIDOR.common;
-using NORVIDOR.gui.controls.mask_edit;
 using NORVIDOR.IO;
 using RalreTra.Controller.IO;
 using RalreTra.Controller.IO.Exceptions;
@@ -167,7 +166,7 @@ namespace NORVIDOR.gui.common
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.nb_max_threads = new NORVIDOR.gui.controls.mask_style.NumberBox();
+            this.nb_max_threads = new NORVIDOR.gui.common.NumberBox();
             this.btn_start_update = new System.Windows.Forms.Button();
             this.btn_cancel = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -199,8 +198,8 @@ namespace NORVIDOR.gui.common
             this.btn_factory_file = new System.Windows.Forms.Button();
             this.btn_reboot_file = new System.Windows.Forms.Button();
             this.groupBoxCurrent = new System.Windows.Forms.GroupBox();
-            this.tb_password = new NORVIDOR.gui.controls.mask_edit.UnifiedTextbox(this.components);
-            this.tb_username = new NORVIDOR.gui.controls.mask_edit.UnifiedTextbox(this.components);
+            this.tb_password = new NORVIDOR.gui.common.UnifiedTextbox(this.components);
+            this.tb_username = new NORVIDOR.gui.common.UnifiedTextbox(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.label_msg = new System.Windows.Forms.Label();
@@ -658,7 +657,7 @@ namespace NORVIDOR.gui.common
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Label label7;
-        private NORVIDOR.gui.controls.mask_style.NumberBox nb_max_threads;
+        private NORVIDOR.gui.common.NumberBox nb_max_threads;
         private System.Windows.Forms.Button btn_start_update;
         private System.Windows.Forms.Button btn_cancel;
         private System.Windows.Forms.GroupBox groupBox1;
