@@ -8,7 +8,6 @@ using RalreTra.Common;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Utils;
-using RalreTra.Controller.Logging;
 
 namespace NORVIDOR.gui.Main
 {
