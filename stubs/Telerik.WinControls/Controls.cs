@@ -6,11 +6,17 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public class RadForm : Form { }
+    public class RadForm : Form, System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
-    public class RadButton : Button
+    public class RadButton : Button, System.ComponentModel.ISupportInitialize
     {
         public RootRadElement RootElement { get; } = new RootRadElement();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class RadMenuItem : ToolStripMenuItem

@@ -84,9 +84,11 @@ namespace Telerik.WinControls.UI
     /// AllowEdit lets the user rename nodes (Editing, ValueValidating, Edited); AllowDragDrop lets the user drag a node
     /// onto another node or the empty area (DragStarting, DragEnding, DragEnded; DragDropService Started/Stopped).
     /// </summary>
-    public class RadTreeView : System.Windows.Forms.TreeView
+    public class RadTreeView : System.Windows.Forms.TreeView, ISupportInitialize
     {
         RadTreeNode hovered;
+        public void BeginInit() { }
+        public void EndInit() { }
         public delegate void TreeViewEventHandler(object sender, RadTreeViewEventArgs e);
         public delegate void RadTreeViewEventHandler(object sender, RadTreeViewEventArgs e);
         public delegate void DragStartingHandler(object sender, RadTreeViewDragCancelEventArgs e);
