@@ -8,6 +8,7 @@ namespace Telerik.WinControls.UI
 {
     public class RadForm : Form, System.ComponentModel.ISupportInitialize
     {
+        public RootRadElement RootElement { get; } = new RootRadElement();
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -36,6 +36,8 @@ namespace Telerik.WinControls
     public class RootRadElement : RadElement
     {
         public Rectangle ControlBounds { get; set; }
+        /// <summary>Only held: the stand-in's controls keep their rectangular WinForms shape.</summary>
+        public bool ApplyShapeToControl { get; set; }
     }
 
     public class VisualElement : RadElement

@@ -12,7 +12,7 @@ namespace Telerik.WinControls.UI.Docking
     public enum DockState { Docked, TabbedDocument, Hidden, AutoHide, Floating }
     [Flags] public enum AllowedDockState { Docked = 1, TabbedDocument = 2, Hidden = 4, AutoHide = 8, Floating = 16, All = 31 }
     public enum AutoHidePosition { Left }
-    public enum DockWindowCloseAction { Hide }
+    public enum DockWindowCloseAction { Hide, CloseAndDispose }
     [Flags] public enum DocumentStripButtons { None = 0, Close = 1 }
     [Flags] public enum ToolStripCaptionButtons { None = 0, Close = 1, AutoHide = 2 }
     public enum DockWindowInsertOrder { ToBack }
@@ -68,11 +68,13 @@ namespace Telerik.WinControls.UI.Docking
         }
         public new void Show() => DockState = this is DocumentWindow ? DockState.TabbedDocument : DockState.Docked;
         public new void Hide() => DockState = DockState.Hidden;
+        /// <summary>Closes the window as its close button does: DockWindowClosing may cancel, and CloseAction Hide only hides it.</summary>
+        public void Close() { if (DockManager != null) DockManager.CloseWindow(this); else Dispose(); }
     }
 
     public class DocumentWindow : DockWindow
     {
-        public DocumentWindow() { DockState = DockState.TabbedDocument; }
+        public DocumentWindow() { DockState = DockState.TabbedDocument; CloseAction = DockWindowCloseAction.CloseAndDispose; }
     }
 
     public class ToolWindow : DockWindow
@@ -226,7 +228,11 @@ namespace Telerik.WinControls.UI.Docking
         {
             var args = new DockWindowCancelEventArgs(window);
             DockWindowClosing?.Invoke(this, args);
-            if (!args.Cancel) window.DockState = DockState.Hidden;
+            if (args.Cancel) return;
+            window.DockState = DockState.Hidden;
+            if (window.CloseAction == DockWindowCloseAction.Hide) return;
+            floating.Remove(window);
+            window.Page.Dispose();
         }
 
         IEnumerable<DockWindow> Windows() => Descendants(this).OfType<DockTabStrip>()

@@ -11,6 +11,9 @@ namespace RalreTra.Application.Controls.Model
         /// </summary>
         Update,
         UpdateAndRemove,
-        Cancel
+        Cancel,
+
+        // The discovery window's name for Update: the device found takes the place of the listed one.
+        Replace = Update
     }
 }

@@ -26,9 +26,36 @@ namespace RalreTra.Controller.Enums
         SNMP,
         Mixed,
 
+        // A device whose identity was read from its configuration by IP (layer 3) discovery.
+        FilledByIPDiscovery,
+        // Sources only tested for, never set: the grid's MAC colouring and the category alarms.
+        MAC,
+        AutoFill,
+        FixedSize,
+
         // Names the UDP reply mappers use: a life packet answers the discovery request, a version
         // state reply answers the state request.
         FromLifePacket = UDP_DiscoveryRequest,
         FromVersionState = UDP_StateRequestIPv4,
+
+        // Names the main window and its device grid use (001): a device read from the device list
+        // file, found by discovery, by IPv4 or IPv6 state reply, ping only, offline, added by hand.
+        SWITCHLIST = DeviceList,
+        typeSwitchlist = DeviceList,
+        Saved = DeviceList,
+        SearchFile = DeviceList,
+        Import = DeviceList,
+        SnmpDm = UDP_DiscoveryRequest,
+        Discover = UDP_DiscoveryRequest,
+        LegacyConfig = FilledByIPDiscovery,
+        SearchRange = FilledByIPDiscovery,
+        TelnetFirmware = UDP_StateRequestIPv4,
+        IPv4 = UDP_StateRequestIPv4,
+        SnmpMc = UDP_StateRequestIPv6,
+        IPv6 = UDP_StateRequestIPv6,
+        PingOnly = Ping,
+        Offline = DeviceOffline,
+        ManualAdd = Manual,
+        SearchText = Manual,
     }
 }

@@ -304,7 +304,7 @@ namespace NORVIDOR.gui.Main
                 // the retry does not ask again.
                 if (!doInteractWithSwitch && interactSwitch.LogDialog != null &&
                     !interactSwitch.LogDialog.IsCanceled
-                    && NorvoNia.managerInternetProtocolVersion == Internet_Protocol_Version_Values.IPv6
+                    && NorvoNia.managerInternetProtocolVersion == Internet_Protocol_Version_Values.IPv6_first_then_IPv4
                     && interactSwitch.IPAddress.AddressFamily == AddressFamily.InterNetworkV6
                     && !Checks.IsEmptyIPAddress(swObject.Value.IPAddressVX(AddressFamily.InterNetwork)))
                 {
@@ -528,7 +528,7 @@ namespace NORVIDOR.gui.Main
                 // The write falls back to IPv4 under the same conditions as the read, except that
                 // return code 7 is excluded. Cancellation is not checked here.
                 if (!doInteractWithSwitch && interactSwitch.ReturnCode != 7 &&
-                    NorvoNia.managerInternetProtocolVersion == Internet_Protocol_Version_Values.IPv6
+                    NorvoNia.managerInternetProtocolVersion == Internet_Protocol_Version_Values.IPv6_first_then_IPv4
                     && interactSwitch.IPAddress.AddressFamily == AddressFamily.InterNetworkV6
                     && !Checks.IsEmptyIPAddress(swObject.Value.IPAddressVX(AddressFamily.InterNetwork)))
                 {
