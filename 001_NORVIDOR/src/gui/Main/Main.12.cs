@@ -27,7 +27,6 @@ using NLog.LayoutRenderers;
 using SnmpSharpNet;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Timer = System.Threading.Timer;
 using GalaSoft.MvvmLight;

@@ -26,7 +26,6 @@ using NLog.Targets;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.Themes;
 using TelerikLocalizations;
 

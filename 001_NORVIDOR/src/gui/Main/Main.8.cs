@@ -18,7 +18,6 @@ using RalreTra.Domain.Domain;
 using RalreTra.Domain.Domain.SwitchDomain;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Resources = RalreTra.Controller.Resources.ResourcesMessageBox;

@@ -28,8 +28,6 @@ using SwitchListViewModel = NORVIDOR.common.SwitchListViewModel;
 using RalreTra.Controller.Net;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Elements;
-using Telerik.WinControls.RenderingDimensions;
 using Telerik.WinControls.UI;
 
 namespace NORVIDOR.gui.Main
