@@ -15,8 +15,6 @@ using NORVIDOR.gui.Login;
 using RalreTra.Application.Controls;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
-using RalreTra.Application.Controls.Converters;
-using RalreTra.Controller.Controllers.SwitchController;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Resources;
 using RalreTra.Common.Interfaces;
@@ -28,7 +26,6 @@ using NLog.Targets;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.Themes;
 using TelerikLocalizations;
 

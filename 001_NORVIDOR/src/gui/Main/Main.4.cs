@@ -15,11 +15,13 @@ using NORVIDOR.gui.common;
 using RalreTra.Application.Controls.Dialogs;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.ViewModel;
+using SwitchListViewModel = NORVIDOR.common.SwitchListViewModel;
 using RalreTra.Controller;
 using RalreTra.Controller.Classes;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;
+using Enums = RalreTra.Controller.Enums;
 using RalreTra.Domain.Domain.SwitchDomain;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
@@ -613,7 +615,9 @@ namespace NORVIDOR.gui.Main
                             MessageBoxes.ShowWarning(RalreTra.Controller.Resources.ResourcesMessageBox.mbtWarningRestartDeviceEditor);
                         }
 
-                        if (Globals.ClientServer) {
+                        // As a lambda the client-server block is a method of its own, so standalone mode
+                        // does not load the WPF message box types (Mono has no WPF).
+                        if (Globals.ClientServer) new Action(() => {
                             // Changes to the poll or refresh interval are stored in the
                             // application state; closing with a relogin applies them.
                             if (_appState.PollControllerInterval != NorvoNia.pollControllerInterval || _appState.LiveInformationRefreshInterval != NorvoNia.liveInformationRefreshInterval) {
@@ -626,7 +630,7 @@ namespace NORVIDOR.gui.Main
                                 }
                             }
 
-                        }
+                        })();
                     }
                     finally {
                         Cursor = Cursors.Default;

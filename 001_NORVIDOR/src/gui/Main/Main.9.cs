@@ -10,47 +10,24 @@ using System.Threading;
 using System.Windows.Forms;
 using CommonServiceLocator;
 using NORVIDOR.common;
-using NORVIDOR.properties;
 using RalreTra.Application.Controls.ViewModel.Base;
-using RalreTra.Common.gui.user;
 using RalreTra.Controller;
-using RalreTra.Controller.Base;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.Globals;
 using RalreTra.Controller.Resources;
 using RalreTra.Domain;
 using RalreTra.Domain.Domain.SwitchDomain;
-using RalreTra.Domain.Domain.SwitchSync;
 using RalreTra.Domain.Domain.UserDomain;
-using RalreTra.Domain.Messages;
-using RalreTra.Domain.Messages.AuthMessages;
-using RalreTra.Domain.Messages.BackupMessages;
 using NLog;
 using NORVIDOR.gui.common;
-using NORVIDOR.gui.Connection;
-using NORVIDOR.gui.Configurator;
-using NORVIDOR.gui.create;
-using NORVIDOR.gui.create.DynamicCategories;
-using NORVIDOR.gui.Filter;
-using NORVIDOR.gui.Firmware;
-using NORVIDOR.gui.Main.events;
-using NORVIDOR.gui.Reports;
-using NORVIDOR.gui.Start;
-using NORVIDOR.gui.Traps;
-using NORVIDOR.gui.userhandling;
 using RalreTra.Application.Controls;
 using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Model;
-using RalreTra.Application.Controls.Model.Search;
 using RalreTra.Application.Controls.ViewModel;
+using SwitchListViewModel = NORVIDOR.common.SwitchListViewModel;
 using RalreTra.Controller.Net;
-using RalreTra.Domain.Domain.UserDomain.AccessRights;
-using RalreTra.Domain.Messages.DeviceListMessages;
-using RalreTra.Domain.Messages.SearchMessages;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Elements;
-using Telerik.WinControls.RenderingDimensions;
 using Telerik.WinControls.UI;
 
 namespace NORVIDOR.gui.Main
@@ -108,7 +85,7 @@ namespace NORVIDOR.gui.Main
             var counter = 0;
             var max = loadSwitchlistBackgroundWorkerArguments.Switches.Count;
             var newViewModels = new List<SwitchListViewModel>();
-            foreach (var switchlistObject in loadSwitchlistBackgroundWorkerArguments.Switches)
+            foreach (SwitchlistObject switchlistObject in loadSwitchlistBackgroundWorkerArguments.Switches)
             {
                 // The post-increment passes the count before this device, so the bar runs from 0
                 // to max-1. Only every 10th device asks for a redraw, which keeps the status strip
@@ -293,7 +270,7 @@ namespace NORVIDOR.gui.Main
                 ShowStatusInStatusStrip(false, string.Empty, false, 0, 0, 0, true);
 
                 ShowStatusInStatusStrip(true, "Inserting devices", true, 0, parameters.Categories.Count, 0, true);
-                foreach (var switchlistObject in parameters.Switches)
+                foreach (SwitchlistObject switchlistObject in parameters.Switches)
                 {
                     _logger.Info("\tInserting device " + switchlistObject.IPAddressVX(NorvoNia.managerInternetProtocolVersion));
                     ShowStatusInStatusStrip(true, "Inserting devices", true, 0, max,
@@ -588,7 +565,7 @@ namespace NORVIDOR.gui.Main
 
             _threadArray.Stop();
 
-            EnableSimultaneousGridActions(true);
+            EnableSimultaneousGridActions(true, false, false, false);
             EnableSingleGridActions(true);
             UpdateLabelNumCheckSwitches();
             ShowStatusInStatusStrip(false, String.Empty, false, 0, 0, 0, true);

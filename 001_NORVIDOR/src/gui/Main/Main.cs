@@ -12,47 +12,27 @@ using AutoMapper;
 using GalaSoft.MvvmLight.Messaging;
 using NORVIDOR.common;
 using NORVIDOR.gui.common;
-using NORVIDOR.gui.Main.About;
-using NORVIDOR.gui.Main.LicenseDialog;
-using NORVIDOR.gui.Main.MainSettings;
-using NORVIDOR.gui.Main.PersistSettingsDialog;
-using NORVIDOR.gui.Main.Preferences;
 using NORVIDOR.Properties;
 using RalreTra.Application.Controls;
-using RalreTra.Application.Controls.Business.DomainServices;
 using RalreTra.Application.Controls.Business.Events;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
-using RalreTra.Application.Controls.Globals;
 using RalreTra.Application.Controls.ViewModel;
+using SwitchListViewModel = NORVIDOR.common.SwitchListViewModel;
 using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common.Interfaces;
-using RalreTra.Controller.BusinessObjects;
 using RalreTra.Controller.Globals;
-using RalreTra.Controller.Helper;
-using RalreTra.Controller.Services;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.Domain.Enums;
-using RalreTra.Domain.Helper;
-using RalreTra.Domain.Helper.DataMapper;
-using RalreTra.Domain.Helper.DataMapper.SwitchDomain;
 using RalreTra.Interop.WPF_Helper;
 using NLog;
 using SnmpSharpNet;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.Export;
-using Telerik.WinControls.Export.GridViewportExportRenderer;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.UI.Localization;
-using Telerik.WinControls.UI.TreeView;
-using Telerik.WinControls.Primitives;
 using Prompt = NORVIDOR.gui.common.Prompt;
-using SnmpHelper = NORVIDOR.gui.common.SnmpHelper;
-using DeviceDomainService = RalreTra.Application.Controls.Business.DomainServices.DeviceDomainService;
 using ResourcesGlobal = RalreTra.Controller.Resources.ResourcesGlobal;
-using RalreTra.Application.Controls.ViewModel.SwitchListCategory;
 using RalreTra.Application.Controls.Model;
 
 namespace NORVIDOR.gui.Main
@@ -100,6 +80,9 @@ namespace NORVIDOR.gui.Main
             InitForm(true);
 
             if (Globals.ClientServer)
+                // Client-server mode only. As a lambda this block is a method of its own, so standalone
+                // mode, which never runs it, does not load the WPF views and view models (Mono has no WPF).
+                new Action(() =>
             {
                 //show loginscreen at the start of the application
                 ExecuteLogin();
@@ -175,7 +158,7 @@ namespace NORVIDOR.gui.Main
                 radDockMain.ActiveWindow = documentWindowDeviceList;
 
                 this.documentWindowLogMessages.AllowedDockState = AllowedDockState.All;
-            }
+            })();
             else
             {
                 // Standalone has no server category strip or live-information button. The freed
