@@ -181,7 +181,8 @@ namespace NORVIDOR_StandAlone
             
             Form mainForm = null;
 
-            Globals globals = new Globals(false);
+            // Client-server mode when the settings name the server's services (002's DoConfig ... True).
+            Globals globals = new Globals(ConfigurationManager.AppSettings["usersServiceLocation"] != null);
 
             try
             {                
@@ -391,8 +392,22 @@ namespace NORVIDOR_StandAlone
 				}
 				else
 				{
+					if (Globals.ClientServer)
+						// The client's WPF part (003) dereferences System.Windows.Application.Current and
+						// runs on its view model locator, whose prompts the main window shows (IsLegacyApp).
+						// As a lambda this is a method of its own: standalone never loads WPF (Mono has none).
+						new Action(() =>
+						{
+							new System.Windows.Application { ShutdownMode = System.Windows.ShutdownMode.OnExplicitShutdown };
+							RalreTra.Application.Controls.ViewModelLocator.Current.Init();
+							RalreTra.Application.Controls.ViewModelLocator.IsLegacyApp = true;
+						})();
 					mainForm = new NORVIDOR.gui.Main.Main(ref norvoNia);					
 					((NORVIDOR.gui.Main.Main)mainForm).KlimaTest = klimaTest;					
+					// After the login (in the main window's constructor) the background jobs start:
+					// the server's changes, the switches' status.
+					if (Globals.ClientServer)
+						RalreTra.Application.Controls.ViewModelLocator.Current.StartScheduler();
 					Application.Run(mainForm);						
 				}
 			}
