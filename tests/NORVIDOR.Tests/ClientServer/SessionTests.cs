@@ -62,6 +62,18 @@ namespace NORVIDOR.Tests.ClientServer
 		}
 
 		[Fact]
+		public void ASecondLoginOfTheUserTakesTheSessionOver()
+		{
+			string first = UserToken("ole");
+			string second = UserToken("ole");
+
+			UsersServiceFacade.SetToken(first);
+			Assert.Equal("OvertakingSessionException", FaultOf(() => Users.SyncState()));
+			UsersServiceFacade.SetToken(second);
+			Assert.Null(FaultOf(() => Assert.NotNull(Users.SyncState())));
+		}
+
+		[Fact]
 		public void AnIdleSessionTimesOut()
 		{
 			LogIn("admin", "admin");
