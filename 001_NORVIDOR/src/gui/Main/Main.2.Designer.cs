@@ -263,7 +263,7 @@ namespace NORVIDOR.gui.Main
             this.documentWindowDeviceList = new Telerik.WinControls.UI.Docking.DocumentWindow();
             this.toolTabStrip2 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
             this.toolWindowCategoriesWPF = new Telerik.WinControls.UI.Docking.ToolWindow();
-            this.elementHostCategoryView = new System.Windows.Forms.Integration.ElementHost();
+            this.elementHostCategoryView = NewElementHost();
             this.toolTabStrip1 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
             this.toolWindowCategories = new Telerik.WinControls.UI.Docking.ToolWindow();
             this.btnLockTreeView = new System.Windows.Forms.Button();
@@ -273,7 +273,7 @@ namespace NORVIDOR.gui.Main
             this.documentContainer1 = new Telerik.WinControls.UI.Docking.DocumentContainer();
             this.documentTabStrip1 = new Telerik.WinControls.UI.Docking.DocumentTabStrip();
             this.documentWindowLogMessages = new Telerik.WinControls.UI.Docking.DocumentWindow();
-            this.elementHostLogMessages = new System.Windows.Forms.Integration.ElementHost();
+            this.elementHostLogMessages = NewElementHost();
             this.office2010SilverTheme1 = new Telerik.WinControls.Themes.Office2010SilverTheme();
             this.toolTabStrip3 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
             this.toolTipLockUnlockTreeView = new System.Windows.Forms.ToolTip(this.components);
@@ -1814,7 +1814,6 @@ namespace NORVIDOR.gui.Main
             this.elementHostCategoryView.Cursor = System.Windows.Forms.Cursors.Default;
             resources.ApplyResources(this.elementHostCategoryView, "elementHostCategoryView");
             this.elementHostCategoryView.Name = "elementHostCategoryView";
-            this.elementHostCategoryView.Child = null;
             // 
             // toolTabStrip1
             // 
@@ -2004,7 +2003,6 @@ namespace NORVIDOR.gui.Main
             // 
             resources.ApplyResources(this.elementHostLogMessages, "elementHostLogMessages");
             this.elementHostLogMessages.Name = "elementHostLogMessages";
-            this.elementHostLogMessages.Child = null;
             // 
             // toolTabStrip3
             // 

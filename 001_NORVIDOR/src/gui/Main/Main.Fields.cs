@@ -229,7 +229,7 @@ namespace NORVIDOR.gui.Main
         private Telerik.WinControls.UI.Docking.DocumentWindow documentWindowDeviceList;
         private Telerik.WinControls.UI.Docking.ToolTabStrip toolTabStrip2;
         private Telerik.WinControls.UI.Docking.ToolWindow toolWindowCategoriesWPF;
-        private System.Windows.Forms.Integration.ElementHost elementHostCategoryView;
+        private System.Windows.Forms.Control elementHostCategoryView;
         private Telerik.WinControls.UI.Docking.ToolTabStrip toolTabStrip1;
         private Telerik.WinControls.UI.Docking.ToolWindow toolWindowCategories;
         private System.Windows.Forms.Button btnLockTreeView;
@@ -239,7 +239,16 @@ namespace NORVIDOR.gui.Main
         private Telerik.WinControls.UI.Docking.DocumentContainer documentContainer1;
         private Telerik.WinControls.UI.Docking.DocumentTabStrip documentTabStrip1;
         private Telerik.WinControls.UI.Docking.DocumentWindow documentWindowLogMessages;
-        private System.Windows.Forms.Integration.ElementHost elementHostLogMessages;
+        private System.Windows.Forms.Control elementHostLogMessages;
+
+        /// <summary>
+        /// The WPF hosts are made only in client-server mode. Mono has no WindowsFormsIntegration, so a field or a
+        /// method of the form naming the host's type would stop standalone mode from loading; it gets a plain panel.
+        /// </summary>
+        private static Control NewElementHost()
+        {
+            return RalreTra.Controller.Globals.Globals.ClientServer ? new Func<Control>(() => new System.Windows.Forms.Integration.ElementHost())() : new Panel();
+        }
         private Telerik.WinControls.Themes.Office2010SilverTheme office2010SilverTheme1;
         private Telerik.WinControls.UI.Docking.ToolTabStrip toolTabStrip3;
         private System.Windows.Forms.ToolTip toolTipLockUnlockTreeView;

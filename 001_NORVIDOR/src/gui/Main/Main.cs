@@ -98,12 +98,12 @@ namespace NORVIDOR.gui.Main
                 var categoryView = new RalreTra.Application.Controls.View.SwitchListCategoryView();
                 categoryView.InitializeComponent();
 
-                this.elementHostCategoryView.Child = categoryView;
+                ((System.Windows.Forms.Integration.ElementHost)this.elementHostCategoryView).Child = categoryView;
 
                 var logView = new RalreTra.Application.Controls.View.LogMessagesServerView();
                 logView.InitializeComponent();
 
-                this.elementHostLogMessages.Child = logView;
+                ((System.Windows.Forms.Integration.ElementHost)this.elementHostLogMessages).Child = logView;
 
                 // Client-server mode uses the hosted WPF category view instead of the local
                 // category tree strip, so that strip is taken off the form.
