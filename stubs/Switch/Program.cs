@@ -1,7 +1,8 @@
 // Stand-in switch (not a real device; for NORVIDOR's tests and for trying the program by hand).
 // Start: mono Switch.exe <ip 127.0.0.x> <name> <MAC> <folder> [-user U] [-password P] [-auth N]
 //        [-fw V] [-ports N] [-life S]
-// It answers the UDP requests on <ip>:50266, sends life packets to 127.0.0.1:50268 every S seconds
+// It answers the UDP requests on <ip>:50266 and the broadcasts to 127.255.255.255:50266 (a shared
+// bind, so several switches take them), sends life packets to 127.0.0.1:50268 every S seconds
 // (default 5, 0 = none), serves TFTP on <ip>:69, SCP (SSH) on <ip>:22 and SNMPv3 on <ip>:161 (the
 // ports below 1024 need root), and prints "ready" once it listens. It runs until it is killed.
 // The name (and the -fw/-ports type plate) is taken on the first start in a folder; later starts
@@ -69,7 +70,13 @@ namespace Switch
                 listening.Clear();
                 var udp = new UdpClient(new IPEndPoint(address, 50266));
                 listening.Add(udp);
-                Start(() => UdpLoop(udp));
+                Start(() => UdpLoop(udp, udp));
+                // The loopback broadcasts; the replies go from the switch's own address.
+                var broadcast = new UdpClient();
+                broadcast.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                broadcast.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), 50266));
+                listening.Add(broadcast);
+                Start(() => UdpLoop(broadcast, udp));
                 try
                 {
                     var tftp = new UdpClient(new IPEndPoint(address, 69));
@@ -85,7 +92,7 @@ namespace Switch
             }
         }
 
-        static void UdpLoop(UdpClient udp)
+        static void UdpLoop(UdpClient socket, UdpClient udp)
         {
             while (true)
             {
@@ -93,11 +100,11 @@ namespace Switch
                 byte[] packet;
                 try
                 {
-                    packet = udp.Receive(ref from);
+                    packet = socket.Receive(ref from);
                 }
                 catch (Exception)
                 {
-                    if (udp.Client == null || !listening.Contains(udp)) return;
+                    if (socket.Client == null || !listening.Contains(socket)) return;
                     continue;
                 }
                 lock (device.Sync)

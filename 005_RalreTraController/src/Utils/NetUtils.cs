@@ -25,6 +25,13 @@ namespace RalreTra.Controller.Utils
             // Keyed by IP address string; the first device seen for an address is kept and later
             // ones are skipped.
             IDictionary<string, NetworkDevice> nwList = new Dictionary<string, NetworkDevice>();
+            // The setting "DiscoveryInterfaceAddress" names the one interface to use (e.g. 127.0.0.1 for tests).
+            string settingsAddress = System.Configuration.ConfigurationManager.AppSettings["DiscoveryInterfaceAddress"];
+            if (!string.IsNullOrEmpty(settingsAddress))
+            {
+                nwList.Add(settingsAddress, new NetworkDevice { IPAddress = settingsAddress, Description = "DiscoveryInterfaceAddress" });
+                return nwList;
+            }
 
             // Use WMI to create NetworkDevice information
             ManagementObjectSearcher totalNWCards = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'");
