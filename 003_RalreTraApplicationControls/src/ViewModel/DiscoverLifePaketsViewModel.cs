@@ -1352,9 +1352,9 @@ namespace RalreTra.Application.Controls.ViewModel
                 return
                     requestWrite.ipv6_address_mode == response.ipv6_address_mode
                     &&
-                    requestWrite.ipv6_agent_ip == response.ipv6_agent_ip
+                    requestWrite.IPv6IPAddress == response.IPv6IPAddress
                     &&
-                    requestWrite.ipv6_gateway_ip == response.ipv6_gateway_ip
+                    requestWrite.IPv6GatewayIP == response.IPv6GatewayIP
                     &&
                     requestWrite.ipv6_prefix_length == response.ipv6_prefix_length
                     &&

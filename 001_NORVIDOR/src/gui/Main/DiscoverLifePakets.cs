@@ -2875,8 +2875,8 @@ namespace NORVIDOR.gui.Main
             else
             {
                 return requestWrite.ipv6_address_mode == response.ipv6_address_mode &&
-                        requestWrite.ipv6_agent_ip == response.ipv6_agent_ip &&
-                        requestWrite.ipv6_gateway_ip == response.ipv6_gateway_ip &&
+                        requestWrite.IPv6IPAddress == response.IPv6IPAddress &&
+                        requestWrite.IPv6GatewayIP == response.IPv6GatewayIP &&
                         requestWrite.ipv6_prefix_length == response.ipv6_prefix_length &&
                         requestWrite.MAC_Addr_ASCII == Converter.MacAddrChar2String(response.eeprom.MacAdr) &&
                         requestWrite.switch_contact == response.switch_contact &&

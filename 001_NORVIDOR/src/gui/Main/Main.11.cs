@@ -545,9 +545,11 @@ namespace NORVIDOR.gui.Main
                     switchModel.UpdateFromSwitchListObject(switchlistObject, isOnline, _deviceListId);
                     UpdateViewModelInGrid(switchModel);
 
+                    // As a lambda the send is a method of its own, so standalone mode does not load
+                    // CategoryModel and its WPF field types (Mono has no WPF).
                     if (Globals.ClientServer)
                     {
-                        Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged"));
+                        new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                     }
 
                     result = AddOrUpdateSwitchState.Update;
@@ -562,7 +564,7 @@ namespace NORVIDOR.gui.Main
 
                     if (Globals.ClientServer)
                     {
-                        Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged"));
+                        new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                     }
 
                     return _switchListViewModels.Contains(newSwitch) ? AddOrUpdateSwitchState.Insert : AddOrUpdateSwitchState.None;
@@ -616,7 +618,7 @@ namespace NORVIDOR.gui.Main
 
                 if (Globals.ClientServer)
                 {
-                    Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged"));
+                    new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                 }
 
             }
