@@ -297,6 +297,10 @@ namespace NORVIDOR.gui.Logdialogs
             // The closing brace is added only for display and never stored, so the buffer stays
             // appendable. Example: "ok\r\n" is rendered as "ok\par\r\n".
             this.richTextBox_logMessages.Rtf = this.stringBuilder.ToString().Replace("\r\n", "\\par\r\n") + "}";
+            // Under Mono scrolling a box of this second UI thread waits for ever for an X event
+            // that the main thread's loop takes, so there the box is left where it is.
+            if (Type.GetType("Mono.Runtime") != null)
+                return;
             this.richTextBox_logMessages.Select(this.richTextBox_logMessages.Text.Length, 0);
             // Sends WM_VSCROLL (277) with SB_BOTTOM (7) so the newest line is visible.
             Logdialog.SendMessage(this.richTextBox_logMessages.Handle, 277, 7, 0);

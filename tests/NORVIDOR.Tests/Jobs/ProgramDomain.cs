@@ -1,0 +1,213 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace NORVIDOR.Tests.Jobs
+{
+	/// <summary>
+	/// The program (008) started as a user starts it (FormStart.Main with the command line, its exe .config,
+	/// NORVIDOR.config from DoConfig in the current folder), in an AppDomain of its own so that the test can
+	/// reach its windows: find them, call their handlers on the UI thread, read and set their members.
+	/// </summary>
+	sealed class ProgramDomain : IDisposable
+	{
+		static readonly string Bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe"));
+		readonly AppDomain domain;
+		readonly Thread thread;
+		public readonly Remote P;
+		public readonly string Dir;
+		public string Ended;
+
+		public ProgramDomain(params string[] args)
+		{
+			Dir = TestPaths.NewTempDir();
+			string settings = Path.Combine(Dir, "NORVIDOR.config"), tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
+			TestPaths.RunMono(tool, "DoConfig", settings, "3", "70");
+			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })
+				TestPaths.RunMono(tool, "SetValue", settings, key, Path.Combine(Dir, key));
+			TestPaths.RunMono(tool, "SetValue", settings, "PingSwitchList", "False");
+			// The exe .config beside NORVIDOR.config, which it names.
+			File.Copy(Path.Combine(Bin, "NORVIDORStandAlone.exe.config"), Path.Combine(Dir, "NORVIDORStandAlone.exe.config"));
+			Environment.CurrentDirectory = Dir;
+			domain = AppDomain.CreateDomain("NORVIDORStandAlone", null,
+				new AppDomainSetup { ApplicationBase = Bin, ConfigurationFile = Path.Combine(Dir, "NORVIDORStandAlone.exe.config") });
+			P = (Remote)domain.CreateInstanceFromAndUnwrap(typeof(Remote).Assembly.Location, typeof(Remote).FullName);
+			thread = new Thread(() =>
+			{
+				try { domain.ExecuteAssembly(Path.Combine(Bin, "NORVIDORStandAlone.exe"), args); }
+				catch (Exception e) { Ended = e.ToString(); }
+			}) { IsBackground = true };
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+		}
+
+		/// <summary>Waits for a window by type name or title; its type name and title, or fails.</summary>
+		public string WaitFor(string window, int seconds = 30)
+		{
+			string found = null;
+			Until(() => (found = P.Find(window)) != null, seconds, "No window " + window + " among: " + string.Join("; ", P.Windows()) + " " + Ended);
+			return found;
+		}
+
+		public void Until(Func<bool> done, int seconds, string what)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(seconds); !done(); Thread.Sleep(100))
+				if (DateTime.Now > end)
+					throw new TimeoutException(what);
+		}
+
+		/// <summary>
+		/// Ends the program's message loop (no unsaved-list question), answering what it still asks with Yes. The domain is
+		/// not unloaded: that would abort the discovery listener threads, which end by themselves within their receive
+		/// timeout, and an aborted one shows an error box that waits for ever.
+		/// </summary>
+		public void Dispose()
+		{
+			try
+			{
+				P.Exit();
+				for (int i = 0; i < 100 && thread.IsAlive; i++, Thread.Sleep(100))
+					P.AnswerAll(DialogResult.Yes);
+			}
+			catch (Exception) { }
+		}
+
+		/// <summary>Runs in the program's domain; forms are named by type name or title.</summary>
+		public class Remote : MarshalByRefObject
+		{
+			public override object InitializeLifetimeService() => null;
+
+			/// <summary>The shown forms; Mono's table of native windows holds message boxes too, which Application.OpenForms lacks.</summary>
+			static Form[] Forms()
+			{
+				var table = (Hashtable)typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd").GetField("windows", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+				lock (table)
+					return table.Values.Cast<object>().Select(h => Control.FromHandle((IntPtr)h.GetType().GetProperty("Handle").GetValue(h)) as Form)
+						.Where(f => f != null && f.Visible).Distinct().ToArray();
+			}
+
+			static Form Form(string window) => Forms().FirstOrDefault(f => f.GetType().Name == window || f.Text.Trim() == window || f.Text.Contains(window));
+
+			static object Ui(string window, Func<Form, object> action, bool wait = true)
+			{
+				Form form = Form(window) ?? throw new InvalidOperationException("No window " + window);
+				if (!wait)
+				{
+					form.BeginInvoke(new MethodInvoker(() =>
+					{
+						try { action(form); }
+						catch (Exception e) { Error = e.ToString(); }
+					}));
+					return null;
+				}
+				return form.Invoke(new Func<object>(() => action(form)));
+			}
+
+			/// <summary>A member path's value; a member that a sequence lacks is taken of each of its items.</summary>
+			static object Path(object o, string path)
+			{
+				foreach (string name in path.Split('.'))
+					o = Member(o, name);
+				return o;
+			}
+
+			static object Member(object o, string name)
+			{
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+				for (Type t = o.GetType(); t != null; t = t.BaseType)
+				{
+					if (t.GetField(name, all) is FieldInfo f) return f.GetValue(o);
+					if (t.GetProperty(name, all) is PropertyInfo p && p.GetIndexParameters().Length == 0) return p.GetValue(o);
+				}
+				if (o is IEnumerable e && !(o is string))
+					return e.Cast<object>().Select(x => Member(x, name)).ToList();
+				throw new MissingMemberException(o.GetType().Name, name);
+			}
+
+			static string Text(object o) => o == null ? null : o is string || !(o is IEnumerable e) ? o.ToString() : string.Join(",", e.Cast<object>().Select(Text));
+
+			static string Name(Form f) => f.GetType().Name + " '" + f.Text + "'" + (f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) is FieldInfo m ? ": " + m.GetValue(f) : "");
+
+			/// <summary>What a call that did not wait threw.</summary>
+			public static string Error;
+
+			public string[] Windows() => Forms().Select(Name).Concat(Error == null ? new string[0] : new[] { Error }).ToArray();
+
+			public string Find(string window) => Form(window) is Form f ? Name(f) : null;
+
+			/// <summary>Calls a method of the window (or of a member path below it, "a.b.Method") with the arguments; wait=false for one that opens a dialog.</summary>
+			public string Call(string window, string method, bool wait, params object[] args)
+			{
+				return Text(Ui(window, f =>
+				{
+					int dot = method.LastIndexOf('.');
+					object target = dot < 0 ? f : Path(f, method.Substring(0, dot));
+					var m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+						.First(x => x.Name == method.Substring(dot + 1) && x.GetParameters().Length == args.Length);
+					return m.Invoke(target, args);
+				}, wait));
+			}
+
+			/// <summary>Clicks a button (or menu item) of the window as a user does; returns at once, for it may open a dialog.</summary>
+			public void Click(string window, string control) => Call(window, control + ".OnClick", false, EventArgs.Empty);
+
+			/// <summary>Clicks the cell of a grid column (a row's button) in the row whose item has the value; returns at once.</summary>
+			public void ClickCell(string window, string grid, string member, string value, string column)
+			{
+				Ui(window, f =>
+				{
+					object g = Path(f, grid);
+					var shown = ((IEnumerable)Member(g, "shown")).Cast<object>().ToList();
+					var rows = ((IEnumerable)Member(g, "childRows")).Cast<object>().ToList();
+					int c = shown.FindIndex(x => (string)Member(x, "Name") == column);
+					int r = rows.FindIndex(x => Text(Path(x, "DataBoundItem." + member)) == value);
+					if (c < 0 || r < 0)
+						throw new ArgumentException("No column " + column + " or no row with " + member + " " + value);
+					var view = (DataGridView)Member(g, "view");
+					var click = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic);
+					return view.BeginInvoke(new MethodInvoker(() => click.Invoke(view, new object[] { new DataGridViewCellEventArgs(c, r) })));
+				});
+			}
+
+			/// <summary>A member path's value as text (sequences joined with commas).</summary>
+			public string Get(string window, string path) => Text(Ui(window, f => Path(f, path)));
+
+			public void Set(string window, string path, object value)
+			{
+				Ui(window, f =>
+				{
+					int dot = path.LastIndexOf('.');
+					object target = dot < 0 ? f : Path(f, path.Substring(0, dot));
+					const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+					for (Type t = target.GetType(); t != null; t = t.BaseType)
+					{
+						if (t.GetField(path.Substring(dot + 1), all | BindingFlags.DeclaredOnly) is FieldInfo fi) { fi.SetValue(target, value); break; }
+						if (t.GetProperty(path.Substring(dot + 1), all | BindingFlags.DeclaredOnly) is PropertyInfo pi) { pi.SetValue(target, value); break; }
+					}
+					return null;
+				});
+			}
+
+			/// <summary>Closes a dialog (a message box too) with the answer.</summary>
+			public void Answer(string window, DialogResult result) => Ui(window, f => f.DialogResult = result, false);
+
+			public void AnswerAll(DialogResult result)
+			{
+				foreach (Form f in Forms().Where(f => f.Modal))
+					f.BeginInvoke(new MethodInvoker(() => f.DialogResult = result));
+			}
+
+			public void Exit()
+			{
+				var main = Form("Main");
+				if (main != null)
+					Set("Main", "_gridHasChanges", false);
+				(main ?? Forms().FirstOrDefault())?.BeginInvoke(new MethodInvoker(Application.ExitThread));
+			}
+		}
+	}
+}
