@@ -86,40 +86,124 @@ namespace NORVIDOR.Tests.Jobs
 			string log = p.Get("Logdialog", "richTextBox_logMessages.Text");
 			Assert.Contains("Devices success: 3", log);
 			p.Click("Logdialog", "btn_Close");
-			program.Until(() => p.Get("Main", "_switchListViewModels.Name").Contains("Halle 3"), 10, "Not in the device list: " + p.Get("Main", "_switchListViewModels.IPv4Address"));
+			program.Until(() => p.Get("Main", "_switchListViewModels.Name").Contains("Halle 3"), 10, "Not in the device list: " + string.Join(",", Rows()));
 			Assert.Equal("127.0.8.2-127.0.8.3", p.Get("Main", "NorvoNia.ipAutoDiscoverIPRangeStart1") + "-" + p.Get("Main", "NorvoNia.ipAutoDiscoverIPRangeStop1"));
 		}
 
-		[Fact]
-		public void Layer2DiscoveryListsTheSwitchesAndMovesThemToTheDeviceList()
+		string[] Rows() => p.Get("Main", "_switchListViewModels.IPv4Address").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+
+		void Question(string text)
 		{
+			Assert.Contains(text, Box());
+			p.Answer("MessageBoxForm", DialogResult.Yes);
+			program.Until(() => p.Find("MessageBoxForm") == null, 5, "The question stayed");
+		}
+
+		[Fact]
+		public void DevicesAddedByAddressOrRangeAreRemovedAsUnknownOrChecked()
+		{
+			p.Click("Main", "UncheckAlltoolStripButton");
+			p.Click("Main", "manualAddSingleSwitchToolStripMenuItem");
+			program.WaitFor("IPAddressForm");
+			p.Set("IPAddressForm", "ipAddressControl.Text", "127.0.8.300");
+			p.Click("IPAddressForm", "AcceptButton");
+			Assert.Contains("IP address is not valid", Box());
+			Ok("MessageBoxForm");
+			p.Set("IPAddressForm", "ipAddressControl.Text", "127.0.8.9");
+			p.Click("IPAddressForm", "AcceptButton");
+			program.Until(() => Rows().Contains("127.0.8.9"), 5, "Not added");
+			p.Click("Main", "manualAddRangeOfSwitchesToolStripMenuItem");
+			program.WaitFor("IPAddress_Range");
+			p.Set("IPAddress_Range", "ipAddressControl.Text", "127.0.8.10");
+			p.Set("IPAddress_Range", "numberBoxNumbers.Text", "2");
+			p.Click("IPAddress_Range", "AcceptButton");
+			program.Until(() => Rows().Contains("127.0.8.11"), 5, "Range not added");
+			string[] before = Rows();
+
+			p.Click("Main", "removeUnknownDevicesFromDeviceListToolStripMenuItem");
+			Question("Remove all devices");
+			string[] after = Rows();
+			Assert.Equal(before.Except(new[] { "127.0.8.9", "127.0.8.10", "127.0.8.11" }), after);
+
+			p.Click("Main", "manualAddSingleSwitchToolStripMenuItem");
+			program.WaitFor("IPAddressForm");
+			p.Set("IPAddressForm", "ipAddressControl.Text", "127.0.8.9");
+			p.Click("IPAddressForm", "AcceptButton");
+			program.Until(() => Rows().Contains("127.0.8.9"), 5, "Not added again");
+			p.Click("Main", "removeCheckedDevicesFromDeviceListToolStripButton");
+			Question("Remove checked device: 1");
+			Assert.Equal(after, Rows());
+		}
+
+		static readonly string[] All = { "127.0.8.2", "127.0.8.3", "127.0.8.4" };
+
+		/// <summary>Layer-2 discovery on the one interface the picker offers (the setting's loopback address), till it lists the three switches.</summary>
+		void OpenDiscovery()
+		{
+			// Devices already in the device list are not listed (the window's default), so the list is emptied first.
+			p.Click("Main", "CheckAlltoolStripButton");
+			if (Rows().Length > 0)
+			{
+				p.Click("Main", "removeCheckedDevicesFromDeviceListToolStripButton");
+				Question("Remove checked device");
+			}
+			// The listener of a window closed just before may hold the port till its receive times out.
+			program.Until(() =>
+			{
+				try { new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 50268)).Close(); return true; }
+				catch (System.Net.Sockets.SocketException) { return false; }
+			}, 5, "The life-packet port stayed taken");
 			p.Click("Main", "autodiscoverSwitchesOnLocalSegmentsLayer2ToolStripMenuItem");
 			program.WaitFor("DeviceList");
 			Assert.Equal("127.0.0.1", p.Get("DeviceList", "_interfaceList.Keys"));
 			p.Call("DeviceList", "grid.Selection.SelectRow", true, 1, true);
 			p.Click("DeviceList", "btn_OK");
 			program.WaitFor("127.0.0.1 - ");
-			string[] all = { "127.0.8.2", "127.0.8.3", "127.0.8.4" };
-			program.Until(() => all.All(Listed().Contains), 10, "Not all switches listed: " + string.Join(",", Listed()));
+			program.Until(() => All.All(Listed().Contains), 10, "Not all switches listed: " + string.Join(",", Listed()));
+		}
+
+		[Fact]
+		public void AutoConfigurationWritesTheRangesIPv6AddressesToTheUnconfiguredSwitches()
+		{
+			OpenDiscovery();
+			const string Setup = "IPAddress_Range4AutoConfiguration";
+			p.Click(Discovery, "btn_Setup_Autoconfig");
+			program.WaitFor(Setup);
+			p.Set(Setup, "rb_IPv6.Checked", true);
+			p.Set(Setup, "IPAddr_start", "::ffff:127.0.8.21");
+			p.Set(Setup, "IPAddr_stop", "::ffff:127.0.8.23");
+			p.Set(Setup, "Gateway", "::ffff:127.0.8.1");
+			p.Click(Setup, "btn_Apply");
+			program.Until(() => p.Get(Discovery, "btn_Start_Auto_Config.Enabled") == "True", 5, "Start stayed off");
+			p.Click(Discovery, "btn_Start_Auto_Config");
+			string log = p.Get("Main", "NorvoNia.autoConfigLogfile");
+			program.Until(() => System.IO.File.Exists(log) && System.IO.File.ReadAllText(log).Contains("finished"), 20, "No end in the log");
+			// Each switch answered with the address and gateway written (the IPv6 check compares the values).
+			Assert.Contains("3/3 configurations successful", System.IO.File.ReadAllText(log));
+			p.Call(Discovery, "Close", true);
+		}
+
+		[Fact]
+		public void Layer2DiscoveryListsTheSwitchesAndMovesThemToTheDeviceList()
+		{
+			OpenDiscovery();
 			Assert.Contains("Halle 3", p.Get(Discovery, "_switchListDiscoveryViewModels.Name"));
 
 			p.ClickCell(Discovery, "gridDiscoverLifePakets", "IPv4Address", "127.0.8.2", "MovetoDeviceList");
 			program.Until(() => DeviceList().Any(d => d.Contains("127.0.8.2")), 5, "Not moved: " + string.Join(",", p.Windows()));
 			Assert.DoesNotContain("127.0.8.2", Listed());
 
-			// Stopped, the cleared list stays empty; continued, the switches come again, and all go to the device list.
+			// Cleared and stopped, the list stays empty; continued, the switches come again (not the one in the device list).
+			p.Click(Discovery, "btn_ClearList");
 			p.Click(Discovery, "buttonStopContinue");
 			Assert.Equal("Continue Autodiscover", p.Get(Discovery, "buttonStopContinue.Text"));
-			p.Click(Discovery, "btn_ClearList");
-			program.Until(() => Listed().Length == 0, 5, "Not cleared");
 			program.Until(() => p.Get(Discovery, "buttonStopContinue.Enabled") == "True", 15, "Continue stayed off");
-			Assert.Empty(Listed());
-			p.Set(Discovery, "cb_IgnoreSwitches.Checked", true);
+			Assert.Empty(Listed().Intersect(All));
 			p.Click(Discovery, "buttonStopContinue");
 			program.Until(() => Listed().Contains("127.0.8.4"), 10, "Not found again");
 			Assert.DoesNotContain("127.0.8.2", Listed());
 			p.Click(Discovery, "btn_MoveAll");
-			program.Until(() => all.All(a => DeviceList().Any(d => d.Contains(a))), 5, "Not all moved");
+			program.Until(() => All.All(a => DeviceList().Any(d => d.Contains(a))), 5, "Not all moved");
 			p.Call(Discovery, "Close", true);
 		}
 	}

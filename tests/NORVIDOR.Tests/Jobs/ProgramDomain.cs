@@ -49,7 +49,7 @@ namespace NORVIDOR.Tests.Jobs
 		public string WaitFor(string window, int seconds = 30)
 		{
 			string found = null;
-			Until(() => (found = P.Find(window)) != null, seconds, "No window " + window + " among: " + string.Join("; ", P.Windows()) + " " + Ended);
+			Until(() => (found = P.Find(window)) != null, seconds, "No window " + window);
 			return found;
 		}
 
@@ -57,7 +57,7 @@ namespace NORVIDOR.Tests.Jobs
 		{
 			for (DateTime end = DateTime.Now.AddSeconds(seconds); !done(); Thread.Sleep(100))
 				if (DateTime.Now > end)
-					throw new TimeoutException(what);
+					throw new TimeoutException(what + "; windows: " + string.Join("; ", P.Windows()) + " " + Ended);
 		}
 
 		/// <summary>
@@ -81,13 +81,15 @@ namespace NORVIDOR.Tests.Jobs
 		{
 			public override object InitializeLifetimeService() => null;
 
-			/// <summary>The shown forms; Mono's table of native windows holds message boxes too, which Application.OpenForms lacks.</summary>
+			static readonly FieldInfo Shown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+
+			/// <summary>The shown forms (loaded, on screen); Mono's table of native windows holds message boxes too, which Application.OpenForms lacks.</summary>
 			static Form[] Forms()
 			{
 				var table = (Hashtable)typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd").GetField("windows", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 				lock (table)
 					return table.Values.Cast<object>().Select(h => Control.FromHandle((IntPtr)h.GetType().GetProperty("Handle").GetValue(h)) as Form)
-						.Where(f => f != null && f.Visible).Distinct().ToArray();
+						.Where(f => f != null && f.Visible && (bool)Shown.GetValue(f)).Distinct().ToArray();
 			}
 
 			static Form Form(string window) => Forms().FirstOrDefault(f => f.GetType().Name == window || f.Text.Trim() == window || f.Text.Contains(window));
