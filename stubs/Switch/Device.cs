@@ -22,6 +22,8 @@ namespace Switch
         const ushort Vendor = Cfg.UDP_VENDOR_VALUE;
         const string FactoryUser = "admin", FactoryPassword = "admin";
         const int LogLinesPerPage = 30;
+        /// <summary>The firmware family of the stand-in's images (a .swu for it says [ "12" ]).</summary>
+        const byte FirmwareFamily = 12;
 
         /// <summary>Names of the customer files and the text a missing one is reported with.</summary>
         static readonly Dictionary<string, string> CustomerFiles = new Dictionary<string, string>
@@ -171,11 +173,11 @@ namespace Switch
                 case 2: case 3: return Header(Access(r, from.Address, r.request_type == 3));
                 case 4: return Counters(port);
                 case 8: return Sfp(port);
-                case 9: Task.Run(() => SendLife(from.Address)); return null;
+                case 9: case 17: Task.Run(() => SendLife(from.Address)); return null; // 17: the climate test's route-table request
+                case 18: case 19: Array.Clear(counters, 0, counters.Length); Log(r.request_type == 18 ? "Debug counters reset" : "All counters set to factory default"); return null;
                 case 11: case 12: return MacTable(r.request_type == 11);
                 case 13: case 14: case 15: return Header((byte)(BuildCli(r.request_type) ? 23 : 26));
                 case 16: counting = !counting; return null;
-                case 19: Array.Clear(counters, 0, counters.Length); return null;
                 case 20:
                     Task.Run(() => later(Ping(r)));
                     return null;
@@ -522,7 +524,7 @@ namespace Switch
                 vendor_value = Vendor, response_type = 9, status_flags = Flags, ip_address = Config.Cfg_All.IPCfg.IP_Addr,
                 switch_type = ushort.Parse(Converter.CharArr2String(Config.Cfg_EEPROM.GType)), mgmt_hw_version = Config.Cfg_Version.HWVers,
                 system_up_time = (uint)(DateTime.Now - booted).TotalSeconds, mac_state = 1, temp_min = 20, temp_max = 45, temperature = 38,
-                ipv6_address = Config.Cfg_Ext.ipv6_agent_ip.ToArray()
+                ipv6_address = Config.Cfg_Ext.ipv6_agent_ip.ToArray(), fw_familie = FirmwareFamily
             };
             Put(l.mac_addr_ascii, Mac);
             Put(l.switch_name, Name);

@@ -8,12 +8,11 @@ namespace NORVIDOR.Tests.Jobs
 	/// <summary>Three stand-in switches on loopback and the program, started as a user starts it, for the discovery jobs.</summary>
 	public sealed class DiscoveryFixture : IDisposable
 	{
-		internal readonly SwitchProcess[] Switches;
+		readonly SwitchSet switches = new SwitchSet("127.0.8.2|Halle 2|00:80:63:08:00:02", "127.0.8.3|Halle 3|00:80:63:08:00:03", "127.0.8.4|Halle 4|00:80:63:08:00:04");
 		internal readonly ProgramDomain Program;
 
 		public DiscoveryFixture()
 		{
-			Switches = Enumerable.Range(2, 3).Select(i => new SwitchProcess("127.0.8." + i, "Halle " + i, "00:80:63:08:00:0" + i, "-life", "0")).ToArray();
 			Program = new ProgramDomain();
 			Program.WaitFor("Warning");
 			Program.P.Answer("Warning", DialogResult.OK);
@@ -28,8 +27,7 @@ namespace NORVIDOR.Tests.Jobs
 		public void Dispose()
 		{
 			Program.Dispose();
-			foreach (var s in Switches)
-				s.Dispose();
+			switches.Dispose();
 		}
 	}
 
@@ -180,6 +178,33 @@ namespace NORVIDOR.Tests.Jobs
 			program.Until(() => System.IO.File.Exists(log) && System.IO.File.ReadAllText(log).Contains("finished"), 20, "No end in the log");
 			// Each switch answered with the address and gateway written (the IPv6 check compares the values).
 			Assert.Contains("3/3 configurations successful", System.IO.File.ReadAllText(log));
+			p.Call(Discovery, "Close", true);
+		}
+
+		[Fact]
+		public void BasicConfiguratorOpensFromTheMainWindowAndFromADiscoveryRow()
+		{
+			const string Form = "NexConMainForm";
+			// Local mode: all switches answer the broadcast; the user picks one.
+			p.Click("Main", "openBasicConfiguratorLocalModeToolStripMenuItem");
+			program.WaitFor(Form);
+			p.Click(Form, "btn_Read");
+			Assert.Contains("more than one switch", Box());
+			Ok("MessageBoxForm");
+			program.WaitFor("DeviceList");
+			int row = Array.IndexOf(p.Get("DeviceList", "_responseList.Keys").Split(','), "00:80:63:08:00:03") + 1;
+			p.DoubleClickRow("DeviceList", "grid", row);
+			program.Until(() => p.Get(Form, "teUserSWName.Text") == "Halle 3", 10, "Not read");
+			Assert.Equal("00:80:63:08:00:03", p.Get(Form, "teMacAdr.Text"));
+			p.Click(Form, "btn_Exit");
+			program.Until(() => p.Find(Form) == null, 5, "Not closed");
+
+			// From a discovery row: the configurator in MAC mode reads that switch by itself.
+			OpenDiscovery();
+			p.ClickCell(Discovery, "gridDiscoverLifePakets", "IPv4Address", "127.0.8.4", "BasicConfigurator");
+			program.Until(() => p.Find(Form) != null && p.Get(Form, "teUserSWName.Text") == "Halle 4", 10, "Not read from the row");
+			p.Click(Form, "btn_Exit");
+			program.Until(() => p.Find(Form) == null, 5, "Not closed");
 			p.Call(Discovery, "Close", true);
 		}
 

@@ -22,14 +22,22 @@ namespace NORVIDOR.Tests.Jobs
 		public readonly string Dir;
 		public string Ended;
 
+		/// <summary>The settings file as 002's DoConfig writes it, the folders set by SetValue (made once; the folder is filled in).</summary>
+		static readonly Lazy<string> Settings = new Lazy<string>(() =>
+		{
+			string settings = Path.Combine(TestPaths.NewTempDir(), "NORVIDOR.config"), tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
+			TestPaths.RunMono(tool, "DoConfig", settings, "3", "70");
+			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })
+				TestPaths.RunMono(tool, "SetValue", settings, key, Path.Combine(Placeholder, key));
+			TestPaths.RunMono(tool, "SetValue", settings, "PingSwitchList", "False");
+			return File.ReadAllText(settings);
+		});
+		const string Placeholder = "/PROGRAM-FOLDER";
+
 		public ProgramDomain(params string[] args)
 		{
 			Dir = TestPaths.NewTempDir();
-			string settings = Path.Combine(Dir, "NORVIDOR.config"), tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
-			TestPaths.RunMono(tool, "DoConfig", settings, "3", "70");
-			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })
-				TestPaths.RunMono(tool, "SetValue", settings, key, Path.Combine(Dir, key));
-			TestPaths.RunMono(tool, "SetValue", settings, "PingSwitchList", "False");
+			File.WriteAllText(Path.Combine(Dir, "NORVIDOR.config"), Settings.Value.Replace(Placeholder, Dir));
 			// The exe .config beside NORVIDOR.config, which it names.
 			File.Copy(Path.Combine(Bin, "NORVIDORStandAlone.exe.config"), Path.Combine(Dir, "NORVIDORStandAlone.exe.config"));
 			Environment.CurrentDirectory = Dir;
@@ -117,6 +125,12 @@ namespace NORVIDOR.Tests.Jobs
 				return o;
 			}
 
+			static System.Collections.Generic.IEnumerable<Type> Bases(Type t)
+			{
+				for (; t != null; t = t.BaseType)
+					yield return t;
+			}
+
 			static object Member(object o, string name)
 			{
 				const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
@@ -148,7 +162,7 @@ namespace NORVIDOR.Tests.Jobs
 				{
 					int dot = method.LastIndexOf('.');
 					object target = dot < 0 ? f : Path(f, method.Substring(0, dot));
-					var m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+					var m = Bases(target.GetType()).SelectMany(t => t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 						.First(x => x.Name == method.Substring(dot + 1) && x.GetParameters().Length == args.Length);
 					return m.Invoke(target, args);
 				}, wait));
@@ -175,6 +189,31 @@ namespace NORVIDOR.Tests.Jobs
 				});
 			}
 
+			/// <summary>Validates a field as leaving it does; returns at once, for its check may show a message.</summary>
+			public void Validate(string window, string control) =>
+				Ui(window, f => typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Path(f, control), new object[] { new System.ComponentModel.CancelEventArgs() }), false);
+
+			/// <summary>Double-clicks a row of a SourceGrid grid (row 1: the first below the header); returns at once.</summary>
+			public void DoubleClickRow(string window, string grid, int row)
+			{
+				Ui(window, f =>
+				{
+					var g = (Control)Path(f, grid);
+					var toRectangle = g.GetType().GetMethod("PositionToRectangle");
+					var r = (System.Drawing.Rectangle)toRectangle.Invoke(g, new[] { Activator.CreateInstance(toRectangle.GetParameters()[0].ParameterType, row, 0) });
+					var click = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+					return g.BeginInvoke(new MethodInvoker(() => click.Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0) })));
+				});
+			}
+
+			/// <summary>Answers a file dialog: goes to the file's folder, types its name and confirms with the Open/Save button.</summary>
+			public void ChooseFile(string file)
+			{
+				Call("DialogForm", "owner.mwfFileView.ChangeDirectory", true, null, System.IO.Path.GetDirectoryName(file));
+				Set("DialogForm", "owner.fileNameComboBox.Text", System.IO.Path.GetFileName(file));
+				Call("DialogForm", "owner.OnClickOpenSaveButton", false, null, EventArgs.Empty);
+			}
+
 			/// <summary>A member path's value as text (sequences joined with commas).</summary>
 			public string Get(string window, string path) => Text(Ui(window, f => Path(f, path)));
 
@@ -190,6 +229,18 @@ namespace NORVIDOR.Tests.Jobs
 						if (t.GetField(path.Substring(dot + 1), all | BindingFlags.DeclaredOnly) is FieldInfo fi) { fi.SetValue(target, value); break; }
 						if (t.GetProperty(path.Substring(dot + 1), all | BindingFlags.DeclaredOnly) is PropertyInfo pi) { pi.SetValue(target, value); break; }
 					}
+					return null;
+				});
+			}
+
+			/// <summary>Sets a member of the items of a sequence whose match member has the value (e.g. selects grid rows).</summary>
+			public void SetWhere(string window, string items, string match, string value, string member, object to)
+			{
+				Ui(window, f =>
+				{
+					foreach (object item in ((IEnumerable)Path(f, items)).Cast<object>().Where(i => Text(Path(i, match)) == value))
+						Bases(item.GetType()).Select(t => t.GetProperty(member, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+							.First(pi => pi != null).SetValue(item, to);
 					return null;
 				});
 			}
@@ -210,6 +261,23 @@ namespace NORVIDOR.Tests.Jobs
 					Set("Main", "_gridHasChanges", false);
 				(main ?? Forms().FirstOrDefault())?.BeginInvoke(new MethodInvoker(Application.ExitThread));
 			}
+		}
+	}
+
+	/// <summary>Stand-in switches (no periodic life packets) started side by side: "ip|name|MAC" each.</summary>
+	sealed class SwitchSet : IDisposable
+	{
+		public readonly SwitchProcess[] S;
+
+		public SwitchSet(params string[] switches)
+		{
+			S = System.Threading.Tasks.Task.WhenAll(switches.Select(w => w.Split('|')).Select(w => System.Threading.Tasks.Task.Run(() => new SwitchProcess(w[0], w[1], w[2], "-life", "0")))).Result;
+		}
+
+		public void Dispose()
+		{
+			foreach (var s in S)
+				s.Dispose();
 		}
 	}
 }

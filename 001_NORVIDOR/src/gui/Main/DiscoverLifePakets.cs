@@ -2136,7 +2136,7 @@ namespace NORVIDOR.gui.Main
                     NscmUDPClient.SendBroadcastPaket(new UDP_Request
                     {
                         request_type = (ushort)UDP_Request.request_type_Type.REQUEST_REBOOT,
-                        Username = Converter.String2Byte(Converter.MacAddrWithoutColon(switchObject.MacAddress), 14)
+                        Username = Converter.String2Byte(Converter.MacAddrWithoutColon(Converter.MacAddrWithoutMC(switchObject.MacAddress)), 14)
                     }, _interfaceToSend, this.norvoNia.managerInternetProtocolVersion);
                 }
                 catch (Exception ex)
