@@ -14,11 +14,13 @@ namespace NORVIDOR.Tests.Jobs
 		[Fact]
 		public void ClimateTestListsTheSwitchesOfTheFixedAddressAndSendsItsActions()
 		{
-			using (var switches = new SwitchSet("127.23.44.111|Kammer 1|00:80:63:08:01:01", "127.23.44.111|Kammer 2|00:80:63:08:01:02"))
+			// The first switch takes the address's SCP port (the firmware goes there); both take the broadcasts.
+			using (var firstSet = new SwitchSet("127.23.44.111|Kammer 1|00:80:63:08:01:01"))
+			using (var secondSet = new SwitchSet("127.23.44.111|Kammer 2|00:80:63:08:01:02"))
 			using (var program = new ProgramDomain("-klimatest"))
 			{
 				var p = program.P;
-				SwitchProcess first = switches.S[0], second = switches.S[1];
+				SwitchProcess first = firstSet.S[0], second = secondSet.S[0];
 				program.WaitFor("Warning");
 				p.Answer("Warning", DialogResult.OK);
 				program.WaitFor("Evaluation");
@@ -57,6 +59,21 @@ namespace NORVIDOR.Tests.Jobs
 				program.WaitFor("DialogForm");
 				p.ChooseFile(csv);
 				program.Until(() => File.Exists(csv) && File.ReadAllText(csv).Contains("00:80:63:08:01:02"), 5, "No CSV");
+
+				// A firmware image of the switches' family goes to the selected one, which flashes it and reboots.
+				string swu = Path.Combine(program.Dir, "fw.swu");
+				File.WriteAllText(swu, "[ \"12\" ] hw1-f12-p03-x-V5.01a " + new string('x', 300));
+				p.Call(Discovery, "gridDiscoverLifePakets.ClearSelection", true);
+				p.SetWhere(Discovery, "gridDiscoverLifePakets.childRows", "DataBoundItem.ActiveMACAddress", "00:80:63:08:01:01:MC", "IsSelected", true);
+				p.Click(Discovery, "btn_UpdateSelectedSwitches");
+				program.WaitFor("DialogForm");
+				p.ChooseFile(swu);
+				program.WaitFor("UserLogin");
+				p.Set("UserLogin", "Username", "admin");
+				p.Set("UserLogin", "Password", "admin");
+				p.Click("UserLogin", "AcceptButton");
+				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.FWUploadStatus").Contains("Firmware written"), 30, "Not updated");
+				program.Until(() => log(first).Contains("Rebooted with firmware hw1-f12-p03-x-V5.01a"), 10, "Not flashed");
 
 				// Closing the climate test asks first.
 				p.Call(Discovery, "Close", false);
