@@ -1,0 +1,139 @@
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using NORVIDOR.common;
+using NORVIDOR.gui.common;
+using RalreTra.Controller.Resources;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace NORVIDOR.Tests.Main
+{
+	/// <summary>
+	/// The main window's jobs, each started from its menu item as a user starts it, on device lists and database
+	/// files the tests make. The window is one for all tests (its start takes seconds); each test opens its own list.
+	/// The lambdas given to Run capture nothing: they run in the program's domain.
+	/// </summary>
+	public class MainJobTests : IClassFixture<MainWindow>
+	{
+		readonly MainWindow window;
+
+		public MainJobTests(MainWindow window)
+		{
+			this.window = window;
+		}
+
+		/// <summary>A device list file: devices 127.0.0.2.. (the first in "Halle\Linie 1"), categories Halle > Linie 1 and Lager.</summary>
+		internal static string MakeList(string name, int devices)
+		{
+			var entries = new StringBuilder();
+			for (int i = 0; i < devices; i++)
+				entries.AppendFormat("<entry><ipaddr>127.0.0.{0}</ipaddr><switchname>SW{0}</switchname><macaddr>00:80:63:00:00:{0:X2}</macaddr><category>{1}</category></entry>",
+					i + 2, i == 0 ? @"Halle\Linie 1" : "");
+			string file = Path.Combine(Ui.Dir, "ListPath", name);
+			File.WriteAllText(file, "<devicelist version=\"1.0\"><listname>" + name + "</listname><categories><category value=\"Halle\"><category value=\"Linie 1\" /></category>"
+				+ "<category value=\"Lager\" /></categories>" + entries + "</devicelist>");
+			return file;
+		}
+
+		/// <summary>Opens the list as a user does (menu, file dialog), not saving the one open before.</summary>
+		internal static void Open(string file)
+		{
+			Ui.Reset();
+			Ui.SetField("_gridHasChanges", false);
+			Ui.NextFile = file;
+			Ui.Click("openSwitchlistToolStripMenuItem");
+			Ui.Settle();
+		}
+
+		internal static BindingList<SwitchListViewModel> Devices => (BindingList<SwitchListViewModel>)Ui.Member("_switchListViewModels");
+		internal static RadTreeView Tree => (RadTreeView)Ui.Member("treeViewCategory");
+		static string[] SavedAddresses(string file) => XDocument.Load(file).Root.Elements("entry").Select(e => (string)e.Element("ipaddr")).ToArray();
+
+		[Fact]
+		public void OpenLoadsFiveOfSixDevicesInEvaluationModeWithTheListsCategories()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Six.xml", 6));
+
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtEvaluationOnlyXDeviceLoad, 5), Ui.SeenText);
+				Assert.Equal(5, Ui.Get(() => Devices.Count));
+				Assert.Equal(@"Halle\Linie 1", Ui.Get(() => Devices.First(d => d.SwitchlistObject.IpAddress == "127.0.0.2").Category));
+				Assert.Equal("Linie 1", Ui.Get(() => TreeViewHelper.GetCategoryWithoutCounters(Tree.Nodes[0].Nodes[0].Text)));
+				Assert.EndsWith("[Six.xml]", Ui.Get(() => Ui.Main.Text));
+			});
+		}
+
+		[Fact]
+		public void SaveAsWritesTheListAndOpeningAnotherAsksToSaveTheChanges()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Two.xml", 2));
+				string copy = Path.Combine(Ui.Dir, "ListPath", "Copy.xml");
+				Ui.NextFile = copy;
+				Ui.Click("saveAsSwitchlistToolStripMenuItem");
+				Ui.Settle();
+				Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, SavedAddresses(copy));
+				Assert.EndsWith("[Copy.xml]", Ui.Get(() => Ui.Main.Text));
+
+				// A new root category changes the list; opening another list asks, and Yes saves it first.
+				Ui.Do(() => Tree.SelectedNode = null);
+				Ui.Click("addRootCategoryToolStripMenuItem");
+				Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtSaveChangesToListFilex, "Copy.xml") ? DialogResult.Yes : (DialogResult?)null;
+				Ui.NextFile = MakeList("Other.xml", 1);
+				Ui.Click("openSwitchlistToolStripMenuItem");
+				Ui.Settle();
+				Assert.Equal(3, XDocument.Load(copy).Root.Element("categories").Elements("category").Count());
+				Assert.EndsWith("[Other.xml]", Ui.Get(() => Ui.Main.Text));
+			});
+		}
+
+		[Fact]
+		public void SaveCheckedDevicesAsKeepsOnlyTheCheckedDevices()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Three.xml", 3));
+				Ui.Do(() => Devices.First(d => d.SwitchlistObject.IpAddress == "127.0.0.3").Check = true);
+				string file = Path.Combine(Ui.Dir, "ListPath", "Checked.xml");
+				Ui.NextFile = file;
+				Ui.Click("saveCheckedDevicesAsToolStripMenuItem");
+				Ui.Settle();
+
+				Assert.Equal(new[] { "127.0.0.3" }, SavedAddresses(file));
+				Assert.Equal(1, Ui.Get(() => Devices.Count));
+			});
+		}
+
+		[Fact]
+		public void NewListAsksToSaveChangesAndSavingAnUnnamedListAsksForItsName()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Kept.xml", 2));
+				Ui.SetField("_gridHasChanges", true);
+				Ui.Answer = (caption, text) => DialogResult.Cancel;
+				Ui.Click("newSwitchlistToolStripMenuItem");
+				Assert.True(2 == Ui.Get(() => Devices.Count), Ui.SeenText);
+
+				Ui.Answer = null;
+				Ui.Click("newSwitchlistToolStripMenuItem");
+				Ui.Settle();
+				Assert.Equal(0, Ui.Get(() => Devices.Count));
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtSaveChangesToListFilex, "Kept.xml"), Ui.SeenText);
+
+				// Saving the new list, which has no name yet, asks for one; cancelling writes nothing.
+				int files = Directory.GetFiles(Path.Combine(Ui.Dir, "ListPath")).Length;
+				Ui.Click("saveSwitchlistToolStripMenuItem");
+				Assert.Contains("DialogForm", Ui.SeenText);
+				Assert.Equal(files, Directory.GetFiles(Path.Combine(Ui.Dir, "ListPath")).Length);
+				Assert.Equal("", (string)Ui.Member("_openSwitchlistFilename"));
+			});
+		}
+	}
+}
