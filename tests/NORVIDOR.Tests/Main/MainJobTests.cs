@@ -27,12 +27,12 @@ namespace NORVIDOR.Tests.Main
 		}
 
 		/// <summary>A device list file: devices 127.0.0.2.. (the first in "Halle\Linie 1"), categories Halle > Linie 1 and Lager.</summary>
-		internal static string MakeList(string name, int devices)
+		internal static string MakeList(string name, int devices, int first = 2)
 		{
 			var entries = new StringBuilder();
 			for (int i = 0; i < devices; i++)
 				entries.AppendFormat("<entry><ipaddr>127.0.0.{0}</ipaddr><switchname>SW{0}</switchname><macaddr>00:80:63:00:00:{0:X2}</macaddr><category>{1}</category></entry>",
-					i + 2, i == 0 ? @"Halle\Linie 1" : "");
+					i + first, i == 0 ? @"Halle\Linie 1" : "");
 			string file = Path.Combine(Ui.Dir, "ListPath", name);
 			File.WriteAllText(file, "<devicelist version=\"1.0\"><listname>" + name + "</listname><categories><category value=\"Halle\"><category value=\"Linie 1\" /></category>"
 				+ "<category value=\"Lager\" /></categories>" + entries + "</devicelist>");
@@ -51,6 +51,40 @@ namespace NORVIDOR.Tests.Main
 
 		internal static BindingList<SwitchListViewModel> Devices => (BindingList<SwitchListViewModel>)Ui.Member("_switchListViewModels");
 		internal static RadTreeView Tree => (RadTreeView)Ui.Member("treeViewCategory");
+		static SwitchListViewModel Device(string address) => Devices.First(d => d.SwitchlistObject.IpAddress == address);
+		static RadTreeNode Node(string path) => ((TreeViewHelper)Ui.Member("_treeViewHelper")).FindNode(Tree.Nodes, path);
+
+		/// <summary>Opens the category tree's menu (which allows inline editing) and clicks the item.</summary>
+		static void CategoryMenu(string item)
+		{
+			Ui.Do(() =>
+			{
+				((ContextMenuStrip)Ui.Member("contextMenuStripCategory")).Show(Tree, new System.Drawing.Point(5, 5));
+				((ToolStripItem)Ui.Member(item)).PerformClick();
+			});
+		}
+
+		/// <summary>Types the name into the category being edited and ends the edit.</summary>
+		static void TypeName(string name)
+		{
+			Ui.Do(() =>
+			{
+				((TextBox)Ui.Field(Tree, "edit_text_box")).Text = name;
+				((TreeNode)Ui.Field(Tree, "edit_node")).EndEdit(false);
+			});
+		}
+
+		/// <summary>Drops the data on the node (null: the tree's empty area) as a drag and drop from the user ends.</summary>
+		static void Drop(RadTreeView tree, object data, RadTreeNode node)
+		{
+			Ui.Do(() =>
+			{
+				var at = tree.PointToScreen(node == null ? new System.Drawing.Point(2, tree.Height - 2) : new System.Drawing.Point(node.Bounds.X + 2, node.Bounds.Y + 2));
+				typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(tree, new object[] { new DragEventArgs(new DataObject(data), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) });
+			});
+		}
+
 		static string[] SavedAddresses(string file) => XDocument.Load(file).Root.Elements("entry").Select(e => (string)e.Element("ipaddr")).ToArray();
 
 		[Fact]
@@ -133,6 +167,108 @@ namespace NORVIDOR.Tests.Main
 				Assert.Contains("DialogForm", Ui.SeenText);
 				Assert.Equal(files, Directory.GetFiles(Path.Combine(Ui.Dir, "ListPath")).Length);
 				Assert.Equal("", (string)Ui.Member("_openSwitchlistFilename"));
+			});
+		}
+	
+		[Fact]
+		public void ImportIntoACategoryTakesFiveDevicesInEvaluationMode()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("One.xml", 1));
+				// The import of a whole list (with or without its categories) is for registered copies only.
+				Assert.False(Ui.Get(() => ((ToolStripItem)Ui.Member("importNORVIDOROrNexConSwitchlistXMLToolStripMenuItem")).Enabled));
+
+				Ui.Do(() => Tree.SelectedNode = Node("Lager"));
+				Ui.Answer = (caption, text) => caption == ResourcesMessageBox.mbTitelQuestion ? DialogResult.Yes : (DialogResult?)null;
+				Ui.NextFile = MakeList("Seven.xml", 7, 10);
+				CategoryMenu("importDeviceListIntoThisCategoryToolStripMenuItem");
+
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtEvaluationOnlyXDeviceLoad, 5), Ui.SeenText);
+				Assert.Contains(ResourcesMessageBox.mbtImportSuccess, Ui.SeenText);
+				Assert.Equal(6, Ui.Get(() => Devices.Count));
+				Assert.Equal(5, Ui.Get(() => Devices.Count(d => d.Category == "Lager")));
+			});
+		}
+
+		[Fact]
+		public void CategoriesAreAddedRenamedAndDeletedThroughTheTreesMenu()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Tree.xml", 2));
+				Ui.Do(() => Tree.SelectedNode = null);
+				CategoryMenu("addRootCategoryToolStripMenuItem");
+				TypeName("Werk");
+				Assert.NotNull(Ui.Get(() => Node("Werk")));
+
+				Ui.Do(() => Tree.SelectedNode = Node("Werk"));
+				CategoryMenu("addSubCategoryToolStripMenuItem");
+				// An empty name takes the code's own path: a warning, and the new category keeps its name.
+				TypeName(" ");
+				Assert.Contains(ResourcesMessageBox.mbtErrorCategoryCannotEmpty, Ui.SeenText);
+				Assert.Equal(1, Ui.Get(() => Node("Werk").Nodes.Count));
+
+				// Renaming a category moves its devices (and those of its subcategories) along.
+				Ui.Do(() => Tree.SelectedNode = Node("Halle"));
+				CategoryMenu("renameCategoryToolStripMenuItem");
+				TypeName("Halle 2");
+				Assert.Equal(@"Halle 2\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
+
+				Ui.Answer = (caption, text) => DialogResult.Yes;
+				Ui.Do(() => Tree.SelectedNode = Node("Halle 2"));
+				CategoryMenu("deleteCategoryToolStripMenuItem");
+				Assert.Null(Ui.Get(() => Node("Halle 2")));
+				Assert.Equal("", Ui.Get(() => Device("127.0.0.2").Category));
+			});
+		}
+
+		[Fact]
+		public void DevicesAndCategoriesAreDroppedOntoCategoriesOnlyWhileTheTreeIsUnlocked()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Drop.xml", 2));
+				var grid = (RadGridView)Ui.Member("radGridViewMain");
+				Ui.Do(() => grid.Rows.First(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == "127.0.0.3").IsSelected = true);
+				Drop(Tree, grid, Ui.Get(() => Node("Lager")));
+				Assert.Equal("", Ui.Get(() => Device("127.0.0.3").Category));
+
+				Ui.Do(() => ((Button)Ui.Member("btnLockTreeView")).PerformClick());
+				Ui.Do(() => grid.Rows.First(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == "127.0.0.3").IsSelected = true);
+				Drop(Tree, grid, Ui.Get(() => Node("Lager")));
+				Assert.Equal("Lager", Ui.Get(() => Device("127.0.0.3").Category));
+
+				// A category dropped onto itself, or onto its own parent, stays where it is.
+				Ui.Do(() => Ui.Member("treeViewCategory_DragStarting", Tree, new RadTreeViewDragCancelEventArgs(Node(@"Halle\Linie 1"), null)));
+				Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node(@"Halle\Linie 1")));
+				Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node("Halle")));
+				Assert.Equal(@"Halle\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
+
+				// Dropped onto another category, it moves there with its devices.
+				Ui.Do(() => Ui.Member("treeViewCategory_DragStarting", Tree, new RadTreeViewDragCancelEventArgs(Node(@"Halle\Linie 1"), null)));
+				Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node("Lager")));
+				Assert.NotNull(Ui.Get(() => Node(@"Lager\Linie 1")));
+				Assert.Equal(@"Lager\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
+				Ui.Do(() => ((Button)Ui.Member("btnLockTreeView")).PerformClick());
+			});
+		}
+
+		[Fact]
+		public void ACategoryChosenInTheTreeFiltersTheGrid()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Filter.xml", 3));
+				var grid = (RadGridView)Ui.Member("radGridViewMain");
+				Ui.Do(() => Tree.SelectedNode = Node(@"Halle\Linie 1"));
+				Assert.Equal(new[] { "127.0.0.2" }, Ui.Get(() => grid.ChildRows.Select(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress).ToArray()));
+
+				var defaults = (RadTreeView)Ui.Member("treeViewDefaultCategory");
+				Ui.Do(() => defaults.SelectedNode = (RadTreeNode)Ui.Member("_treeNodeUnassignedDevices"));
+				Assert.Equal(2, Ui.Get(() => grid.ChildRows.Count));
+				Ui.Do(() => defaults.SelectedNode = (RadTreeNode)Ui.Member("_treeNodeAllDevices"));
+				Assert.Equal(3, Ui.Get(() => grid.ChildRows.Count));
 			});
 		}
 	}

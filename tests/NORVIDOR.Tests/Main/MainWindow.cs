@@ -127,14 +127,16 @@ namespace NORVIDOR.Tests.Main
 			}
 		}
 
+		/// <summary>A private field of an object or of one of its base classes.</summary>
+		public static object Field(object o, string name)
+		{
+			Type t = o.GetType();
+			while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) t = t.BaseType;
+			return t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+		}
+
 		static void Handle(Form form)
 		{
-			object Field(object o, string name)
-			{
-				Type t = o.GetType();
-				while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) t = t.BaseType;
-				return t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-			}
 			string type = form.GetType().Name;
 			if (type == "MessageBoxForm")
 			{
