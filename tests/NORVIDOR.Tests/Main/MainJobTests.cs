@@ -6,7 +6,9 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using NORVIDOR.common;
 using NORVIDOR.gui.common;
+using RalreTra.Controller.IO;
 using RalreTra.Controller.Resources;
+using RalreTra.Controller.Utils;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -83,6 +85,32 @@ namespace NORVIDOR.Tests.Main
 				typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
 					.Invoke(tree, new object[] { new DragEventArgs(new DataObject(data), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) });
 			});
+		}
+
+		static RadGridView Grid => (RadGridView)Ui.Member("radGridViewMain");
+
+		static void Select(string address)
+		{
+			Ui.Do(() => Grid.ClearSelection());
+			Ui.Do(() => Grid.Rows.First(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == address).IsSelected = true);
+		}
+
+		/// <summary>Waits until the named background worker of the window is done and no modal window is open.</summary>
+		static void WaitIdle(string worker)
+		{
+			Ui.WaitFor(() => !((BackgroundWorker)Ui.Member(worker)).IsBusy && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), worker + " did not finish");
+		}
+
+		/// <summary>The database file of a device, as reading its configuration writes it.</summary>
+		static void MakeDatabaseFile(string address, string name, string mac)
+		{
+			var config = new ConfigFile();
+			config.Cfg.cfg_All.SwIdent.Name = Converter.String2Char(name, config.Cfg.cfg_All.SwIdent.Name.Length);
+			config.Cfg.cfg_All.SwIdent.Location = Converter.String2Char("Linie 1", config.Cfg.cfg_All.SwIdent.Location.Length);
+			config.Cfg.cfg_All.SwIdent.Contact = Converter.String2Char("Max", config.Cfg.cfg_All.SwIdent.Contact.Length);
+			config.Cfg_EEPROM.MacAdr = Converter.String2Char(mac, config.Cfg_EEPROM.MacAdr.Length);
+			config.Cfg_Version.SWVers = "3.70";
+			config.WriteConfigFile(Path.Combine(Ui.Dir, "DatabasePath", address.Replace('.', '_') + ".dat"), false);
 		}
 
 		static string[] SavedAddresses(string file) => XDocument.Load(file).Root.Elements("entry").Select(e => (string)e.Element("ipaddr")).ToArray();
@@ -234,7 +262,7 @@ namespace NORVIDOR.Tests.Main
 				Drop(Tree, grid, Ui.Get(() => Node("Lager")));
 				Assert.Equal("", Ui.Get(() => Device("127.0.0.3").Category));
 
-				Ui.Do(() => ((Button)Ui.Member("btnLockTreeView")).PerformClick());
+				Ui.Click("btnLockTreeView");
 				Ui.Do(() => grid.Rows.First(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == "127.0.0.3").IsSelected = true);
 				Drop(Tree, grid, Ui.Get(() => Node("Lager")));
 				Assert.Equal("Lager", Ui.Get(() => Device("127.0.0.3").Category));
@@ -250,7 +278,7 @@ namespace NORVIDOR.Tests.Main
 				Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node("Lager")));
 				Assert.NotNull(Ui.Get(() => Node(@"Lager\Linie 1")));
 				Assert.Equal(@"Lager\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
-				Ui.Do(() => ((Button)Ui.Member("btnLockTreeView")).PerformClick());
+				Ui.Click("btnLockTreeView");
 			});
 		}
 
@@ -269,6 +297,97 @@ namespace NORVIDOR.Tests.Main
 				Assert.Equal(2, Ui.Get(() => grid.ChildRows.Count));
 				Ui.Do(() => defaults.SelectedNode = (RadTreeNode)Ui.Member("_treeNodeAllDevices"));
 				Assert.Equal(3, Ui.Get(() => grid.ChildRows.Count));
+			});
+		}
+	
+		[Fact]
+		public void DevicesAreCheckedAndUncheckedAllOrSelectedOrByTheirGroup()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Check.xml", 3));
+				Ui.Click("CheckAlltoolStripButton");
+				Assert.Equal(3, Ui.Get(() => Devices.Count(d => d.Check)));
+				Ui.Click("UncheckAlltoolStripButton");
+				Assert.Equal(0, Ui.Get(() => Devices.Count(d => d.Check)));
+
+				Select("127.0.0.3");
+				Ui.Click("checkSelectedSwitchesToolStripMenuItem");
+				Assert.Equal(new[] { "127.0.0.3" }, Ui.Get(() => Devices.Where(d => d.Check).Select(d => d.SwitchlistObject.IpAddress).ToArray()));
+				Ui.WaitFor(() => ((ToolStripItem)Ui.Member("toolStripStatusLabelCheckedDevices")).Text == string.Format(ResourcesGlobal.CheckedDevices, 1, 3), "The status bar does not count the checked device");
+				Ui.Click("uncheckSelectedSwitchesToolStripMenuItem");
+				Assert.Equal(0, Ui.Get(() => Devices.Count(d => d.Check)));
+
+				// A group header's menu item carries the group's rows (the stand-in grid has no grouping: one group of all rows).
+				Ui.Do(() => Ui.Member("CheckAllGroupItemsOnClick", new RadMenuItem("all") { Tag = Grid.ChildRows }, System.EventArgs.Empty));
+				Assert.Equal(3, Ui.Get(() => Devices.Count(d => d.Check)));
+			});
+		}
+
+		[Fact]
+		public void CustomFiltersSearchAndColumnSizesAreSwitchedFromTheirButtons()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("View.xml", 3));
+				Ui.Click("disableCustomFiltersToolStripMenuItem");
+				Assert.False(Ui.Get(() => Grid.ShowFilteringRow || (Ui.Settings).enableGridFilters));
+				Ui.Click("enableCustomFiltersToolStripMenuItem");
+				Assert.True(Ui.Get(() => Grid.ShowFilteringRow && (Ui.Settings).enableGridFilters));
+
+				// Clearing the custom filters keeps the category chosen in the tree.
+				Ui.Do(() => Tree.SelectedNode = Node("Lager"));
+				Ui.Do(() => Grid.FilterDescriptors.Add(new Telerik.WinControls.Data.FilterDescriptor { PropertyName = "columnName", Value = "SW3" }));
+				Ui.Click("toolStripButtonClearFilter");
+				Assert.Equal(new[] { "columnCategory" }, Ui.Get(() => Grid.FilterDescriptors.Select(f => f.PropertyName).ToArray()));
+
+				// The search is switched in the settings only: the grid's search row stays off (EnableGridSearch is empty in the code).
+				Ui.Click("toolStripButtonEnableSearch");
+				Assert.True(Ui.Get(() => (Ui.Settings).enableGridSearch && !Grid.AllowSearchRow));
+				Ui.Click("toolStripButtonDisableSearch");
+
+				Ui.Do(() => Grid.Columns["columnName"].Width = 5);
+				Ui.Click("buttonAdjustColumnSize");
+				Assert.True(Ui.Get(() => Grid.Columns["columnName"].Width) > 5);
+			});
+		}
+
+		[Fact]
+		public void InventoryAndMacListsAreWrittenFromTheDatabaseFilesOfTheCheckedDevices()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Inventory.xml", 3));
+				MakeDatabaseFile("127.0.0.2", "Halle 3", "008063112233");
+				MakeDatabaseFile("127.0.0.3", "Lager 1", "008063445566");
+				File.Delete(Path.Combine(Ui.Dir, "DatabasePath", "127_0_0_4.dat"));
+				Ui.Click("CheckAlltoolStripButton");
+				foreach (string item in new[] { "createXMLInventoryListForCheckedDevicesFromDatabaseToolStripMenuItem",
+					"createCSVMACAddressListForMasterConfigFromDatabasexxxxxxxxxxxxDeviceNameToolStripMenuItem",
+					"createCSVMACAddressListForMasterConfigFromDatabasexxxxxxxxxxxxNameLocationToolStripMenuItem",
+					"createCSVMACAddressListForMasterConfigFromDatabasexxxxxxxxxxxxNameLocationContactToolStripMenuItem",
+					"createCSVMACAddressListForMasterConfigFromDatabasexxxxxxxxxxxxNameLocationContactDomainToolStripMenuItem" })
+				{
+					Ui.Reset();
+					Ui.NextFile = Path.Combine(Ui.Dir, "InventoryPath", item.Substring(0, 20) + item.Length + ".txt");
+					Ui.Click(item);
+					WaitIdle("_writeInventoryListWorker");
+					// The device without a database file is named and left out.
+					Assert.Contains("SW4 127.0.0.4", Ui.SeenText);
+					Assert.DoesNotContain("SW2 127.0.0.2", Ui.SeenText);
+				}
+				string[] files = Directory.GetFiles(Path.Combine(Ui.Dir, "InventoryPath")).OrderBy(f => f.Length).ThenBy(f => f).ToArray();
+				Assert.Equal(5, files.Length);
+				Assert.Equal("Halle 3", (string)XDocument.Load(files.Single(f => File.ReadAllText(f).StartsWith("<?xml"))).Descendants().First(e => e.Name.LocalName == "Name"));
+				foreach (string csv in files.Where(f => !File.ReadAllText(f).StartsWith("<?xml")))
+					Assert.StartsWith("00:80:63:11:22:33;Halle 3", File.ReadAllLines(csv)[0]);
+				Assert.Contains("00:80:63:11:22:33;Halle 3;Linie 1;Max", File.ReadAllText(files.Last()));
+
+				// Open the inventory file: the program the system has for it (none here: the code's message).
+				Ui.Reset();
+				Ui.NextFile = files[0];
+				Ui.Click("openInventoryListToolStripMenuItem");
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorCouldNotOpen, files[0]), Ui.SeenText);
 			});
 		}
 	}

@@ -68,6 +68,7 @@ namespace NORVIDOR.Tests.Main
 	public static class Ui
 	{
 		public static gui.Main.Main Main;
+		public static common.NorvoNia Settings => Main.NorvoNia;
 		public static string Dir => (string)AppDomain.CurrentDomain.GetData("dir");
 		public static Func<string, string, DialogResult?> Answer;
 		public static Func<Form, bool> Dialog;
@@ -222,7 +223,11 @@ namespace NORVIDOR.Tests.Main
 		/// <summary>Clicks a menu item or tool button of the main window, as a user does.</summary>
 		public static void Click(string item)
 		{
-			Do(() => ((ToolStripItem)Member(item)).PerformClick());
+			Do(() =>
+			{
+				if (Member(item) is Button button) button.PerformClick();
+				else ((ToolStripItem)Member(item)).PerformClick();
+			});
 		}
 	}
 }
