@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using NORVIDOR.common;
 using NORVIDOR.gui.common;
 using RalreTra.Controller.IO;
+using RalreTra.Controller.Classes;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;
 using Telerik.WinControls.UI;
@@ -388,6 +389,123 @@ namespace NORVIDOR.Tests.Main
 				Ui.NextFile = files[0];
 				Ui.Click("openInventoryListToolStripMenuItem");
 				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorCouldNotOpen, files[0]), Ui.SeenText);
+			});
+		}
+	
+		[Fact]
+		public void PreferencesAreSavedAndTheirButtonsDoTheirJobs()
+		{
+			window.Run(() =>
+			{
+				Open(MakeList("Prefs.xml", 2));
+				string dat = Path.Combine(Ui.Dir, "DatabasePath", "127_0_0_9.dat"), inventory = Path.Combine(Ui.Dir, "Inventory 2");
+				File.WriteAllText(dat, "");
+				Ui.Do(() => { Grid.Columns["columnName"].IsVisible = false; Ui.Main.Size = new System.Drawing.Size(900, 600); });
+				Ui.Answer = (caption, text) => DialogResult.Yes;
+				Ui.Dialog = form =>
+				{
+					if (!(form is Preferences)) return false;
+					((TextBox)Ui.Field(form, "tb_InventoryPath")).Text = inventory;
+					((Control)Ui.Field(form, "nb_WebBrowserPort")).Text = "8080";
+					((ComboBox)Ui.Field(form, "comboBoxNORVIDORTheme")).SelectedIndex = 2;
+					((CheckBox)Ui.Field(form, "checkBoxErrorLogging")).Checked = true;
+					// A button is pressed on its page of the dialog (the navigator shows one page at a time).
+					var pages = (ListBox)Ui.Field(form, "listBoxTabPagesNavigator");
+					foreach (string name in new[] { "btn_DeleteDatabase", "buttonRestoreGridConfiguration", "btn_RestoreWinSize", "btnSave" })
+					{
+						var button = (Button)Ui.Field(form, name);
+						for (int page = 0; !button.CanSelect; page++) pages.SelectedIndex = page;
+						button.PerformClick();
+					}
+					return true;
+				};
+				Ui.Click("preferencesToolStripMenuItem");
+
+				Assert.Contains(ResourcesMessageBox.mbtErrorLoggingActivatedWarning, Ui.SeenText);
+				Assert.False(File.Exists(dat));
+				Assert.True(Directory.Exists(inventory));
+				Assert.True(Ui.Get(() => Grid.Columns["columnName"].IsVisible));
+				Assert.Equal(new System.Drawing.Size(752, 504), Ui.Get(() => Ui.Main.Size));
+				Assert.Equal("Desert", Telerik.WinControls.ThemeResolutionService.ApplicationThemeName);
+				Assert.Equal(string.Format(ResourcesGlobal.MenuItemOpenWebBrowserHttp, 8080), Ui.Get(() => ((ToolStripItem)Ui.Member("openWEBBrowserToolStripMenuItem")).Text));
+				var saved = XDocument.Load(Path.Combine(Ui.Dir, "NORVIDOR.config")).Root.Elements("add").ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
+				Assert.Equal("8080", saved["WebBrowserPort"]);
+				Assert.Equal("True", saved["ErrorLoggingActivated"]);
+				Assert.Equal("Desert", saved["NORVIDORTheme"]);
+				Assert.StartsWith(inventory, saved["InventoryPath"]);
+			});
+		}
+
+		[Fact]
+		public void TheGlobalLogIsShownInTheLogWindowAndCleared()
+		{
+			window.Run(() =>
+			{
+				string log = Ui.Get(() => Ui.Settings.globalLogfile);
+				File.AppendAllText(log, "12.12.2025 10:00:00|Test entry|" + System.Environment.NewLine);
+				Ui.Click("showToolStripMenuItem");
+				var logwindow = Ui.Get(() => Application.OpenForms.OfType<gui.Logwindow.Logwindow>().Single());
+				Assert.Contains("Test entry", Ui.Get(() => ((RichTextBox)Ui.Field(logwindow, "richTextBox_logMessages")).Text));
+				Ui.Do(() => logwindow.Close());
+
+				Ui.Answer = (caption, text) => text == ResourcesMessageBox.mbtClearLogFile ? DialogResult.Yes : (DialogResult?)null;
+				Ui.Click("clearToolStripMenuItem");
+				Assert.False(File.Exists(log));
+			});
+		}
+
+		[Fact]
+		public void HelpShowsTheLicenceAndAboutAndReportsMissingManualsAndPages()
+		{
+			window.Run(() =>
+			{
+				File.WriteAllText(Path.Combine(Ui.Dir, "License.txt"), "Licence of the test");
+				string licence = null, about = null;
+				Ui.Dialog = form =>
+				{
+					if (form is gui.Main.License l) licence = l.LicenseText;
+					if (form is gui.Main.About a) about = a.RegisterText;
+					return false;
+				};
+				Ui.Click("licenseAgreementToolStripMenuItem");
+				Ui.Click("aboutToolStripMenuItem");
+				Assert.Equal("Licence of the test", licence);
+				Assert.Equal(ResourcesGlobal.RegistrationLabel2, about);
+
+				// No manual, release notes or browser here: each item takes the code's own message.
+				foreach (string item in new[] { "nortavelSwitchManagerV3NEXMANV3ToolStripMenuItem1", "releaseNotesToolStripMenuItem" })
+					Ui.Click(item);
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorHelpFileMissing, Ui.Settings.startUpPath + TextDefines.NEXMANV3ManualEnglish), Ui.SeenText);
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorHelpFileMissing, Ui.Settings.startUpPath + Resources.NEXMANV3ReleaseNotesGerman), Ui.SeenText);
+				Ui.Reset();
+				Ui.Click("nortavelHomepageToolStripMenuItem");
+				Assert.StartsWith(ResourcesMessageBox.mbTitelError, Ui.SeenText);
+			});
+		}
+
+		[Fact]
+		public void RegisterRefusesAKeyThatTheCheckDoesNotAccept()
+		{
+			window.Run(() =>
+			{
+				bool stayedOpen = false;
+				Ui.Dialog = form =>
+				{
+					if (!(form is Register register) || form is Evaluation) return false;
+					register.User = "Test User";
+					register.Company = "Test Company";
+					register.RegisterKey = "1234-5678-9012";
+					form.AcceptButton.PerformClick();
+					stayedOpen = form.Visible;
+					form.CancelButton.PerformClick();
+					return true;
+				};
+				Ui.Click("registerNEXMANV3ToolStripMenuItem");
+
+				Assert.True(stayedOpen);
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorWrongKey, Resources.CompanyName, Resources.ToolNameShort), Ui.SeenText);
+				Assert.False((bool)Ui.Get(() => Ui.Member("_isRegisteredVersion")));
+				Assert.Equal("", Ui.Get(() => Ui.Settings.registerKey));
 			});
 		}
 	}

@@ -95,6 +95,8 @@ namespace NORVIDOR.Tests.Main
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.Start();
 			Assert.True(shown.WaitOne(60000), "No main window; seen: " + SeenText);
+			// FormStart takes the program's folder from Application.StartupPath, which is the test host's folder here.
+			Do(() => Settings.startUpPath = Dir);
 			Settle();
 			Reset();
 		}
