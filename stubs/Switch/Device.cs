@@ -230,6 +230,10 @@ namespace Switch
                 s.forwarding_state[p] = (byte)(Link(p) ? 0x06 : 0x03);
                 s.active_vlan_id[p] = 1;
             }
+            // The addresses known on port 1: those of the address table learnt there (see MacTable).
+            var learnt = peers.Where(p => p.AddressFamily == AddressFamily.InterNetwork).Take(Cfg.NUM_PORTSECURITY_ADDRESSES).ToList();
+            for (int i = 0; i < learnt.Count; i++)
+                new byte[] { 2, 0 }.Concat(learnt[i].GetAddressBytes()).ToArray().CopyTo(s.sec_mac_addr, (Cfg.NUM_PORTSECURITY_ADDRESSES + i) * 6);
             return s;
         }
 

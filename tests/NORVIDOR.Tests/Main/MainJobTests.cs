@@ -20,7 +20,11 @@ namespace NORVIDOR.Tests.Main
 	/// files the tests make. The window is one for all tests (its start takes seconds); each test opens its own list.
 	/// The lambdas given to Run capture nothing: they run in the program's domain.
 	/// </summary>
-	public class MainJobTests : IClassFixture<MainWindow>
+	[CollectionDefinition("main window")]
+	public class MainWindowCollection : ICollectionFixture<MainWindow> { }
+
+	[Collection("main window")]
+	public class MainJobTests
 	{
 		readonly MainWindow window;
 
@@ -54,8 +58,8 @@ namespace NORVIDOR.Tests.Main
 
 		internal static BindingList<SwitchListViewModel> Devices => (BindingList<SwitchListViewModel>)Ui.Member("_switchListViewModels");
 		internal static RadTreeView Tree => (RadTreeView)Ui.Member("treeViewCategory");
-		static SwitchListViewModel Device(string address) => Devices.First(d => d.SwitchlistObject.IpAddress == address);
-		static RadTreeNode Node(string path) => ((TreeViewHelper)Ui.Member("_treeViewHelper")).FindNode(Tree.Nodes, path);
+		internal static SwitchListViewModel Device(string address) => Devices.First(d => d.SwitchlistObject.IpAddress == address);
+		internal static RadTreeNode Node(string path) => ((TreeViewHelper)Ui.Member("_treeViewHelper")).FindNode(Tree.Nodes, path);
 
 		/// <summary>Opens the category tree's menu (which allows inline editing) and clicks the item.</summary>
 		static void CategoryMenu(string item)
@@ -88,16 +92,16 @@ namespace NORVIDOR.Tests.Main
 			});
 		}
 
-		static RadGridView Grid => (RadGridView)Ui.Member("radGridViewMain");
+		internal static RadGridView Grid => (RadGridView)Ui.Member("radGridViewMain");
 
-		static void Select(string address)
+		internal static void Select(string address)
 		{
 			Ui.Do(() => Grid.ClearSelection());
 			Ui.Do(() => Grid.Rows.First(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == address).IsSelected = true);
 		}
 
 		/// <summary>Waits until the named background worker of the window is done and no modal window is open.</summary>
-		static void WaitIdle(string worker)
+		internal static void WaitIdle(string worker)
 		{
 			Ui.WaitFor(() => !((BackgroundWorker)Ui.Member(worker)).IsBusy && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), worker + " did not finish");
 		}

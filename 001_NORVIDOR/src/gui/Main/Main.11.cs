@@ -547,7 +547,8 @@ namespace NORVIDOR.gui.Main
 
                     if (Globals.ClientServer)
                     {
-                        Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged"));
+                        // As a lambda this is a method of its own: standalone never loads the WPF category model (Mono has no WPF).
+                        new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                     }
 
                     result = AddOrUpdateSwitchState.Update;
@@ -562,7 +563,8 @@ namespace NORVIDOR.gui.Main
 
                     if (Globals.ClientServer)
                     {
-                        Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged"));
+                        // As a lambda this is a method of its own: standalone never loads the WPF category model (Mono has no WPF).
+                        new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                     }
 
                     return _switchListViewModels.Contains(newSwitch) ? AddOrUpdateSwitchState.Insert : AddOrUpdateSwitchState.None;
@@ -616,7 +618,8 @@ namespace NORVIDOR.gui.Main
 
                 if (Globals.ClientServer)
                 {
-                    Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged"));
+                    // As a lambda this is a method of its own: standalone never loads the WPF category model (Mono has no WPF).
+                    new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                 }
 
             }

@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NORVIDOR.gui.common;
+using RalreTra.Controller.Resources;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+using Xunit;
+using static NORVIDOR.Tests.Main.MainJobTests;
+
+namespace NORVIDOR.Tests.Main
+{
+	/// <summary>A stand-in switch on 127.0.0.2 (the first device of the test lists); 127.0.0.3 has none and answers only ICMP.</summary>
+	public sealed class SwitchOn2 : IDisposable
+	{
+		readonly SwitchProcess process = new SwitchProcess("127.0.0.2", "Halle 3", "00:80:63:11:22:33", "-life", "0");
+		public void Dispose() => process.Dispose();
+	}
+
+	/// <summary>The background polling of the device list (switched on in the preferences) and the jobs that use what it reads.</summary>
+	[Collection("main window")]
+	public class PollingTests : IClassFixture<SwitchOn2>
+	{
+		readonly MainWindow window;
+
+		public PollingTests(MainWindow window, SwitchOn2 device)
+		{
+			this.window = window;
+		}
+
+		/// <summary>Opens the list and sets the poll interval in the preferences (0: off), as a user does.</summary>
+		static void Polling(string list, string interval)
+		{
+			if (list != null)
+				Open(list);
+			Ui.Dialog = form =>
+			{
+				if (!(form is Preferences)) return false;
+				((Control)Ui.Field(form, "nb_PingSwitchListIntervall")).Text = interval;
+				((Button)Ui.Field(form, "btnSave")).PerformClick();
+				return true;
+			};
+			Ui.Click("preferencesToolStripMenuItem");
+			Ui.Dialog = null;
+		}
+
+		[Fact]
+		public void PollingShowsTheSwitchsStateThePingOnlyDeviceAndTheAlarmOfTheirCategory()
+		{
+			window.Run(() =>
+			{
+				Polling(MakeList("Poll.xml", 2), "1");
+				Ui.WaitFor(() => Device("127.0.0.2").Name == "Halle 3" && Device("127.0.0.3").Alarms == ResourcesGlobal.Text_Ping_only, "The devices were not polled");
+				Assert.True(Ui.Get(() => Device("127.0.0.2").IsOnline && Device("127.0.0.2").HasAlarms));
+				Assert.Contains(string.Format(ResourcesGlobal.PollInterval2, 1), Ui.Get(() => ((ToolStripItem)Ui.Member("toolStripStatusLabelPollInterval")).Text));
+
+				// The switch's link-down alarm marks its category and the categories above it.
+				Ui.WaitFor(() => Node(@"Halle\Linie 1").ImageIndex == 1 && Node("Halle").ImageIndex == 1 && Node("Lager").ImageIndex == 0, "No alarm icon on the category");
+
+				// The name the list held is the changed value's tooltip, as the grid asks for it, until the change is acknowledged.
+				string tooltip = Ui.Get(() =>
+				{
+					int row = Grid.ChildRows.ToList().FindIndex(r => ((NORVIDOR.common.SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == "127.0.0.2");
+					var cell = typeof(RadGridView).GetMethod("Element", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(Grid, new object[] { row, Grid.Columns.Where(c => c.IsVisible).OrderBy(c => c.IsPinned ? 0 : 1).ToList().IndexOf(Grid.Columns["columnName"]) });
+					var args = new ToolTipTextNeededEventArgs();
+					Ui.Member("radGridViewMain_ToolTipTextNeeded", cell, args);
+					return args.ToolTipText;
+				});
+				Assert.Contains("SW2", tooltip);
+				Ui.Do(() => Device("127.0.0.2").Check = true);
+				Ui.Click("toolStripMenuItem3");
+				Assert.Null(Ui.Get(() => Device("127.0.0.2").GetChangedValueTooltip("Name")));
+
+				Polling(null, "0");
+				Assert.False(Ui.Get(() => Ui.Settings.pingSwitchList));
+			});
+		}
+
+		[Fact]
+		public void AMacAddressIsFoundInTheMacTablesOfTheDevices()
+		{
+			window.Run(() =>
+			{
+				Polling(MakeList("Mac.xml", 2), "1");
+				// The switch has learnt the manager's own address on port 1.
+				Ui.WaitFor(() => Device("127.0.0.2").SwitchlistObject.MacAddresses.Any(port => port.Contains("02:00:7F:00:00:01")), "No MAC table polled");
+				Ui.Dialog = form =>
+				{
+					if (form.Text != "Search MAC Address") return false;
+					form.Controls.OfType<TextBox>().Single().Text = "02:00:7f:00:00:01|00:11:22:33:44:55|switch";
+					((Button)form.AcceptButton).PerformClick();
+					return true;
+				};
+				Ui.Click("SearchMACtoolStripButton");
+				Polling(null, "0");
+
+				Assert.Matches(@"Searching for 02:00:7f:00:00:01\s+MAC Address found on device 127\.0\.0\.2, 00:80:63:11:22:33\S*, Port 1", Ui.SeenText);
+				Assert.Contains("Searching for 00:11:22:33:44:55" + Environment.NewLine + "    MAC Address not found in current Device-List!", Ui.SeenText);
+				Assert.Contains("Please enter a valid MAC Address!", Ui.SeenText);
+			});
+		}
+	}
+}
