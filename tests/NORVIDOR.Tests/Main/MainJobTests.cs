@@ -12,6 +12,7 @@ using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;
 using Telerik.WinControls.UI;
 using Xunit;
+using static NORVIDOR.Tests.Main.MainJobTests;
 
 namespace NORVIDOR.Tests.Main
 {
@@ -510,6 +511,66 @@ namespace NORVIDOR.Tests.Main
 				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorWrongKey, Resources.CompanyName, Resources.ToolNameShort), Ui.SeenText);
 				Assert.False((bool)Ui.Get(() => Ui.Member("_isRegisteredVersion")));
 				Assert.Equal("", Ui.Get(() => Ui.Settings.registerKey));
+			});
+		}
+	
+		[Fact]
+		public void AutosaveSavesTheChangedListOnceMoreWhenItIsSwitchedOff()
+		{
+			window.Run(() =>
+			{
+				string list = MakeList("Auto.xml", 1);
+				Open(list);
+				Ui.Do(() => Tree.SelectedNode = null);
+				Ui.Click("addRootCategoryToolStripMenuItem");
+				foreach (string minutes in new[] { "1", "0" })
+				{
+					Ui.Dialog = form =>
+					{
+						if (!(form is Preferences)) return false;
+						((Control)Ui.Field(form, "nb_AutoSaveDeviceListIntervall")).Text = minutes;
+						((Button)Ui.Field(form, "btnSave")).PerformClick();
+						return true;
+					};
+					Ui.Click("preferencesToolStripMenuItem");
+				}
+				// The worker wakes every 10 s; stopped, it gives its last save signal.
+				Assert.Equal(3, XDocument.Load(list).Root.Element("categories").Elements("category").Count());
+				Assert.False((bool)Ui.Member("_gridHasChanges"));
+			});
+		}
+	}
+
+	/// <summary>Exit, on a window of its own (it ends the program).</summary>
+	public class ExitTests : IClassFixture<MainWindow>
+	{
+		readonly MainWindow window;
+
+		public ExitTests(MainWindow window)
+		{
+			this.window = window;
+		}
+
+		[Fact]
+		public void ExitAsksThenSavesTheChangedListTheGridLayoutAndTheLastList()
+		{
+			window.Run(() =>
+			{
+				string list = MakeList("Exit.xml", 2);
+				Open(list);
+				Ui.Do(() => Tree.SelectedNode = null);
+				Ui.Click("addRootCategoryToolStripMenuItem");
+				Ui.Do(() => Grid.Columns["columnLocation"].IsVisible = false);
+				Ui.Answer = (caption, text) => caption == ResourcesGlobal.Text_CloseApplication || text == string.Format(ResourcesMessageBox.mbtSaveChangesToListFilex, "Exit.xml") ? DialogResult.Yes : (DialogResult?)null;
+				Ui.Click("exitToolStripMenuItem");
+
+				Assert.True(Ui.Main.IsDisposed);
+				Assert.Contains(ResourcesMessageBox.mbtQuestionCloseApplication, Ui.SeenText);
+				Assert.Equal(3, XDocument.Load(list).Root.Element("categories").Elements("category").Count());
+				var saved = XDocument.Load(Path.Combine(Ui.Dir, "NORVIDOR.config")).Root.Elements("add").ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
+				Assert.Equal(list, saved["LastOpenList"]);
+				var location = XDocument.Parse(saved["GridConfiguration"]).Descendants().First(e => e.Elements().Any(c => c.Name.LocalName == "Name" && c.Value == "columnLocation"));
+				Assert.Equal("false", location.Elements().First(c => c.Name.LocalName == "IsVisible").Value);
 			});
 		}
 	}

@@ -125,7 +125,8 @@ namespace NORVIDOR.Tests.Main
 					Main = main;
 					shown.Set();
 				}
-				if (form.Modal && form.Visible && handled.Add(form))
+				// Answered once shown (Mono's X11 driver runs timers while it maps a window, before its Load).
+				if (form.Modal && form.Visible && (bool)Field(form, "shown_raised") && handled.Add(form))
 					form.BeginInvoke(new Action(() => Handle(form)));
 			}
 		}
@@ -168,7 +169,10 @@ namespace NORVIDOR.Tests.Main
 				}
 				return;
 			}
-			if (Dialog == null || !Dialog(form))
+			bool answered = false;
+			try { answered = Dialog != null && Dialog(form); }
+			catch (Exception ex) { lock (Seen) Seen.Add("Answering " + type + " failed: " + ex); }
+			if (!answered)
 				form.Close();
 		}
 
