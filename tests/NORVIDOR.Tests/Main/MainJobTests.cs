@@ -162,6 +162,25 @@ namespace NORVIDOR.Tests.Main
 		}
 
 		[Fact]
+		public void AListChangedOnDiskIsOfferedForReloadBeforeItIsSavedOver()
+		{
+			window.Run(() =>
+			{
+				string file = MakeList("Shared.xml", 1);
+				Open(file);
+				// Another instance on the shared list adds a device.
+				MakeList("Shared.xml", 2);
+				File.SetLastWriteTime(file, System.DateTime.Now.AddMinutes(1));
+				Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtDeviceHasChangedOutside, file) ? DialogResult.Yes : (DialogResult?)null;
+				Ui.Click("saveSwitchlistToolStripMenuItem");
+				Ui.Settle();
+
+				Assert.Equal(2, Ui.Get(() => Devices.Count));
+				Assert.Equal(2, SavedAddresses(file).Length);
+			});
+		}
+
+		[Fact]
 		public void SaveCheckedDevicesAsKeepsOnlyTheCheckedDevices()
 		{
 			window.Run(() =>
@@ -375,6 +394,9 @@ namespace NORVIDOR.Tests.Main
 					"createCSVMACAddressListForMasterConfigFromDatabasexxxxxxxxxxxxNameLocationContactDomainToolStripMenuItem" })
 				{
 					Ui.Reset();
+					// After the last list the devices written are unchecked (the first question answered Yes).
+					if (item.EndsWith("DomainToolStripMenuItem"))
+						Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtNumCheckDevices, 3) ? DialogResult.Yes : (DialogResult?)null;
 					Ui.NextFile = Path.Combine(Ui.Dir, "InventoryPath", item.Substring(0, 20) + item.Length + ".txt");
 					Ui.Click(item);
 					WaitIdle("_writeInventoryListWorker");
@@ -382,12 +404,21 @@ namespace NORVIDOR.Tests.Main
 					Assert.Contains("SW4 127.0.0.4", Ui.SeenText);
 					Assert.DoesNotContain("SW2 127.0.0.2", Ui.SeenText);
 				}
+				Assert.Equal(new[] { "127.0.0.4" }, Ui.Get(() => Devices.Where(d => d.Check).Select(d => d.SwitchlistObject.IpAddress).ToArray()));
 				string[] files = Directory.GetFiles(Path.Combine(Ui.Dir, "InventoryPath")).OrderBy(f => f.Length).ThenBy(f => f).ToArray();
 				Assert.Equal(5, files.Length);
 				Assert.Equal("Halle 3", (string)XDocument.Load(files.Single(f => File.ReadAllText(f).StartsWith("<?xml"))).Descendants().First(e => e.Name.LocalName == "Name"));
 				foreach (string csv in files.Where(f => !File.ReadAllText(f).StartsWith("<?xml")))
 					Assert.StartsWith("00:80:63:11:22:33;Halle 3", File.ReadAllLines(csv)[0]);
 				Assert.Contains("00:80:63:11:22:33;Halle 3;Linie 1;Max", File.ReadAllText(files.Last()));
+
+				Ui.Click("CheckAlltoolStripButton");
+				// The Excel inventory needs its template beside the program (and Jet OLE DB, Excel on Windows): without it, the code's message.
+				Ui.Reset();
+				Ui.NextFile = Path.Combine(Ui.Dir, "InventoryPath", "inventory.xls");
+				Ui.Click("createExcelInventoryListForCheckedDevicesFromDatabaseToolStripMenuItem");
+				WaitIdle("_writeInventoryListWorker");
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorExcelExportTemplateMissing, Ui.Settings.startUpPath + "InventoryTemplate.xls"), Ui.SeenText);
 
 				// Open the inventory file: the program the system has for it (none here: the code's message).
 				Ui.Reset();
