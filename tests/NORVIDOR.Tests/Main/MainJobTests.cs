@@ -444,6 +444,7 @@ namespace NORVIDOR.Tests.Main
 					((TextBox)Ui.Field(form, "tb_InventoryPath")).Text = inventory;
 					((Control)Ui.Field(form, "nb_WebBrowserPort")).Text = "8080";
 					((ComboBox)Ui.Field(form, "comboBoxNORVIDORTheme")).SelectedIndex = 2;
+					((ComboBox)Ui.Field(form, "comboBoxTelnetClient")).SelectedIndex = 1;
 					((CheckBox)Ui.Field(form, "checkBoxErrorLogging")).Checked = true;
 					// A button is pressed on its page of the dialog (the navigator shows one page at a time).
 					var pages = (ListBox)Ui.Field(form, "listBoxTabPagesNavigator");
@@ -468,6 +469,7 @@ namespace NORVIDOR.Tests.Main
 				Assert.Equal("8080", saved["WebBrowserPort"]);
 				Assert.Equal("True", saved["ErrorLoggingActivated"]);
 				Assert.Equal("Desert", saved["NORVIDORTheme"]);
+				Assert.Equal("True", saved["DefaultWinTelnetClient"]);
 				Assert.StartsWith(inventory, saved["InventoryPath"]);
 			});
 		}
@@ -572,12 +574,28 @@ namespace NORVIDOR.Tests.Main
 		}
 	}
 
-	/// <summary>Exit, on a window of its own (it ends the program).</summary>
-	public class ExitTests : IClassFixture<MainWindow>
+	/// <summary>A window of its own for the exit (it ends the program), started with a grid layout in its settings.</summary>
+	public sealed class ExitWindow : MainWindow
+	{
+		public ExitWindow() : base(settings =>
+		{
+			var layout = new GridConfiguration { SortColumnName = "columnName", SortDirection = ListSortDirection.Descending };
+			layout.Columns.Add(new ColumnConfiguration { Name = "columnDescription", IsVisible = false });
+			var text = new StringWriter();
+			new System.Xml.Serialization.XmlSerializer(typeof(GridConfiguration)).Serialize(text, layout);
+			var document = XDocument.Load(settings);
+			document.Root.Add(new XElement("add", new XAttribute("key", "GridConfiguration"), new XAttribute("value", text.ToString())));
+			document.Save(settings);
+		})
+		{
+		}
+	}
+
+	public class ExitTests : IClassFixture<ExitWindow>
 	{
 		readonly MainWindow window;
 
-		public ExitTests(MainWindow window)
+		public ExitTests(ExitWindow window)
 		{
 			this.window = window;
 		}
@@ -587,6 +605,10 @@ namespace NORVIDOR.Tests.Main
 		{
 			window.Run(() =>
 			{
+				// The grid starts with the layout the settings hold.
+				Assert.False(Ui.Get(() => Grid.Columns["columnDescription"].IsVisible));
+				Assert.Equal(ListSortDirection.Descending, Ui.Get(() => Grid.SortDescriptors.Single(d => d.PropertyName == "columnName").Direction));
+
 				string list = MakeList("Exit.xml", 2);
 				Open(list);
 				Ui.Do(() => Tree.SelectedNode = null);

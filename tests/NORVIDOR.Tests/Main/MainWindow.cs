@@ -14,12 +14,17 @@ namespace NORVIDOR.Tests.Main
 	/// the exe and its .config), but in a second AppDomain of the test process, so the tests reach its main window.
 	/// Jobs run in that domain (<see cref="Run"/>); <see cref="Ui"/> works the window there.
 	/// </summary>
-	public sealed class MainWindow : IDisposable
+	public class MainWindow : IDisposable
 	{
 		readonly AppDomain domain;
 		public readonly string Dir;
 
-		public MainWindow()
+		public MainWindow() : this(null)
+		{
+		}
+
+		/// <summary>edit changes the settings file before the program starts.</summary>
+		protected MainWindow(Action<string> edit)
 		{
 			Dir = TestPaths.NewTempDir();
 			string bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), settings = Path.Combine(Dir, "NORVIDOR.config");
@@ -35,6 +40,7 @@ namespace NORVIDOR.Tests.Main
 				Directory.CreateDirectory(Path.Combine(Dir, key));
 			}
 			TestPaths.RunMono(tool, "SetValue", settings, "PingSwitchList", "False");
+			edit?.Invoke(settings);
 			domain = AppDomain.CreateDomain("NORVIDOR", null, new AppDomainSetup
 			{
 				ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
