@@ -1,7 +1,12 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using RalreTra.Controller.Net;
 using System.Windows.Forms;
 using NORVIDOR.gui.common;
+using RalreTra.Controller.Enums;
 using RalreTra.Controller.Resources;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -13,7 +18,7 @@ namespace NORVIDOR.Tests.Main
 	/// <summary>A stand-in switch on 127.0.0.2 (the first device of the test lists); 127.0.0.3 has none and answers only ICMP.</summary>
 	public sealed class SwitchOn2 : IDisposable
 	{
-		readonly SwitchProcess process = new SwitchProcess("127.0.0.2", "Halle 3", "00:80:63:11:22:33", "-life", "0");
+		readonly SwitchProcess process = new SwitchProcess("127.0.0.2", "Halle 3", "00:80:63:11:22:33", "-life", "0", "-user", "admin", "-password", "admin");
 		public void Dispose() => process.Dispose();
 	}
 
@@ -98,6 +103,35 @@ namespace NORVIDOR.Tests.Main
 				Assert.Matches(@"Searching for 02:00:7f:00:00:01\s+MAC Address found on device 127\.0\.0\.2, 00:80:63:11:22:33\S*, Port 1", Ui.SeenText);
 				Assert.Contains("Searching for 00:11:22:33:44:55" + Environment.NewLine + "    MAC Address not found in current Device-List!", Ui.SeenText);
 				Assert.Contains("Please enter a valid MAC Address!", Ui.SeenText);
+			});
+		}
+	
+		[Fact]
+		public void TheRowOfAFlashingDeviceBlinks()
+		{
+			window.Run(() =>
+			{
+				// The switch alone, so that it is polled every second (a device without one takes longer).
+				Polling(MakeList("Blink.xml", 1), "1");
+				Ui.WaitFor(() => Device("127.0.0.2").IsOnline, "The switch was not polled");
+				// Another manager loads a firmware image (its version in its last 300 bytes) into the switch (access check, then TFTP): it flashes for 3 s.
+				var log = new StringBuilder();
+				new NscmUDPClient(DateTime.MinValue, TimeSpan.FromMilliseconds(100), 1, TimeSpan.FromMilliseconds(1000), Internet_Protocol_Version_Values.IPv4_only)
+					.CheckAccess(IPAddress.Parse("127.0.0.2"), 1000, 0, 100, true, "admin", "admin", ref log);
+				using (var tftp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+				{
+					tftp.Client.ReceiveTimeout = 3000;
+					IPEndPoint peer = new IPEndPoint(IPAddress.Parse("127.0.0.2"), 69);
+					foreach (byte[] packet in new[] { Encoding.ASCII.GetBytes("\0\u0002image.bin\0octet\0"), Encoding.ASCII.GetBytes("\0\u0003\0\u0001" + new string(' ', 300) + "V5.01a") })
+					{
+						tftp.Send(packet, packet.Length, peer);
+						tftp.Receive(ref peer);
+					}
+				}
+				Ui.WaitFor(() => Device("127.0.0.2").IsFlashing, "The switch is not shown flashing");
+				bool blink = Ui.Get(() => Device("127.0.0.2").Blink);
+				Ui.WaitFor(() => Device("127.0.0.2").Blink != blink, "The flashing row does not blink", 3);
+				Polling(null, "0");
 			});
 		}
 	}
