@@ -545,10 +545,9 @@ namespace NORVIDOR.gui.Main
                     switchModel.UpdateFromSwitchListObject(switchlistObject, isOnline, _deviceListId);
                     UpdateViewModelInGrid(switchModel);
 
-                    // As a lambda the send is a method of its own, so standalone mode does not load
-                    // CategoryModel and its WPF field types (Mono has no WPF).
                     if (Globals.ClientServer)
                     {
+                        // As a lambda this is a method of its own: standalone never loads the WPF category model (Mono has no WPF).
                         new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                     }
 
@@ -564,6 +563,7 @@ namespace NORVIDOR.gui.Main
 
                     if (Globals.ClientServer)
                     {
+                        // As a lambda this is a method of its own: standalone never loads the WPF category model (Mono has no WPF).
                         new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                     }
 
@@ -618,6 +618,7 @@ namespace NORVIDOR.gui.Main
 
                 if (Globals.ClientServer)
                 {
+                    // As a lambda this is a method of its own: standalone never loads the WPF category model (Mono has no WPF).
                     new Action(() => Messenger.Default.Send(new NotificationMessage(this, typeof(RalreTra.Application.Controls.Model.CategoryModel), "SwitchCollectionChanged")))();
                 }
 
