@@ -248,9 +248,9 @@ namespace NORVIDOR.gui.Main
 							switchlistObject.Value.MgmtHWSubVersion = (int)interactSwitch.ConfigFile.Cfg_HW.HWSubVersion;
                             switchlistObject.Value.FilledBy = FilledByValues.FilledByIPDiscovery;
 						}
-				        // A write whose temporary file no longer exists counts as done, and there
-				        // is nothing to copy into the database.
-				        if (interactSwitchType==InteractSwitchType.WRITE_CONFIG && !File.Exists(configFilename))
+				        // A write or firmware update that read nothing back (no temporary file)
+				        // counts as done, and there is nothing to copy into the database.
+				        if ((interactSwitchType==InteractSwitchType.WRITE_CONFIG || interactSwitchType==InteractSwitchType.UpdateFirmware) && !File.Exists(configFilename))
 				        {
 				            switchlistObject.Value.ActionSuccess = true;
 				            break;
