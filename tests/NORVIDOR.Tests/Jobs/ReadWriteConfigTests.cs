@@ -10,7 +10,7 @@ namespace NORVIDOR.Tests.Jobs
 	/// Reading switches into the database folder, started from the main window's menus: a switch that takes the
 	/// UDP login and TFTP, one that only takes SCP, and an address where nothing answers.
 	/// </summary>
-	public class ReadWriteConfigTests : IClassFixture<ReadWriteConfigTests.Switches>
+	public class ReadWriteConfigTests : IClassFixture<ReadWriteConfigTests.Switches>, IDisposable
 	{
 		const string Tftp = "127.0.7.2", ScpOnly = "127.0.7.3", Nobody = "127.0.7.9";
 
@@ -41,6 +41,8 @@ namespace NORVIDOR.Tests.Jobs
 			this.switches = switches;
 			program = switches.Program;
 		}
+
+		public void Dispose() => program.Driver.Tidy();
 
 		string Database(string address, string suffix) => Path.Combine(program.DatabasePath, address.Replace('.', '_') + suffix);
 

@@ -20,8 +20,11 @@ namespace NORVIDOR.Tests.Jobs
 	{
 		readonly string oldDirectory = Environment.CurrentDirectory;
 
+		readonly string[] devices;
+
 		public RunningProgram(string[] devices, string[] settings, params string[] args)
 		{
+			this.devices = devices;
 			Dir = TestPaths.NewTempDir();
 			string bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), config = Path.Combine(Dir, "NORVIDOR.config");
 			foreach (string file in new[] { "NORVIDORStandAlone.exe", "NORVIDORStandAlone.exe.config" })
@@ -60,6 +63,9 @@ namespace NORVIDOR.Tests.Jobs
 			Driver.Click("Warning", null);
 			Driver.Click("Evaluation", null);
 			Driver.Wait("Main", 60);
+			// The device list is loaded by a worker after the window shows.
+			Driver.Check(devices.Take(5).ToArray());
+			Driver.Check();
 		}
 
 		/// <summary>Types the account into a login dialog (through its own Username and Password) and accepts it.</summary>
@@ -107,6 +113,18 @@ namespace NORVIDOR.Tests.Jobs
 			thread.Start();
 		}
 
+		/// <summary>Cancels every window but the main window (what a failed test left open).</summary>
+		public void Tidy()
+		{
+			foreach (Form form in Forms().Where(f => f.GetType().Name != "Main" && f.IsHandleCreated))
+				form.BeginInvoke(new MethodInvoker(() =>
+				{
+					form.DialogResult = DialogResult.Cancel;
+					form.Close();
+				}));
+			Thread.Sleep(500);
+		}
+
 		/// <summary>Ends the message loop of every window's thread, as closing the program does.</summary>
 		public void Stop()
 		{
@@ -126,6 +144,8 @@ namespace NORVIDOR.Tests.Jobs
 				catch (InvalidOperationException) { }
 		}
 
+		static string OpenWindows() => "; open: " + string.Join(" | ", Forms().Select(f => f.GetType().Name + " '" + f.Text + "' " + f.Visible));
+
 		/// <summary>A shown form whose type name or title contains the text.</summary>
 		static Form Find(string what, int seconds)
 		{
@@ -135,7 +155,7 @@ namespace NORVIDOR.Tests.Jobs
 				if (form != null)
 					return form;
 				if (DateTime.Now > end)
-					throw new TimeoutException("No window '" + what + "'; open: " + string.Join(" | ", Forms().Select(f => f.GetType().Name + " '" + f.Text + "' " + f.Visible)));
+					throw new TimeoutException("No window '" + what + "'" + OpenWindows());
 			}
 		}
 
@@ -147,7 +167,7 @@ namespace NORVIDOR.Tests.Jobs
 				Thread.Sleep(20);
 			IAsyncResult call = form.BeginInvoke(action);
 			if (!call.AsyncWaitHandle.WaitOne(30000))
-				throw new TimeoutException("The window '" + form.Text + "' does not answer; open: " + string.Join(" | ", Forms().Select(f => f.GetType().Name + " '" + f.Text + "' " + f.Visible)));
+				throw new TimeoutException("The window '" + form.Text + "' does not answer" + OpenWindows());
 			return form.EndInvoke(call);
 		}
 
@@ -245,6 +265,14 @@ namespace NORVIDOR.Tests.Jobs
 
 		public bool WriteResult() => write.Wait(30000) && write.Result;
 
+		/// <summary>Types the text into a field (control) of a form.</summary>
+		public void Type(string what, string field, string text)
+		{
+			Form form = Find(what, 60);
+			var control = (Control)Member(form, field);
+			Do(form, () => control.Text = text);
+		}
+
 		static Form Main => Find("Main", 0);
 
 		static object Member(object o, string name)
@@ -284,7 +312,7 @@ namespace NORVIDOR.Tests.Jobs
 			for (DateTime end = DateTime.Now.AddSeconds(30); CheckOnce(addresses) < addresses.Length; Thread.Sleep(200))
 				if (DateTime.Now > end)
 					throw new TimeoutException("The device grid lacks one of " + string.Join(", ", addresses) + "; it has: "
-						+ string.Join(", ", ((IEnumerable)Member(Main, "_switchListViewModels")).Cast<object>().Select(vm => Member(vm, "IPv4Address"))));
+						+ string.Join(", ", ((IEnumerable)Member(Main, "_switchListViewModels")).Cast<object>().Select(vm => Member(vm, "IPv4Address"))) + OpenWindows());
 		}
 
 		static int CheckOnce(string[] addresses)
