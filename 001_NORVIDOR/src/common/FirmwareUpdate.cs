@@ -21,19 +21,18 @@ namespace NORVIDOR.common
         private const int MaxThreads = 10;
 
         private readonly NorvoNia _norvoNia;
-        private readonly DateTime _dateTimeSchedule;
         private readonly Action<SwitchListViewModel> _updateViewModel;
         private readonly Action _reportStatus;
 
         /// <summary>
-        /// A schedule still ahead holds every transfer back until then.
+        /// The transfers start at once: the schedule field passed in is the one the main window's
+        /// scheduled jobs set (a time still ahead there is another job's).
         /// </summary>
         public FirmwareUpdate(List<SwitchListViewModel> selectedViewModels, NorvoNia norvoNia, ref DateTime dateTimeSchedule,
             Action<SwitchListViewModel> updateViewModel, Action reportStatus)
         {
             _selectedViewModels = selectedViewModels;
             _norvoNia = norvoNia;
-            _dateTimeSchedule = dateTimeSchedule;
             _updateViewModel = updateViewModel;
             _reportStatus = reportStatus;
             _logfile = norvoNia.globalLogfile;
@@ -97,16 +96,6 @@ namespace NORVIDOR.common
             var sb = new StringBuilder();
             sb.AppendLine(string.Format("{0}-----------------------------------------------------------------------------", DateTime.Now));
             sb.AppendLine(string.Format("Update firmware of Device [{0}][{1}] with [{2}]", vm.Name, ipAddress, _fileName));
-
-            if (DateTime.Now < _dateTimeSchedule)
-            {
-                ReportStatusToVm("Scheduled: " + _dateTimeSchedule, vm);
-                _updateViewModel(vm);
-            }
-            while (DateTime.Now < _dateTimeSchedule && !worker.CancellationPending)
-            {
-                Thread.Sleep(1000);
-            }
 
             var client = new SCPClient(ipAddress, UserName, Password, vm.MgmtFirmwareVers);
             client.StatusMessageReceivedEvent += args =>

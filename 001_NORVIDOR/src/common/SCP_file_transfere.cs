@@ -19,20 +19,19 @@ namespace NORVIDOR.common
     public class SCP_file_transfere : BaseSCPCommunication
     {
         private readonly NorvoNia _norvoNia;
-        private readonly DateTime _dateTimeSchedule;
         private readonly Action<SwitchListViewModel> _updateViewModel;
         private readonly Action _reportStatus;
         private readonly List<KeyValuePair<string, RemoteRequests>> _files = new List<KeyValuePair<string, RemoteRequests>>();
 
         /// <summary>
-        /// A schedule still ahead holds every transfer back until then.
+        /// The transfers start at once: the schedule field passed in is the one the main window's
+        /// scheduled jobs set (a time still ahead there is another job's).
         /// </summary>
         public SCP_file_transfere(List<SwitchListViewModel> selectedViewModels, NorvoNia norvoNia, ref DateTime dateTimeSchedule,
             Action<SwitchListViewModel> updateViewModel, Action reportStatus)
         {
             _selectedViewModels = selectedViewModels;
             _norvoNia = norvoNia;
-            _dateTimeSchedule = dateTimeSchedule;
             _updateViewModel = updateViewModel;
             _reportStatus = reportStatus;
             _logfile = norvoNia.globalLogfile;
@@ -94,16 +93,6 @@ namespace NORVIDOR.common
             var sb = new StringBuilder();
             sb.AppendLine(string.Format("{0}-----------------------------------------------------------------------------", DateTime.Now));
             sb.AppendLine(string.Format("Copy configuration templates to Device [{0}][{1}]", vm.Name, ipAddress));
-
-            if (DateTime.Now < _dateTimeSchedule)
-            {
-                ReportStatusToVm("Scheduled: " + _dateTimeSchedule, vm);
-                _updateViewModel(vm);
-            }
-            while (DateTime.Now < _dateTimeSchedule && !worker.CancellationPending)
-            {
-                Thread.Sleep(1000);
-            }
 
             string status = "Templates copied: " + DateTime.Now;
             foreach (var file in _files)
