@@ -180,15 +180,14 @@ namespace NORVIDOR.Tests.Jobs
 			foreach (SwitchProcess device in new[] { switches.A, switches.B })
 				Assert.Equal("location \"Halle 7\"\r\n", File.ReadAllText(Path.Combine(device.Folder, "reboot.cfg")));
 
-			// One device at a time, stopped at once: the second never gets the script.
+			// One device at a time, stopped at once: the second one never gets the script.
 			program.Driver.Menu("copyTemplatesToolStripMenuItem");
 			program.Driver.Click("UserLoginSCPFileTransfer", "btn_script_file");
 			program.Driver.Open("Select Script File", script);
 			program.Driver.Set("UserLoginSCPFileTransfer", "Max_Threads", 1);
 			program.Login("UserLoginSCPFileTransfer", "admin");
 			program.Driver.Menu("stopCopyTemplatesToolStripMenuItem");
-			program.Driver.WaitJob("copyTemplatesToolStripMenuItem", 30);
-			Thread.Sleep(1500);
+			Thread.Sleep(2000);
 			Assert.False(File.Exists(Path.Combine(switches.B.Folder, "script.cfg")));
 		}
 

@@ -191,7 +191,9 @@ namespace NORVIDOR.Tests.Jobs
 					throw new InvalidOperationException("No button '" + button + "' in " + form.Text);
 				Press(b);
 			}));
-			for (DateTime end = DateTime.Now.AddSeconds(10); form.Visible && DateTime.Now < end;)
+			// Until the form has gone, or shows a window of its own.
+			List<Form> before = Forms();
+			for (DateTime end = DateTime.Now.AddSeconds(10); form.Visible && !Forms().Except(before).Any(f => f.Visible) && DateTime.Now < end;)
 				Thread.Sleep(50);
 		}
 
