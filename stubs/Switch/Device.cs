@@ -84,7 +84,16 @@ namespace Switch
                 {
                     Config.Cfg_Cap.Port_Name_Cap[p].Name = Fixed((p + 1).ToString(), 16);
                     Config.Cfg_Cap.Port_Type_Cap[p] = (byte)(p >= ports - 2 ? 2 : 1);
+                    // present, with counters; the last two are SFP slots
+                    Config.Cfg_Cap.Port_Global_Cap[p] = 0xC0000000 | (p >= ports - 2 ? 0x2000u : 0);
                 }
+                // What the editor offers by these bits: STP (0x10), industrial alarms (0x20), 802.1X, PoE info;
+                // local log, counters, IGMP, TACACS+; neighbours, SFP, function inputs; MRP, DHCP relay;
+                // Zeroloss; link aggregation; HSR/PRP; ACL. The capability firmware version allows every tool.
+                var cap = Config.Cfg_Cap;
+                cap.Global_Cap = 0x4830; cap.Global_Cap_2 = 0x800E; cap.Global_Cap_3 = 0x8108; cap.Global_Cap_5 = 0x1008;
+                cap.Global_Cap_6 = 0x10; cap.Global_Cap_10 = 0x8000; cap.Global_Cap_11 = 0x20; cap.Global_Cap_12 = 0x0300;
+                cap.Global_Cap_FW_Version = 360;
                 Factory(Config);
                 Config.Cfg_All.SwIdent.Name = Converter.String2Char(name, UDP_Request.NAME_LEN);
             }
@@ -410,16 +419,48 @@ namespace Switch
         /// <summary>The diagnosis texts, each with the reply type of its request.</summary>
         UDP_CharInfo_State_t CharInfo(ushort request, byte port)
         {
-            var types = new Dictionary<ushort, byte> { { 22, 50 }, { 23, 50 }, { 24, 51 }, { 40, 52 }, { 41, 53 }, { 42, 54 }, { 43, 55 }, { 44, 56 }, { 45, 57 } };
+            var types = new Dictionary<ushort, byte> { { 22, 50 }, { 23, 50 }, { 24, 51 }, { 40, 52 }, { 41, 53 }, { 42, 54 }, { 43, 55 }, { 44, 56 }, { 45, 57 }, { 46, 58 }, { 47, 59 }, { 48, 60 }, { 49, 61 } };
             if (!types.ContainsKey(request)) return null;
             string text;
             if (request == 22) text = string.Format("{0}: {1} ports, temperature 38 C, up {2}, firmware {3}", Name, ports, Converter.UintTimeToString((uint)(DateTime.Now - booted).TotalSeconds), Version);
             else if (request == 23) text = string.Format("Port {0}: {1}", port, Link(port) ? "cable OK" : "open (no cable)");
             else if (request == 24) text = string.Format("Port {0}: link {1}", port, Link(port) ? "up, 100 Mbit/s full duplex" : "down");
+            else if (request >= 46) text = Protocols(request, port);
             else text = string.Format("{0} of {1}: not configured", (UDP_Request.request_type_Type)request, Name);
             var c = new UDP_CharInfo_State_t { vendor_value = Vendor, response_type = types[request] };
             Put(c.text, text);
             return c;
+        }
+
+        /// <summary>The protocol states (46 RSTP, 47 an MSTP instance, 48 IGMP, 49 LLDP neighbours of all or one port) from the configuration and the links.</summary>
+        string Protocols(ushort request, byte port)
+        {
+            var x = Config.Cfg_Ext;
+            var lines = new List<string>();
+            if (request == 46 || request == 47)
+            {
+                var b = x.STP_Bridge;
+                lines.Add(request == 46 ? string.Format("RSTP {0}, bridge priority {1}, hello {2} s, max age {3} s, forward delay {4} s", b.Enable_state != 0 ? "enabled" : "disabled", b.Priority * 4096, b.Hello_time, b.Max_age_time, b.Forward_delay)
+                    : port == 255 ? string.Format("CIST of region \"{0}\" revision {1}", x.MSTP_id_name, x.mstp_id_revision)
+                    : Array.IndexOf(x.mstp_instance_id, port) < 0 ? string.Format("MSTI {0}: not configured", port)
+                    : string.Format("MSTI {0}: priority {1}", port, x.mstp_instance_priority[Array.IndexOf(x.mstp_instance_id, port)] * 4096));
+                if (b.Enable_state != 0) for (int p = 1; p <= ports; p++) lines.Add(string.Format("Port {0}: {1}", p, Link(p) ? "designated, forwarding" : "disabled"));
+            }
+            else if (request == 48)
+            {
+                lines.Add(string.Format("IGMP snooping {0}, querier {1}, ageing {2} s", x.IGMP_Snooping_mode != 0 ? "enabled" : "disabled", x.IGMP_Querier_mode != 0 ? "on" : "off", x.IGMP_ageing_timeout));
+                lines.Add("Groups: none");
+            }
+            else
+            {
+                if (x.lldp_mode == 1 || x.lldp_mode == 3) return "LLDP disabled";
+                // the managers that talked to the switch, seen on port 1
+                for (int p = 1; p <= ports; p++)
+                    if ((port == 0 || port == p) && Link(p))
+                        lines.AddRange(peers.Select(m => string.Format("Port {0}: {1}", p, m)));
+                if (lines.Count == 0) lines.Add("No neighbors");
+            }
+            return string.Join("\r\n", lines);
         }
 
         /// <summary>

@@ -410,6 +410,9 @@ namespace NORVIDOR.gui.Editor
         /// </summary>
         private bool SaveConfig()
         {
+            // A menu click takes no focus, so the fields of the page on screen are checked here.
+            if (!ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Visible))
+                return false;
             MyTabPage invalid = pages.FirstOrDefault(p => p.TabDisplayed && !p.bEditorValuesValid);
             if (invalid != null)
             {

@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NLog;
+using NLog.Config;
+using NLog.Targets;
+using NORVIDOR.gui.common;
+using NORVIDOR.gui.Editor;
+using RalreTra.Controller.IO;
+using RalreTra.Controller.Utils;
+using Xunit;
+using Nia = NORVIDOR.common.NorvoNia;
+
+namespace NORVIDOR.Tests.Jobs
+{
+	/// <summary>One stand-in switch for the tab tests; its configuration file is what the editors open.</summary>
+	public sealed class EditorSwitch : IDisposable
+	{
+		internal readonly SwitchProcess Device = new SwitchProcess("127.0.9.2", "Halle 9", "00:80:63:09:00:02", "-life", "0");
+		public void Dispose() => Device.Dispose();
+	}
+
+	/// <summary>
+	/// The device editor on a configuration file read from a switch: each tab shows the file's values, takes
+	/// changes by its own rules, and Save writes them back to the file and the database.
+	/// </summary>
+	public class EditorTabTests : IClassFixture<EditorSwitch>
+	{
+		readonly EditorSwitch sw;
+		Nia settings;
+		ConfigFile config;
+		readonly string file;
+
+		public EditorTabTests(EditorSwitch sw)
+		{
+			this.sw = sw;
+			settings = EditorHost.Settings(TestPaths.NewTempDir());
+			file = Path.Combine(settings.tempPath, "127_0_9_2-1.tmp");
+			config = EditorHost.Config(sw.Device, file);
+		}
+
+		Editor Open(Editor.EditorTypeValues type = Editor.EditorTypeValues.Device)
+		{
+			var ed = new Editor(sw.Device.Address, "127.0.9.2", ref config, type, ref settings, null);
+			var host = new Form { Size = new System.Drawing.Size(1200, 800) };
+			host.Controls.Add(ed);
+			host.Show();
+			ed.Show();
+			EditorHost.Pump(200);
+			return ed;
+		}
+
+		static TabPage Show(Editor ed, string title)
+		{
+			TabControl tabs = EditorHost.All(ed).OfType<TabControl>().First();
+			tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Text == title);
+			EditorHost.Pump(50);
+			return tabs.SelectedTab;
+		}
+
+		static void Menu(Editor ed, string text)
+		{
+			ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == text).PerformClick();
+			EditorHost.Pump(100);
+		}
+
+		[Fact]
+		public void EveryTabShowsTheFilesValues()
+		{
+			var log = new MemoryTarget { Layout = "${message}" };
+			var logging = new LoggingConfiguration();
+			logging.AddRuleForAllLevels(log);
+			LogManager.Configuration = logging;
+			string[] titles = null;
+			EditorHost.Run(EditorHost.CloseMessageBoxes, () =>
+			{
+				Editor ed = Open();
+				TabControl tabs = EditorHost.All(ed).OfType<TabControl>().First();
+				titles = tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+				foreach (string title in titles)
+					Show(ed, title);
+				Assert.Equal("Halle 9", EditorHost.Find<TextBox>(Show(ed, "Agent"), "tb_Name").Text);
+				Assert.Equal("127.0.9.2", EditorHost.Find<IPAddressControl>(Show(ed, "IP Setup"), "ipAddressControl_IP_Addr").Text);
+				Assert.Equal("admin", EditorHost.Find<TextBox>(Show(ed, "Accounts"), "tb_Admin_Username").Text);
+				Assert.False(ed.EditorValuesChanged);
+			});
+			Assert.Empty(log.Logs);
+			Assert.Empty(EditorHost.Messages);
+			// A tab for each of the switch's 8 ports, and the tabs its capabilities allow.
+			Assert.Equal(8, titles.Count(t => t.StartsWith("Ports ")));
+			Assert.Contains("TACACS State", titles);
+			Assert.Contains("SFP Alarms", titles);
+		}
+
+		[Fact]
+		public void ASavedChangeIsInTheFileAndTheDatabase()
+		{
+			EditorHost.Run(EditorHost.CloseMessageBoxes, () =>
+			{
+				Editor ed = Open();
+				EditorHost.Find<TextBox>(Show(ed, "Agent"), "tb_Location").Text = "Rack 4";
+				Assert.True(ed.EditorValuesChanged);
+				Menu(ed, "&Save");
+				Assert.False(ed.EditorValuesChanged);
+			});
+			var saved = new ConfigFile { Filename = file };
+			saved.ReadConfigFile();
+			Assert.Equal("Rack 4", Converter.CharArr2String(saved.Cfg_All.SwIdent.Location));
+			Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
+		}
+
+		[Theory]
+		[InlineData("Accounts", "tb_Admin_Username", "")]
+		[InlineData("Global", "tb_ATU_Ageing", "99")]
+		public void ABadEntryIsRefusedAndNothingIsSaved(string tab, string field, string entry)
+		{
+			byte[] before = File.ReadAllBytes(file);
+			EditorHost.Run(EditorHost.CloseMessageBoxes, () =>
+			{
+				Editor ed = Open();
+				TabPage page = Show(ed, tab);
+				TextBox box = EditorHost.Find<TextBox>(page, field);
+				ed.ActiveControl = box;
+				box.Text = entry;
+				Menu(ed, "&Save");
+				Assert.False(((MyTabPage)page).bEditorValuesValid);
+				Assert.True(ed.EditorValuesChanged);
+			});
+			Assert.Single(EditorHost.Messages);
+			Assert.Equal(before, File.ReadAllBytes(file));
+			Assert.False(File.Exists(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
+		}
+	}
+}
