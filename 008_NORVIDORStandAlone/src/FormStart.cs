@@ -543,7 +543,7 @@ namespace NORVIDOR_StandAlone
 					MessageBoxes.ShowError(e.Message);
 					break;
 				}
-				using (Editor editorForm = new Editor(new System.Net.IPAddress((long)config.Cfg.cfg_All.IPCfg.IP_Addr),
+				using (Editor editorForm = new Editor(Converter.IPAddressFromUint(config.Cfg.cfg_All.IPCfg.IP_Addr),
 						FormStart.ipAddress, ref config, Editor.EditorTypeValues.EditorNormal,
                         ref norvoNia, null))
 				{

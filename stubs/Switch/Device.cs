@@ -84,15 +84,16 @@ namespace Switch
                 {
                     Config.Cfg_Cap.Port_Name_Cap[p].Name = Fixed((p + 1).ToString(), 16);
                     Config.Cfg_Cap.Port_Type_Cap[p] = (byte)(p >= ports - 2 ? 2 : 1);
-                    // present, with counters; the last two are SFP slots
-                    Config.Cfg_Cap.Port_Global_Cap[p] = 0xC0000000 | (p >= ports - 2 ? 0x2000u : 0);
+                    // present, with counters; the last two are SFP slots, the others copper with cable diagnostics
+                    Config.Cfg_Cap.Port_Global_Cap[p] = 0xC0000000 | (p >= ports - 2 ? 0x2000u : 0x800u);
                 }
-                // What the editor offers by these bits: STP (0x10), industrial alarms (0x20), 802.1X, PoE info;
-                // local log, counters, IGMP, TACACS+; neighbours, SFP, function inputs; MRP, DHCP relay;
-                // Zeroloss; link aggregation; HSR/PRP; ACL. The capability firmware version allows every tool.
+                // What the editor offers by these bits: STP (0x10), industrial alarms (0x20), 802.1X, PoE info,
+                // alarm destinations (0x8000); local log, counters, IGMP, TACACS+; port neighbours, neighbours,
+                // SFP, function inputs; MRP, STP state, alarm outputs, DHCP relay; Zeroloss; link aggregation;
+                // HSR/PRP; ACL; scripts. The capability firmware version allows every tool.
                 var cap = Config.Cfg_Cap;
-                cap.Global_Cap = 0x4830; cap.Global_Cap_2 = 0x800E; cap.Global_Cap_3 = 0x8108; cap.Global_Cap_5 = 0x1008;
-                cap.Global_Cap_6 = 0x10; cap.Global_Cap_10 = 0x8000; cap.Global_Cap_11 = 0x20; cap.Global_Cap_12 = 0x0300;
+                cap.Global_Cap = 0xC830; cap.Global_Cap_2 = 0x800E; cap.Global_Cap_3 = 0x810A; cap.Global_Cap_5 = 0x1818;
+                cap.Global_Cap_6 = 0x10; cap.Global_Cap_10 = 0x8000; cap.Global_Cap_11 = 0x20; cap.Global_Cap_12 = 0x0300; cap.Global_Cap_13 = 0x8000;
                 cap.Global_Cap_FW_Version = 360;
                 Factory(Config);
                 Config.Cfg_All.SwIdent.Name = Converter.String2Char(name, UDP_Request.NAME_LEN);
@@ -155,7 +156,7 @@ namespace Switch
 
         bool Link(int port)
         {
-            return port == 1; // the management traffic comes in on port 1
+            return port == 1; // the management traffic comes in on port 1 (positions count from 0, as the program sends them)
         }
 
         #region UDP requests (port 50266)
@@ -226,14 +227,17 @@ namespace Switch
                 mgmt_hw_version = Config.Cfg_Version.HWVers, mac_state = 1,
                 alarms_pending = (ushort)alarms.Count(a => a != 0),
                 system_up_time = (uint)(DateTime.Now - booted).TotalSeconds, temperature = 38,
-                industrial_alarm_1_state = alarms[0], industrial_alarm_2_state = alarms[1]
+                industrial_alarm_1_state = alarms[0], industrial_alarm_2_state = alarms[1],
+                // a pending alarm was raised by the switch itself when it came up
+                industrial_alarm_1_remote_ip = alarms[0] != 0 ? Config.Cfg_All.IPCfg.IP_Addr : 0, industrial_alarm_1_remote_time = alarms[0] != 0 ? (uint)(DateTime.Now - booted).TotalSeconds + 5 : 0,
+                industrial_alarm_2_remote_ip = alarms[1] != 0 ? Config.Cfg_All.IPCfg.IP_Addr : 0, industrial_alarm_2_remote_time = alarms[1] != 0 ? (uint)(DateTime.Now - booted).TotalSeconds + 5 : 0
             };
             Put(s.switch_name, Name);
             Put(s.switch_sw_version, Version);
             Put(s.switch_descr, Converter.CharArr2String(Config.Cfg_EEPROM.GBez));
             Put(s.switch_location, Converter.CharArr2String(Config.Cfg_All.SwIdent.Location));
             Put(s.mac_addr_ascii, Mac);
-            for (int p = 1; p <= ports; p++)
+            for (int p = 0; p < ports; p++)
             {
                 s.port_state[p] = (ushort)(Link(p) ? 0x0020 : 0x0000);
                 s.forwarding_state[p] = (byte)(Link(p) ? 0x06 : 0x03);
@@ -345,7 +349,7 @@ namespace Switch
         UDP_SFP_Info_Values_t Sfp(byte port)
         {
             var s = new UDP_SFP_Info_Values_t { vendor_value = Vendor, response_type = 16 };
-            bool sfp = port >= 1 && port <= ports && Config.Cfg_Cap.Port_Type_Cap[port - 1] == 2;
+            bool sfp = port < ports && Config.Cfg_Cap.Port_Type_Cap[port] == 2;
             var values = sfp
                 ? new[] { "Port", port.ToString(), "Module", "SFP 1000BASE-SX", "Temperature", "38 C", "Link", Link(port) ? "up" : "down" }
                 : new[] { "Port", port.ToString(), "Module", "no SFP slot" };
@@ -423,7 +427,7 @@ namespace Switch
             if (!types.ContainsKey(request)) return null;
             string text;
             if (request == 22) text = string.Format("{0}: {1} ports, temperature 38 C, up {2}, firmware {3}", Name, ports, Converter.UintTimeToString((uint)(DateTime.Now - booted).TotalSeconds), Version);
-            else if (request == 23) text = string.Format("Port {0}: {1}", port, Link(port) ? "cable OK" : "open (no cable)");
+            else if (request == 23) text = string.Format("Port {0}: {1}", port, Link(port - 1) ? "cable OK" : "open (no cable)"); // counted from 1
             else if (request == 24) text = string.Format("Port {0}: link {1}", port, Link(port) ? "up, 100 Mbit/s full duplex" : "down");
             else if (request >= 46) text = Protocols(request, port);
             else text = string.Format("{0} of {1}: not configured", (UDP_Request.request_type_Type)request, Name);
@@ -444,7 +448,7 @@ namespace Switch
                     : port == 255 ? string.Format("CIST of region \"{0}\" revision {1}", x.MSTP_id_name, x.mstp_id_revision)
                     : Array.IndexOf(x.mstp_instance_id, port) < 0 ? string.Format("MSTI {0}: not configured", port)
                     : string.Format("MSTI {0}: priority {1}", port, x.mstp_instance_priority[Array.IndexOf(x.mstp_instance_id, port)] * 4096));
-                if (b.Enable_state != 0) for (int p = 1; p <= ports; p++) lines.Add(string.Format("Port {0}: {1}", p, Link(p) ? "designated, forwarding" : "disabled"));
+                if (b.Enable_state != 0) for (int p = 0; p < ports; p++) lines.Add(string.Format("Port {0}: {1}", p, Link(p) ? "designated, forwarding" : "disabled"));
             }
             else if (request == 48)
             {
@@ -454,9 +458,9 @@ namespace Switch
             else
             {
                 if (x.lldp_mode == 1 || x.lldp_mode == 3) return "LLDP disabled";
-                // the managers that talked to the switch, seen on port 1
-                for (int p = 1; p <= ports; p++)
-                    if ((port == 0 || port == p) && Link(p))
+                // the managers that talked to the switch, seen on port 1 (asked as position + 1, 0 for all ports)
+                for (int p = 0; p < ports; p++)
+                    if ((port == 0 || port == p + 1) && Link(p))
                         lines.AddRange(peers.Select(m => string.Format("Port {0}: {1}", p, m)));
                 if (lines.Count == 0) lines.Add("No neighbors");
             }

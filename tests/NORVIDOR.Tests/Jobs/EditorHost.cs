@@ -64,19 +64,21 @@ namespace NORVIDOR.Tests.Jobs
 			var thread = new Thread(() =>
 			{
 				var known = new HashSet<Form>();
-				var timer = new System.Windows.Forms.Timer { Interval = 150 };
+				var timer = new System.Windows.Forms.Timer { Interval = 50 };
 				timer.Tick += (s, e) =>
 				{
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 					{
 						if (known.Contains(form) || !form.Visible)
 							continue;
-						if (IsMessageBox(form))
-							Messages.Add(form.Text + ": " + MessageText(form));
-						else if (form.Text == ResourcesMessageBox.mbTitelEntryError)
-							Messages.Add(form.Text + ": " + string.Join(" ", All(form).OfType<RichTextBox>().Select(t => t.Text)));
+						bool message = IsMessageBox(form) || form.Text == ResourcesMessageBox.mbTitelEntryError;
+						string text = form.Text + ": " + (IsMessageBox(form) ? MessageText(form) : string.Join(" ", All(form).OfType<RichTextBox>().Select(t => t.Text)));
 						if (answer(form))
+						{
 							known.Add(form);
+							if (message)
+								Messages.Add(text);
+						}
 					}
 				};
 				timer.Start();
@@ -113,12 +115,37 @@ namespace NORVIDOR.Tests.Jobs
 				.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)).Where(t => !string.IsNullOrEmpty(t) && t != form.Text));
 		}
 
-		/// <summary>Closes a message box (or an entry error prompt) with its first button's answer.</summary>
-		public static bool CloseMessageBoxes(Form form)
+		/// <summary>
+		/// Answers what a user answers: a message box (or an entry error prompt) with its first button (OK, Yes),
+		/// a login with the switch's admin account, and a log dialog with Close once the job is done (its text
+		/// goes to Messages). The editor itself and the test's own form are left alone.
+		/// </summary>
+		public static bool Default(Form form)
 		{
-			if (!IsMessageBox(form) && form.Text != ResourcesMessageBox.mbTitelEntryError)
+			if (form is NORVIDOR.gui.Editor.Editor || form.GetType() == typeof(Form))
+				return true;
+			if (IsMessageBox(form) || form.Text == ResourcesMessageBox.mbTitelEntryError)
+			{
+				Button first = All(form).OfType<Button>().OrderBy(b => b.Left).FirstOrDefault();
+				if (first != null) first.PerformClick(); else form.Close();
+				return true;
+			}
+			if (form is NORVIDOR.gui.Logdialogs.Logdialog)
+			{
+				Button close = All(form).OfType<Button>().First(b => b.Name == "btn_Close");
+				if (!close.Enabled)
+					return false;
+				Messages.Add("Log: " + All(form).OfType<RichTextBox>().First().Text);
+				form.BeginInvoke(new Action(close.PerformClick));
+				return true;
+			}
+			PropertyInfo user = form.GetType().GetProperty("Username"), password = form.GetType().GetProperty("Password");
+			Button ok = All(form).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK);
+			if (user == null || password == null || ok == null)
 				return false;
-			form.Close();
+			user.SetValue(form, "admin");
+			password.SetValue(form, "admin");
+			ok.PerformClick();
 			return true;
 		}
 

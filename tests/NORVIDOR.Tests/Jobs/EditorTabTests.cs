@@ -73,7 +73,7 @@ namespace NORVIDOR.Tests.Jobs
 			logging.AddRuleForAllLevels(log);
 			LogManager.Configuration = logging;
 			string[] titles = null;
-			EditorHost.Run(EditorHost.CloseMessageBoxes, () =>
+			EditorHost.Run(EditorHost.Default, () =>
 			{
 				Editor ed = Open();
 				TabControl tabs = EditorHost.All(ed).OfType<TabControl>().First();
@@ -96,7 +96,7 @@ namespace NORVIDOR.Tests.Jobs
 		[Fact]
 		public void ASavedChangeIsInTheFileAndTheDatabase()
 		{
-			EditorHost.Run(EditorHost.CloseMessageBoxes, () =>
+			EditorHost.Run(EditorHost.Default, () =>
 			{
 				Editor ed = Open();
 				EditorHost.Find<TextBox>(Show(ed, "Agent"), "tb_Location").Text = "Rack 4";
@@ -116,7 +116,7 @@ namespace NORVIDOR.Tests.Jobs
 		public void ABadEntryIsRefusedAndNothingIsSaved(string tab, string field, string entry)
 		{
 			byte[] before = File.ReadAllBytes(file);
-			EditorHost.Run(EditorHost.CloseMessageBoxes, () =>
+			EditorHost.Run(EditorHost.Default, () =>
 			{
 				Editor ed = Open();
 				TabPage page = Show(ed, tab);

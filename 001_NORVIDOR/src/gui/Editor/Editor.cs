@@ -184,7 +184,37 @@ namespace NORVIDOR.gui.Editor
             FormBorderStyle = FormBorderStyle.Sizable;
             StartPosition = FormStartPosition.CenterScreen;
             Size = new Size(1100, 760);
+            // A window of its own keeps its size and place, as the docked one's floating window does.
+            if (norvoNia.saveWindowSize)
+            {
+                Size size = UtilFuncs.String2Size(norvoNia.editorWinSize);
+                if (!size.IsEmpty)
+                    Size = size;
+                if (norvoNia.editorLocation.IndexOf('-') == -1)
+                {
+                    StartPosition = FormStartPosition.Manual;
+                    Location = UtilFuncs.String2Point(norvoNia.editorLocation);
+                }
+                if (norvoNia.editorWinMaximize)
+                    WindowState = FormWindowState.Maximized;
+            }
             return base.ShowDialog();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            stateTimer?.Stop();
+            if (TopLevel && norvoNia.saveWindowSize)
+            {
+                norvoNia.editorWinMaximize = WindowState == FormWindowState.Maximized;
+                if (WindowState == FormWindowState.Normal)
+                {
+                    norvoNia.editorWinSize = UtilFuncs.Size2String(Size);
+                    norvoNia.editorLocation = UtilFuncs.Point2String(Location);
+                }
+                norvoNia.saveConfig();
+            }
+            base.OnFormClosed(e);
         }
 
         #region Tab pages
@@ -371,25 +401,47 @@ namespace NORVIDOR.gui.Editor
         {
             if (editorType != EditorTypeValues.Normal)
                 return;
-            List<object> responses;
             Cursor = Cursors.WaitCursor;
+            List<object> responses = ReadStates();
+            Cursor = Cursors.Default;
+            RefreshState(responses);
+        }
+
+        private List<object> ReadStates()
+        {
             try
             {
                 var udp = new NscmUDPClient(NscmUDPClient.defaultOperationDeadLine, TimeSpan.FromMilliseconds(1000), 2,
                     TimeSpan.FromMilliseconds(3000), norvoNia.managerInternetProtocolVersion);
-                responses = udp.GetBothStates(ipAddress, 1000, 100, 2, DateTime.Now.AddSeconds(10));
+                return udp.GetBothStates(ipAddress, 1000, 100, 2, DateTime.Now.AddSeconds(10));
             }
             catch (Exception ex)
             {
                 TraceHelper.Write(ex);
-                responses = new List<object> { null, null };
+                return new List<object> { null, null };
             }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-            RefreshState(responses);
         }
+
+        /// <summary>
+        /// Every refreshStateInterval seconds the state is read again while a state page is on
+        /// screen; the device is asked in the background, so a device that does not answer does
+        /// not stop the editor.
+        /// </summary>
+        private void PollStates()
+        {
+            if (polling || !(tabs.SelectedTab is MyTabPage page) || page.delegateRefreshState == null)
+                return;
+            polling = true;
+            System.Threading.ThreadPool.QueueUserWorkItem(_ =>
+            {
+                List<object> responses = ReadStates();
+                if (IsHandleCreated && !IsDisposed)
+                    BeginInvoke(new Action(() => { polling = false; RefreshState(responses); }));
+            });
+        }
+
+        private Timer stateTimer;
+        private bool polling;
 
         private void RefreshState(List<object> responses)
         {
@@ -460,7 +512,7 @@ namespace NORVIDOR.gui.Editor
             IPAddress newIp = null;
             if (ipAddress.AddressFamily == AddressFamily.InterNetwork && cfg.cfg_All.IPCfg.use_dhcp == 0)
             {
-                newIp = new IPAddress((long)cfg.cfg_All.IPCfg.IP_Addr);
+                newIp = Converter.IPAddressFromUint(cfg.cfg_All.IPCfg.IP_Addr);
                 if (newIp.Equals(ipAddress))
                     newIp = null;
             }
@@ -475,7 +527,21 @@ namespace NORVIDOR.gui.Editor
                 NorvoNia = norvoNia,
                 DeviceName = SwitchName ?? Converter.CharArr2String(cfg.cfg_All.SwIdent.Name),
                 NewIPAddress = newIp,
-                CheckSumV2 = cfgFile.CheckSumV2
+                CheckSumV2 = cfgFile.CheckSumV2,
+                // The login dialog checks the accounts being written against the password policy.
+                DeviceWriteData = new DeviceWriteData
+                {
+                    AdminUsername = Converter.ByteArr2String(cfg.cfg_All.AdminIdent.Username),
+                    AdminPassword = Converter.ByteArr2String(cfg.cfg_All.AdminIdent.Password),
+                    AdminPasswordHash = Converter.ByteArr2String(cfg.cfg_Ext.admin_password_hash),
+                    UserPassword = Converter.ByteArr2String(cfg.cfg_All.UserIdent.Password),
+                    StrengthChecker = cfg.cfg_Ext.password_strength_checker == 1,
+                    PasswordEncryptionMode = cfg.cfg_Ext.password_encryption_mode,
+                    MinLength = cfg.cfg_Ext.password_length_strength_checker,
+                    GlobalAccessPolicy = cfg.cfg_Ext.global_access_policy,
+                    ManagerAuthenticationMode = cfg.cfg_Ext.radius_nscm_authentication_mode,
+                    UseData = true
+                }
             };
             bool success;
             try
@@ -638,6 +704,12 @@ namespace NORVIDOR.gui.Editor
             base.OnLoad(e);
             initialChanged = EditorValuesChanged;
             menuWrite.Enabled = !DisableWriteMenuAfterWriteToFixIp;
+            if (editorType == EditorTypeValues.Normal && norvoNia.refreshStateInterval > 0)
+            {
+                stateTimer = new Timer { Interval = norvoNia.refreshStateInterval * 1000 };
+                stateTimer.Tick += (s, a) => PollStates();
+                stateTimer.Start();
+            }
             var last = pages.FirstOrDefault(p => p.Text == LastSelectedTabPage) ?? pages.FirstOrDefault();
             if (last != null && tabs.SelectedTab != last)
                 tabs.SelectedTab = last;

@@ -1256,8 +1256,8 @@ namespace NORVIDOR.gui.Editor {
 		private void BtnCableDiagClick(object sender, EventArgs e) {
 			if (MessageBox.Show(ResourcesMessageBox.mbtQuestionCableDiagPort, ResourcesMessageBox.mbTitelInfo, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 				// The port name is passed only when the name field is enabled, otherwise an empty
-				// string.
-				CableDiagPorts cableDiag = new CableDiagPorts(ref cfg, ipAddress4Net, ref norvoNia, Pos, tb_Port_Description.Enabled ? tb_Port_Description.Text : string.Empty);
+				// string. The dialog counts ports from 1 (0 tests the whole switch).
+				CableDiagPorts cableDiag = new CableDiagPorts(ref cfg, ipAddress4Net, ref norvoNia, Pos + 1, tb_Port_Description.Enabled ? tb_Port_Description.Text : string.Empty);
 				cableDiag.ShowDialog();
 			}
 		}

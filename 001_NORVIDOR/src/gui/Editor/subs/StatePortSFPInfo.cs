@@ -56,8 +56,9 @@ namespace NORVIDOR.gui.Editor.subs
                     TimeSpan.FromMilliseconds(3000), norvoNia.managerInternetProtocolVersion);
                 for (int column = 0; column < ports.Length; column++)
                 {
-                    UDP_SFP_Info_Value[] values = udp.GetSFPInfo(ipAddress, ports[column], 3).SFP_Info_Values;
-                    for (int i = 0; i < values.Length; i++)
+                    // Only the filled entries; a module may report fewer than the first port's.
+                    UDP_SFP_Info_Value[] values = udp.GetSFPInfo(ipAddress, ports[column], 3).SFP_Info_Values.TakeWhile(v => v.Descr_string.Length > 0).ToArray();
+                    for (int i = 0; i < values.Length && (column == 0 || i < lvInfo.Items.Count); i++)
                     {
                         if (column == 0)
                             lvInfo.Items.Add(new ListViewItem(new[] { values[i].Descr_string }.Concat(Enumerable.Repeat(string.Empty, ports.Length)).ToArray()));

@@ -80,7 +80,8 @@ namespace NORVIDOR.gui.Editor.subs
                     TimeSpan.FromMilliseconds(3000), norvoNia.managerInternetProtocolVersion);
                 for (int column = 0; column < ports.Length; column++)
                 {
-                    UDP_Counter_Value[] values = udp.GetCounters(ipAddress, ports[column], 3).Counter_Values;
+                    // The device fills only as many entries as it counts; the rest are empty.
+                    UDP_Counter_Value[] values = udp.GetCounters(ipAddress, ports[column], 3).Counter_Values.TakeWhile(v => v.Descr_string.Length > 0).ToArray();
                     for (int i = 0; i < values.Length; i++)
                     {
                         if (column == 0)
