@@ -53,15 +53,16 @@ namespace NORVIDOR.Tests.Jobs
 		}
 
 		/// <summary>
-		/// Runs body on a UI thread of its own; every form that opens meanwhile (a message box, a login, a state
+		/// Runs body on the tests' UI thread; every form that opens meanwhile (a message box, a login, a state
 		/// dialog) goes to answer, which answers it and returns true, or returns false to look again later.
-		/// The texts of the message boxes shown are collected in Messages.
+		/// The texts of the message boxes answered are collected in Messages.
 		/// </summary>
 		public static void Run(Func<Form, bool> answer, Action body)
 		{
 			Exception failed = null;
 			Messages.Clear();
-			var thread = new Thread(() =>
+			var done = new ManualResetEvent(false);
+			Ui.BeginInvoke(new Action(() =>
 			{
 				var known = new HashSet<Form>();
 				var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -90,17 +91,47 @@ namespace NORVIDOR.Tests.Jobs
 				{
 					failed = ex;
 				}
-				timer.Stop();
-				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				timer.Dispose();
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
 					form.Dispose();
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			if (!thread.Join(TimeSpan.FromSeconds(120)))
-				throw new TimeoutException("The editor did not finish.");
+				done.Set();
+			}));
+			if (!done.WaitOne(TimeSpan.FromSeconds(120)))
+				throw new TimeoutException("The editor did not finish. Open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "]")) + " Messages: " + string.Join(" / ", Messages));
 			if (failed != null)
 				throw new Exception(failed.Message, failed);
 		}
+
+		/// <summary>
+		/// One UI thread for all tests, as the program has one: what the forms post back to it (a background
+		/// worker's end) goes to the thread that made the first control, so that thread must live on.
+		/// </summary>
+		static Control Ui
+		{
+			get
+			{
+				lock (Messages)
+				{
+					if (ui == null)
+					{
+						var ready = new ManualResetEvent(false);
+						var thread = new Thread(() =>
+						{
+							ui = new Control();
+							IntPtr handle = ui.Handle;
+							ready.Set();
+							Application.Run();
+						}) { IsBackground = true };
+						thread.SetApartmentState(ApartmentState.STA);
+						thread.Start();
+						ready.WaitOne();
+					}
+					return ui;
+				}
+			}
+		}
+
+		static Control ui;
 
 		public static readonly List<string> Messages = new List<string>();
 
@@ -127,7 +158,7 @@ namespace NORVIDOR.Tests.Jobs
 			if (IsMessageBox(form) || form.Text == ResourcesMessageBox.mbTitelEntryError)
 			{
 				Button first = All(form).OfType<Button>().OrderBy(b => b.Left).FirstOrDefault();
-				if (first != null) first.PerformClick(); else form.Close();
+				form.BeginInvoke(first != null ? new Action(first.PerformClick) : form.Close);
 				return true;
 			}
 			if (form is NORVIDOR.gui.Logdialogs.Logdialog)
@@ -145,7 +176,8 @@ namespace NORVIDOR.Tests.Jobs
 				return false;
 			user.SetValue(form, "admin");
 			password.SetValue(form, "admin");
-			ok.PerformClick();
+			// Later, so that what the click opens is answered by the next ticks.
+			form.BeginInvoke(new Action(ok.PerformClick));
 			return true;
 		}
 

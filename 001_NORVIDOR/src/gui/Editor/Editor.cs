@@ -463,7 +463,7 @@ namespace NORVIDOR.gui.Editor
         private bool SaveConfig()
         {
             // A menu click takes no focus, so the fields of the page on screen are checked here.
-            if (!ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Visible))
+            if (!ValidateChildren())
                 return false;
             MyTabPage invalid = pages.FirstOrDefault(p => p.TabDisplayed && !p.bEditorValuesValid);
             if (invalid != null)
@@ -584,6 +584,15 @@ namespace NORVIDOR.gui.Editor
             cfgFile.Filename = tempFilename;
             bReopenWithTempFile = true;
             CloseWith(DialogResult.Retry);
+        }
+
+        /// <summary>
+        /// Checks the fields of the page on screen. (Closing a form checks its children too; the
+        /// pages not shown yet hold no values to check.)
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Visible);
         }
 
         private void CloseWith(DialogResult result)
