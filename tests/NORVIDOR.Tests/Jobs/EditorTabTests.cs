@@ -110,6 +110,31 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
 		}
 
+		[Fact]
+		public void AMasterFileSavesItsValuesAndTheTickedGroupsInItsXml()
+		{
+			string master = Path.Combine(settings.tempPath, "Halle.dat");
+			config = EditorHost.Config(sw.Device, master);
+			EditorHost.Run(EditorHost.Default, () =>
+			{
+				Editor ed = Open(Editor.EditorTypeValues.Master);
+				TabPage agent = Show(ed, "Agent");
+				EditorHost.Find<TextBox>(agent, "tb_Location").Text = "Rack 1";
+				EditorHost.Find<MasterCheckBox>(agent, "master_agent_Location").Checked = true;
+				Assert.Contains("1", EditorHost.All(ed).OfType<StatusStrip>().First().Items[0].Text);
+				Menu(ed, "&Save");
+			});
+			var saved = new ConfigFile { Filename = master };
+			saved.ReadConfigFile();
+			Assert.Equal("Rack 1", Converter.CharArr2String(saved.Cfg_All.SwIdent.Location));
+			var xml = new System.Data.DataSet();
+			xml.ReadXml(Path.Combine(settings.tempPath, "Halle.xml"));
+			Assert.Equal("True", xml.Tables["agent"].Rows[0]["master_agent_Location"]);
+			Assert.Equal("False", xml.Tables["agent"].Rows[0]["master_agent_Contact"]);
+			// A master is no device: it has no state pages, tools or write.
+			Assert.False(File.Exists(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
+		}
+
 		[Theory]
 		[InlineData("Accounts", "tb_Admin_Username", "")]
 		[InlineData("Global", "tb_ATU_Ageing", "99")]
