@@ -255,6 +255,8 @@ namespace NORVIDOR.common
 						// True once at least one job has been started.
 						if (_lastStartedThread != null) e.Result = true;
 					}
+					// A scheduled run starts once: second 1 of its minute is over when the loop comes back.
+					if (_controlWorkerIsTimeScheduled) Thread.Sleep(1000);
 				}
 			}
 			while (!e.Cancel && _controlWorkerIsTimeScheduled);
