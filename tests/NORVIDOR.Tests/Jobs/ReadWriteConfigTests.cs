@@ -85,6 +85,15 @@ namespace NORVIDOR.Tests.Jobs
 		}
 
 		[Fact]
+		public void ReadCliConfigWithAllParametersHoldsTheFactoryValuesToo()
+		{
+			program.Job("readCLIConfigOfCheckedDevicesIntoDatabasewithAllParametersToolStripMenuItem", "UserLogin", "admin", Tftp);
+
+			Assert.Contains("nscm authentication 1", File.ReadAllLines(Database(Tftp, ".cfg")));
+			program.Driver.Click("CLI Config", null);
+		}
+
+		[Fact]
 		public void ReadRebootCliConfigViaScp()
 		{
 			File.WriteAllText(Path.Combine(switches.A.Folder, "reboot.cfg"), "location \"Halle 9\"\r\n");
