@@ -38,15 +38,19 @@ namespace NORVIDOR.Tests.Jobs
 		{
 			Dir = TestPaths.NewTempDir();
 			File.WriteAllText(Path.Combine(Dir, "NORVIDOR.config"), Settings.Value.Replace(Placeholder, Dir));
-			// The exe .config beside NORVIDOR.config, which it names.
-			File.Copy(Path.Combine(Bin, "NORVIDORStandAlone.exe.config"), Path.Combine(Dir, "NORVIDORStandAlone.exe.config"));
+			// The exe and its .config beside NORVIDOR.config, which it names.
+			foreach (string file in new[] { "NORVIDORStandAlone.exe", "NORVIDORStandAlone.exe.config" })
+				File.Copy(Path.Combine(Bin, file), Path.Combine(Dir, file));
 			Environment.CurrentDirectory = Dir;
+			// Its other assemblies come from the tests' folder, by name, as in RunningProgram: Mono shares a loaded file
+			// (and the references resolved from it) between domains, so a domain that loaded the test host's shadow copies
+			// from another folder would bind their libraries (NLog, MvvmLight, Quartz) to a second copy for the test host too.
 			domain = AppDomain.CreateDomain("NORVIDORStandAlone", null,
-				new AppDomainSetup { ApplicationBase = Bin, ConfigurationFile = Path.Combine(Dir, "NORVIDORStandAlone.exe.config") });
-			P = (Remote)domain.CreateInstanceFromAndUnwrap(typeof(Remote).Assembly.Location, typeof(Remote).FullName);
+				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(Dir, "NORVIDORStandAlone.exe.config") });
+			P = (Remote)domain.CreateInstanceAndUnwrap(typeof(Remote).Assembly.FullName, typeof(Remote).FullName);
 			thread = new Thread(() =>
 			{
-				try { domain.ExecuteAssembly(Path.Combine(Bin, "NORVIDORStandAlone.exe"), args); }
+				try { domain.ExecuteAssembly(Path.Combine(Dir, "NORVIDORStandAlone.exe"), args); }
 				catch (Exception e) { Ended = e.ToString(); }
 			}) { IsBackground = true };
 			thread.SetApartmentState(ApartmentState.STA);

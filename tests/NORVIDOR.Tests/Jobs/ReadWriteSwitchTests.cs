@@ -65,6 +65,13 @@ namespace NORVIDOR.Tests.Jobs
 				Assert.True(DateTime.Now < end, what);
 		}
 
+		/// <summary>Waits for the switch's reboot into the firmware and for the 2 s it stays offline after it, so that the next test finds it answering with fresh counters.</summary>
+		static void Rebooted(SwitchProcess device, string version)
+		{
+			WaitFor(() => SwitchLog(device).Contains("Rebooted with firmware hw5-f08-p01-x-" + version), "The switch did not take the firmware");
+			Thread.Sleep(2000);
+		}
+
 		static NscmUDPClient Udp() => new NscmUDPClient(DateTime.MinValue, TimeSpan.FromMilliseconds(100), 1, TimeSpan.FromMilliseconds(1000), Internet_Protocol_Version_Values.IPv4_only);
 
 		[Fact]
@@ -115,7 +122,7 @@ namespace NORVIDOR.Tests.Jobs
 			program.Login("UserLoginFirmware", "admin");
 			Assert.Contains("Writing firmware via TFTP", program.Driver.Log(30));
 
-			WaitFor(() => SwitchLog(switches.A).Contains("Rebooted with firmware hw5-f08-p01-x-V5.01a"), "The switch did not take the firmware");
+			Rebooted(switches.A, "V5.01a");
 		}
 
 		[Fact]
@@ -133,7 +140,7 @@ namespace NORVIDOR.Tests.Jobs
 			program.Login("UserLoginFirmware", "admin");
 
 			Assert.Contains(now.ToString("'Time started: 'dd.MM.yyyy HH:mm:00"), program.Driver.Log(30));
-			WaitFor(() => SwitchLog(switches.A).Contains("Firmware hw5-f08-p01-x-V5.02a received"), "The switch did not get the firmware");
+			Rebooted(switches.A, "V5.02a");
 		}
 
 		[Fact]
@@ -162,7 +169,7 @@ namespace NORVIDOR.Tests.Jobs
 			program.Driver.WaitJob("updateFirmwareOfCheckDevicestestToolStripMenuItem", 30);
 
 			foreach (SwitchProcess device in new[] { switches.A, switches.B })
-				Assert.Contains("Firmware hw5-f08-p01-x-V5.04a received", SwitchLog(device));
+				Rebooted(device, "V5.04a");
 		}
 
 		[Fact]

@@ -355,7 +355,14 @@ namespace NORVIDOR.Tests.Jobs
 				if (DateTime.Now > end)
 					throw new TimeoutException("The job did not end: " + text);
 			}
-			log.BeginInvoke(new MethodInvoker(() => Press(close)));
+			try
+			{
+				log.BeginInvoke(new MethodInvoker(() => Press(close)));
+			}
+			catch (InvalidOperationException) when (!log.IsHandleCreated)
+			{
+				return text; // it closed by itself (WaitAndClose) meanwhile
+			}
 			// The job ends when its log window has gone.
 			for (DateTime end = DateTime.Now.AddSeconds(10); Forms().Contains(log) && DateTime.Now < end;)
 				Thread.Sleep(50);
