@@ -142,10 +142,12 @@ namespace RalreTra.Controller.Utils
 
         /// <summary>
         /// Dotted IPv4 text to its number, first octet in the highest byte (192.168.1.10 gives
-        /// 0xC0A8010A). Throws FormatException for anything but four decimal octets.
+        /// 0xC0A8010A). IPv6 text gives its last four bytes (the settings and CSV files hold IPv6
+        /// addresses that Checks.IsIpAddress passes). Throws FormatException for anything else.
         /// </summary>
         public static uint IPAddress2Number(string ipAddress)
         {
+            if (ipAddress.Contains(":")) return IPAddress.Parse(ipAddress.Trim()).GetAddressBytes().Skip(12).Aggregate(0u, (n, b) => (n << 8) | b);
             string[] parts = ipAddress.Trim().Split('.');
             if (parts.Length != 4) throw new FormatException("Not an IPv4 address: " + ipAddress);
             return parts.Aggregate(0u, (n, part) => (n << 8) | byte.Parse(part));
