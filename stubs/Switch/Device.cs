@@ -43,6 +43,8 @@ namespace Switch
 
         readonly string folder;
         readonly int ports;
+        /// <summary>The MAC of the next switch in a chain (-next; FF:FF:FF:FF:FF:FF for the last), as the climate test orders them.</summary>
+        readonly string next;
         readonly List<string> log = new List<string>();
         readonly uint[,] counters = new uint[Cfg.NUM_PORTS_MAX, Cfg.UDP_COUNTER_NUMBERS];
         readonly Dictionary<IPAddress, Tuple<DateTime, bool>> access = new Dictionary<IPAddress, Tuple<DateTime, bool>>();
@@ -101,6 +103,7 @@ namespace Switch
                 Config.Cfg_All.SwIdent.Name = Converter.String2Char(name, UDP_Request.NAME_LEN);
             }
             ports = Config.Cfg_Cap.Port_Type_Cap.Count(t => t != 0);
+            next = options.ContainsKey("-next") ? Converter.MacAddrWithoutSeparator(options["-next"]) : string.Empty;
             Config.Cfg_EEPROM.MacAdr = Fixed(Converter.MacAddrWithoutSeparator(mac), Cfg.MAC_ADDR_BYTES_ASCII);
             Address = address;
             Config.Cfg_All.IPCfg.IP_Addr = Converter.IPAddress2Number(address.ToString());
@@ -582,6 +585,7 @@ namespace Switch
             Put(l.switch_location, Converter.CharArr2String(Config.Cfg_All.SwIdent.Location));
             Put(l.erz_nr, Converter.CharArr2String(Config.Cfg_EEPROM.EZNum));
             Put(l.lfd_nr, Converter.CharArr2String(Config.Cfg_EEPROM.Num6));
+            Put(l.next_mac_addr_ascii, next);
             return l;
         }
 

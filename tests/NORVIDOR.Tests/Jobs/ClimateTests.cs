@@ -14,13 +14,12 @@ namespace NORVIDOR.Tests.Jobs
 		[Fact]
 		public void ClimateTestListsTheSwitchesOfTheFixedAddressAndSendsItsActions()
 		{
-			// The first switch takes the address's SCP port (the firmware goes there); both take the broadcasts.
-			using (var firstSet = new SwitchSet("127.23.44.111|Kammer 1|00:80:63:08:01:01"))
-			using (var secondSet = new SwitchSet("127.23.44.111|Kammer 2|00:80:63:08:01:02"))
+			// Both switches take the broadcasts and the address's SCP port; their life packets tell a chain: 1, then 2.
+			using (var first = new SwitchProcess("127.23.44.111", "Kammer 1", "00:80:63:08:01:01", "-life", "0", "-next", "00:80:63:08:01:02"))
+			using (var second = new SwitchProcess("127.23.44.111", "Kammer 2", "00:80:63:08:01:02", "-life", "0", "-next", "FF:FF:FF:FF:FF:FF"))
 			using (var program = new ProgramDomain("-klimatest"))
 			{
 				var p = program.P;
-				SwitchProcess first = firstSet.S[0], second = secondSet.S[0];
 				program.WaitFor("Warning");
 				p.Answer("Warning", DialogResult.OK);
 				program.WaitFor("Evaluation");
@@ -60,7 +59,10 @@ namespace NORVIDOR.Tests.Jobs
 				p.ChooseFile(csv);
 				program.Until(() => File.Exists(csv) && File.ReadAllText(csv).Contains("00:80:63:08:01:02"), 5, "No CSV");
 
-				// A firmware image of the switches' family goes to the selected one, which flashes it and reboots.
+				// A firmware image of the switches' family goes to the selected one, which flashes it and reboots (the switch that
+				// takes the SCP connection: both listen on the address's port).
+				Func<string, string, int> count = (v, what) => (log(first) + log(second)).Split('\n').Count(l => l.Contains(string.Format(what, "hw1-f12-p03-x-" + v)));
+				Func<string, int> flashed = v => count(v, "Rebooted with firmware {0}"), received = v => count(v, "Firmware {0} received");
 				string swu = Path.Combine(program.Dir, "fw.swu");
 				File.WriteAllText(swu, "[ \"12\" ] hw1-f12-p03-x-V5.01a " + new string('x', 300));
 				p.Call(Discovery, "gridDiscoverLifePakets.ClearSelection", true);
@@ -73,7 +75,21 @@ namespace NORVIDOR.Tests.Jobs
 				p.Set("UserLogin", "Password", "admin");
 				p.Click("UserLogin", "AcceptButton");
 				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.FWUploadStatus").Contains("Firmware written"), 30, "Not updated");
-				program.Until(() => log(first).Contains("Rebooted with firmware hw1-f12-p03-x-V5.01a"), 10, "Not flashed");
+				program.Until(() => flashed("V5.01a") == 1, 10, "Not flashed");
+
+				// Update all: the rows from the chain's end back (both images go to the address's SCP port).
+				Assert.Equal("00:80:63:08:01:01:MC 1,00:80:63:08:01:02:MC 2", string.Join(",", macs().Split(',').Zip(p.Get(Discovery, "_switchListDiscoveryViewModels.Order").Split(','), (m, o) => m + " " + o).OrderBy(x => x)));
+				File.WriteAllText(swu, "[ \"12\" ] hw1-f12-p03-x-V5.02a " + new string('x', 300));
+				program.Until(() => p.Get(Discovery, "btn_UpdateAllSwitches.Enabled") == "True", 30, "Update all stayed off");
+				p.Click(Discovery, "btn_UpdateAllSwitches");
+				program.WaitFor("DialogForm");
+				p.ChooseFile(swu);
+				program.WaitFor("UserLogin");
+				p.Set("UserLogin", "Username", "admin");
+				p.Set("UserLogin", "Password", "admin");
+				p.Click("UserLogin", "AcceptButton");
+				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.FWUploadStatus").Split(',').Count(x => x.Contains("Firmware written")) == 2, 60, "Not all updated");
+				program.Until(() => received("V5.02a") == 2, 10, "Not both sent");
 
 				// Closing the climate test asks first.
 				p.Call(Discovery, "Close", false);
