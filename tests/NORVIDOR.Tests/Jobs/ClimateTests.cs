@@ -45,6 +45,8 @@ namespace NORVIDOR.Tests.Jobs
 				p.Click(Discovery, "btn_reset_all_switches");
 				program.Until(() => new[] { first, second }.All(s => log(s).Contains("Debug counters reset") && log(s).Contains("All counters set to factory default")), 5, "Counters not reset");
 
+				// The program tells a reboot by an uptime below the last one seen, so the switches run a while first.
+				program.Until(() => p.Get(Discovery, "SwitchListForDiscovery.Values.SystemUptime").Split(',').All(u => int.Parse(u) >= 10), 20, "Uptime");
 				// The user picks one row.
 				p.Call(Discovery, "gridDiscoverLifePakets.ClearSelection", true);
 				p.SetWhere(Discovery, "gridDiscoverLifePakets.childRows", "DataBoundItem.ActiveMACAddress", "00:80:63:08:01:02:MC", "IsSelected", true);
@@ -53,6 +55,8 @@ namespace NORVIDOR.Tests.Jobs
 				Assert.DoesNotContain("Rebooted", log(first));
 				p.Click(Discovery, "btn_RebootAllSwitches");
 				program.Until(() => log(first).Contains("Rebooted"), 5, "Not all rebooted");
+				// The run-in log takes each reboot the life packets show (the uptime went back).
+				program.Until(() => File.ReadAllText(runIn).Split('\n').Count(l => l.Contains("Device Reboot")) == 2, 15, "Reboots not logged");
 
 				p.Click(Discovery, "btn_SaveCSV");
 				program.WaitFor("DialogForm");
