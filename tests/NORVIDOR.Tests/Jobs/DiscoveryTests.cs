@@ -196,6 +196,7 @@ namespace NORVIDOR.Tests.Jobs
 				program.Until(() => System.IO.File.ReadAllText(log).Split(new[] { "configurations successful" }, 0).Length == 3, 20, "No second end in the log");
 				string text = System.IO.File.ReadAllText(log);
 				Assert.Contains("1/1 configurations successful", text.Substring(text.IndexOf("3/3")));
+				Assert.Contains("Switch location  : Rack 5", text);
 				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.IPv6Address").Contains("::ffff:127.0.8.25"), 10, "Not configured");
 			}
 			p.Call(Discovery, "Close", true);
