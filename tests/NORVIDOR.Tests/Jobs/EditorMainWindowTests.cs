@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using NORVIDOR.gui.common;
+using NORVIDOR.gui.Editor;
+using NORVIDOR.gui.Logdialogs;
+using NORVIDOR.Tests.Main;
+using RalreTra.Controller.IO;
+using RalreTra.Controller.Resources;
+using RalreTra.Controller.Utils;
+using Telerik.WinControls.UI.Docking;
+using Xunit;
+
+namespace NORVIDOR.Tests.Jobs
+{
+	public sealed class MainWindowSwitch : IDisposable
+	{
+		internal readonly SwitchProcess Device = new SwitchProcess("127.0.9.6", "Halle 6", "00:80:63:09:00:06", "-life", "0");
+		public void Dispose() => Device.Dispose();
+	}
+
+	/// <summary>
+	/// The device editor as the main window opens it: docked as a document window (at most four), from the switch,
+	/// from the database and by a double click; a master file's editor; and the master copied to the checked devices.
+	/// The lambdas run in the program's domain (see MainWindow).
+	/// </summary>
+	[Collection("main window")]
+	public class EditorMainWindowTests : IClassFixture<MainWindowSwitch>
+	{
+		readonly MainWindow window;
+		readonly MainWindowSwitch sw;
+
+		public EditorMainWindowTests(MainWindow window, MainWindowSwitch sw)
+		{
+			this.window = window;
+			this.sw = sw;
+		}
+
+		/// <summary>Opens a list holding the switch; logins are answered with its admin account, log dialogs closed once done.</summary>
+		static void OpenList()
+		{
+			string list = Path.Combine(Ui.Dir, "ListPath", "Editor.xml");
+			File.WriteAllText(list, "<devicelist version=\"1.0\"><listname>Editor.xml</listname><categories /><entry><ipaddr>127.0.9.6</ipaddr><switchname>Halle 6</switchname></entry></devicelist>");
+			MainJobTests.Open(list);
+			Ui.Dialog = form =>
+			{
+				if (!(form is UserLogin || form is UserLogin2Fields)) return false;
+				form.GetType().GetProperty("Username").SetValue(form, "admin");
+				form.GetType().GetProperty("Password").SetValue(form, "admin");
+				EditorHost.All(form).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+				return true;
+			};
+			new Thread(() =>
+			{
+				while (Ui.Main != null && !Ui.Main.IsDisposed)
+				{
+					foreach (Logdialog log in Application.OpenForms.OfType<Logdialog>().ToList())
+					{
+						var close = (Button)Ui.Field(log, "btn_Close");
+						if (close.Enabled && !log.IsDisposed)
+							try { log.BeginInvoke(new Action(close.PerformClick)); } catch (InvalidOperationException) { }
+					}
+					Thread.Sleep(200);
+				}
+			}) { IsBackground = true }.Start();
+		}
+
+		static Dictionary<string, DocumentWindow> Editors => (Dictionary<string, DocumentWindow>)Ui.Member("_openEditors");
+
+		static Editor EditorOf(string name) => (Editor)Editors[name].Controls[0];
+
+		static void CloseEditors()
+		{
+			Ui.Do(() => { foreach (DocumentWindow w in Editors.Values.ToList()) EditorOf(w.Name).Close(); });
+		}
+
+		[Fact]
+		public void TheEditorOpensDockedFromTheSwitchTheDatabaseAndADoubleClickAtMostFour()
+		{
+			window.Run(() =>
+			{
+				OpenList();
+				MainJobTests.Select("127.0.9.6");
+				// A double click reads the configuration from the switch.
+				Ui.Do(() =>
+				{
+					var view = (DataGridView)Ui.Field(MainJobTests.Grid, "view");
+					typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(view, new object[] { new DataGridViewCellEventArgs(1, 0) });
+				});
+				Assert.Equal(new[] { "127.0.9.6" }, Ui.Get(() => Editors.Keys.ToArray()));
+				Assert.Equal("[Halle 6] [127.0.9.6]", Ui.Get(() => Editors["127.0.9.6"].Text));
+				Assert.Equal("Halle 6", Ui.Get(() => EditorHost.Find<TextBox>(EditorOf("127.0.9.6"), "tb_Name").Text));
+				Assert.Contains("UserLogin", Ui.SeenText);
+				// Saved, the file read from the switch goes into the database.
+				Ui.Do(() => EditorOf("127.0.9.6").MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Save").PerformClick());
+				CloseEditors();
+				Assert.Empty(Ui.Get(() => Editors.Keys.ToArray()));
+
+				// From the database.
+				Assert.True(File.Exists(Path.Combine(Ui.Dir, "DatabasePath", "127_0_9_6.dat")));
+				Ui.Click("openSwitcheditorFromDatabaseToolStripMenuItem");
+				Assert.Equal("Halle 6", Ui.Get(() => EditorHost.Find<TextBox>(EditorOf("127.0.9.6"), "tb_Name").Text));
+				// Opening it again only brings it forward.
+				Ui.Click("openSwitcheditorFromSwitchToolStripMenuItem");
+				Assert.Single(Ui.Get(() => Editors.Keys.ToArray()));
+
+				// Master files open as editors of their own, up to four editors.
+				for (int i = 1; i <= 4; i++)
+				{
+					string master = Path.Combine(Ui.Dir, "MasterPath", "Master" + i + ".dat");
+					File.Copy(Path.Combine(Ui.Dir, "DatabasePath", "127_0_9_6.dat"), master, true);
+					Ui.NextFile = master;
+					Ui.Click("openMasterToolStripMenuItem");
+				}
+				Assert.Equal(new[] { "127.0.9.6", "Master1", "Master2", "Master3" }, Ui.Get(() => Editors.Keys.ToArray()));
+				Assert.Equal(" Master-Config [Master1]", Ui.Get(() => Editors["Master1"].Text));
+				Assert.Contains(ResourcesMessageBox.mbtErrorTooManyEditors, Ui.SeenText);
+				CloseEditors();
+			});
+		}
+
+		[Fact]
+		public void TheMasterCopiedToTheCheckedDeviceChangesItsTickedGroupsOnly()
+		{
+			File.Copy(Path.Combine(sw.Device.Folder, "config.dat"), Path.Combine(window.Dir, "MasterPath", "Copy.dat"), true);
+			window.Run(() =>
+			{
+				OpenList();
+				string master = Path.Combine(Ui.Dir, "MasterPath", "Copy.dat");
+				// The master: a location and a contact, the location's group ticked.
+				Ui.NextFile = master;
+				Ui.Click("openMasterToolStripMenuItem");
+				Ui.Do(() =>
+				{
+					Editor ed = EditorOf("Copy");
+					TabPage agent = (TabPage)((Func<string, TabPage>)(t => ed.delegateGetTabPage(t)))(ResourcesGlobal.EditorTabAgent);
+					EditorHost.Find<TextBox>(agent, "tb_Location").Text = "Master Rack";
+					EditorHost.Find<TextBox>(agent, "tb_Contact").Text = "Master Contact";
+					EditorHost.Find<MasterCheckBox>(agent, "master_agent_Location").Checked = true;
+					ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Save").PerformClick();
+				});
+				CloseEditors();
+
+				Ui.Do(() => MainJobTests.Device("127.0.9.6").Check = true);
+				Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtNoCheckParameters, 1) ? DialogResult.Yes : (DialogResult?)null;
+				Ui.NextFile = master;
+				Ui.Click("copyMasterToCheckedSwitchesToolStripMenuItem");
+				Ui.WaitFor(() => !((System.ComponentModel.BackgroundWorker)Ui.Member("_interactSwitchBackgroundWorker")).IsBusy, "The copy did not end", 60);
+				Assert.Contains(string.Format(ResourcesMessageBox.mbtNoCheckParameters, 1), Ui.SeenText);
+			});
+			var held = new ConfigFile();
+			held.ReadConfigFile(Path.Combine(sw.Device.Folder, "config.dat"));
+			Assert.Equal("Master Rack", Converter.CharArr2String(held.Cfg_All.SwIdent.Location));
+			Assert.Equal("", Converter.CharArr2String(held.Cfg_All.SwIdent.Contact));
+			Assert.Equal("Halle 6", Converter.CharArr2String(held.Cfg_All.SwIdent.Name));
+		}
+	}
+}
