@@ -108,16 +108,21 @@ namespace NORVIDOR.Tests.Jobs
 				Ui.Click("openSwitcheditorFromSwitchToolStripMenuItem");
 				Assert.Single(Ui.Get(() => Editors.Keys.ToArray()));
 
-				// Master files open as editors of their own, up to four editors.
+				// Master files (and a BOOTP file, whose menu item the window hides) open as editors of their own, up to four editors.
 				for (int i = 1; i <= 4; i++)
 				{
 					string master = Path.Combine(Ui.Dir, "MasterPath", "Master" + i + ".dat");
 					File.Copy(Path.Combine(Ui.Dir, "DatabasePath", "127_0_9_6.dat"), master, true);
 					Ui.NextFile = master;
-					Ui.Click("openMasterToolStripMenuItem");
+					if (i == 3)
+						Ui.Do(() => Ui.Member("openBOOTPConfigToolStripMenuItem_Click", null, EventArgs.Empty));
+					else
+						Ui.Click("openMasterToolStripMenuItem");
 				}
 				Assert.Equal(new[] { "127.0.9.6", "Master1", "Master2", "Master3" }, Ui.Get(() => Editors.Keys.ToArray()));
 				Assert.Equal(" Master-Config [Master1]", Ui.Get(() => Editors["Master1"].Text));
+				Assert.Equal(" BOOTP-Config [Master3]", Ui.Get(() => Editors["Master3"].Text));
+				Assert.Equal("Halle 6", Ui.Get(() => EditorHost.Find<TextBox>(EditorOf("Master3"), "tb_Name").Text));
 				Assert.Contains(ResourcesMessageBox.mbtErrorTooManyEditors, Ui.SeenText);
 				CloseEditors();
 			});

@@ -21,6 +21,7 @@ namespace NORVIDOR.Tests.Jobs
 		public readonly Remote P;
 		public readonly string Dir;
 		public string Ended;
+		public bool Running => thread.IsAlive;
 
 		/// <summary>The settings file as 002's DoConfig writes it, the folders set by SetValue (made once; the folder is filled in).</summary>
 		static readonly Lazy<string> Settings = new Lazy<string>(() =>
