@@ -26,6 +26,7 @@ namespace NORVIDOR.Tests.Jobs
 		readonly StateSwitch sw;
 		Nia settings;
 		ConfigFile config;
+		int pings;
 
 		public EditorStateTests(StateSwitch sw)
 		{
@@ -40,6 +41,13 @@ namespace NORVIDOR.Tests.Jobs
 			var shown = new Dictionary<string, string>();
 			EditorHost.Run(form =>
 			{
+				// A ping from the device to itself, then no more.
+				if (form is Ping_IP_v4_v6_Form)
+				{
+					EditorHost.Find<TextBox>(form, "tb_ip_address").Text = "127.0.9.3";
+					form.BeginInvoke(new Action(EditorHost.Find<Button>(form, pings++ == 0 ? "bt_start_ping" : "bt_cancel").PerformClick));
+					return true;
+				}
 				if (!(form is State || form is StatePortSFPInfo || form is StatePortStatisticCounter || form is LocalLog || form is MACTable || form is CableDiagPorts))
 					return EditorHost.Default(form);
 				// The dialogs ask the switch when they are shown.
@@ -136,6 +144,29 @@ namespace NORVIDOR.Tests.Jobs
 			string log = File.ReadAllText(Path.Combine(sw.Device.Folder, "local.log"));
 			Assert.Contains("Statistic counters reset", log);
 			Assert.Contains("Industrial alarm 1 cleared", log);
+		}
+
+		[Fact]
+		public void TheDeviceScriptIsReadAndWrittenAndTheDevicePings()
+		{
+			string script = Path.Combine(sw.Device.Folder, "script.cfg"), read = null;
+			File.WriteAllText(script, "contact \"Hausmeister\"\r\n");
+			// The script's transfers log in with the account given on the command line (-name, -password).
+			settings.username = settings.password = "admin";
+			Action<Func<bool>> until = done => { for (int i = 0; i < 300 && !done(); i++) EditorHost.Pump(100); };
+			Run(Button("Scripting", "Btn_Request_Script"), ed =>
+			{
+				until(() => EditorHost.Find<Button>(ed, "Btn_Write_To_Device").Enabled);
+				var box = EditorHost.Find<TextBox>(ed, "tb_script_file");
+				read = box.Text;
+				box.Text = "location \"Halle 7 West\"";
+				EditorHost.Find<Button>(ed, "Btn_Write_To_Device").PerformClick();
+				until(() => File.ReadAllText(script) != "contact \"Hausmeister\"\r\n" && EditorHost.Find<Button>(ed, "Btn_Write_To_Device").Enabled);
+			}, Tool("Ping from Device"));
+
+			Assert.Equal("contact \"Hausmeister\"", read);
+			Assert.Equal("location \"Halle 7 West\"", File.ReadAllText(script));
+			Assert.Contains("Info: OK (Response received from 127.0.9.3)", EditorHost.Messages);
 		}
 	}
 }
