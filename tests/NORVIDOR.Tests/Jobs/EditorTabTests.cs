@@ -7,6 +7,7 @@ using NLog.Config;
 using NLog.Targets;
 using NORVIDOR.gui.common;
 using NORVIDOR.gui.Editor;
+using NORVIDOR.gui.Editor.subs;
 using RalreTra.Controller.IO;
 using RalreTra.Controller.Utils;
 using Xunit;
@@ -133,6 +134,38 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Equal("False", xml.Tables["agent"].Rows[0]["master_agent_Contact"]);
 			// A master is no device: it has no state pages, tools or write.
 			Assert.False(File.Exists(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
+		}
+
+		[Fact]
+		public void LinkAggregationMembersArePickedFromThePortsNoOtherGroupHolds()
+		{
+			config.Cfg_Ext.LINK_AGGR_au8LagMemberPorts[1].LINK_AGGR_au8LagMemberPorts[0] = 1;
+			string offered = null;
+			EditorHost.Run(form =>
+			{
+				if (!(form is Link_Agg_Port_Selection))
+					return EditorHost.Default(form);
+				ListBox free = EditorHost.All(form).OfType<ListBox>().First();
+				offered = string.Join(",", free.Items.Cast<string>().Select(p => p.Split(' ')[0]));
+				free.SelectedIndex = 1;
+				EditorHost.All(form).OfType<Button>().First(b => b.Text == ">>").PerformClick();
+				form.BeginInvoke(new Action(((Button)form.AcceptButton).PerformClick));
+				return true;
+			}, () =>
+			{
+				Editor ed = Open();
+				var grid = EditorHost.Find<FWFGrid>(Show(ed, "Editor link aggregation"), "gridLinkAggregation");
+				System.Drawing.Rectangle cell = grid.PositionToRectangle(new SourceGrid.Position(1, (int)TabPage_Link_Aggregation.ColumnOrder.Member_Ports));
+				typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+				Menu(ed, "&Save");
+			});
+			// Port 1 belongs to group 2, so group 1 is offered the others and takes the second of them.
+			Assert.StartsWith("2,3,4", offered);
+			var saved = new ConfigFile { Filename = file };
+			saved.ReadConfigFile();
+			Assert.Equal(new byte[] { 3, 0, 0, 0 }, saved.Cfg_Ext.LINK_AGGR_au8LagMemberPorts[0].LINK_AGGR_au8LagMemberPorts.Take(4));
+			Assert.Equal(1, saved.Cfg_Ext.LINK_AGGR_au8LagMemberPorts[1].LINK_AGGR_au8LagMemberPorts[0]);
 		}
 
 		[Theory]
