@@ -136,28 +136,42 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.False(File.Exists(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
 		}
 
+		static void ClickCell(Editor ed, string tab, string grid, int row, int column)
+		{
+			var g = EditorHost.Find<FWFGrid>(Show(ed, tab), grid);
+			System.Drawing.Rectangle cell = g.PositionToRectangle(new SourceGrid.Position(row, column));
+			typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+		}
+
 		[Fact]
-		public void LinkAggregationMembersArePickedFromThePortsNoOtherGroupHolds()
+		public void GridCellsTakeLinkAggregationMembersFromThePortsNoOtherGroupHoldsAndADhcpServerAddress()
 		{
 			config.Cfg_Ext.LINK_AGGR_au8LagMemberPorts[1].LINK_AGGR_au8LagMemberPorts[0] = 1;
+			var relay = config.Cfg_Ext.dhcp_relay_port_cfg[1];
+			relay.role = 1;
+			config.Cfg_Ext.dhcp_relay_port_cfg[1] = relay;
 			string offered = null;
 			EditorHost.Run(form =>
 			{
-				if (!(form is Link_Agg_Port_Selection))
+				if (form is IPAddressForm address)
+					address.IPAddress = System.Net.IPAddress.Parse("127.0.9.20");
+				else if (form is Link_Agg_Port_Selection)
+				{
+					ListBox free = EditorHost.All(form).OfType<ListBox>().First();
+					offered = string.Join(",", free.Items.Cast<string>().Select(p => p.Split(' ')[0]));
+					free.SelectedIndex = 1;
+					EditorHost.All(form).OfType<Button>().First(b => b.Text == ">>").PerformClick();
+				}
+				else
 					return EditorHost.Default(form);
-				ListBox free = EditorHost.All(form).OfType<ListBox>().First();
-				offered = string.Join(",", free.Items.Cast<string>().Select(p => p.Split(' ')[0]));
-				free.SelectedIndex = 1;
-				EditorHost.All(form).OfType<Button>().First(b => b.Text == ">>").PerformClick();
 				form.BeginInvoke(new Action(((Button)form.AcceptButton).PerformClick));
 				return true;
 			}, () =>
 			{
 				Editor ed = Open();
-				var grid = EditorHost.Find<FWFGrid>(Show(ed, "Editor link aggregation"), "gridLinkAggregation");
-				System.Drawing.Rectangle cell = grid.PositionToRectangle(new SourceGrid.Position(1, (int)TabPage_Link_Aggregation.ColumnOrder.Member_Ports));
-				typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-					.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+				ClickCell(ed, "Editor link aggregation", "gridLinkAggregation", 1, (int)TabPage_Link_Aggregation.ColumnOrder.Member_Ports);
+				ClickCell(ed, "DHCP Relay Agent", "gridDhcpRelayPortTable", 1, (int)TabPage_DHCPRelayAgent.ColumnOrder.ServerIp1);
 				Menu(ed, "&Save");
 			});
 			// Port 1 belongs to group 2, so group 1 is offered the others and takes the second of them.
@@ -166,6 +180,8 @@ namespace NORVIDOR.Tests.Jobs
 			saved.ReadConfigFile();
 			Assert.Equal(new byte[] { 3, 0, 0, 0 }, saved.Cfg_Ext.LINK_AGGR_au8LagMemberPorts[0].LINK_AGGR_au8LagMemberPorts.Take(4));
 			Assert.Equal(1, saved.Cfg_Ext.LINK_AGGR_au8LagMemberPorts[1].LINK_AGGR_au8LagMemberPorts[0]);
+			// The tab keeps the server address in memory order, as it shows it: new IPAddress(value).
+			Assert.Equal("127.0.9.20", new System.Net.IPAddress(saved.Cfg_Ext.dhcp_relay_port_cfg[1].server_ip_1).ToString());
 		}
 
 		[Theory]
