@@ -35,27 +35,39 @@ namespace NORVIDOR.Tests.Jobs
 
 		Nia settings;
 
-		Editor Write(Action<Editor, TabControl> change, Action<ConfigFile> stored = null)
+		Editor Write(Action<Editor, TabControl> change, Action<ConfigFile> stored = null, SwitchProcess device = null, Action<Editor> reopened = null)
 		{
+			device = device ?? sw.Device;
 			settings = EditorHost.Settings(TestPaths.NewTempDir());
-			ConfigFile config = EditorHost.Config(sw.Device, Path.Combine(settings.dbPath, "127_0_9_4.dat"));
+			ConfigFile config = EditorHost.Config(device, Path.Combine(settings.dbPath, device.Address.ToString().Replace('.', '_') + ".dat"));
 			stored?.Invoke(config);
 			Editor ed = null;
+			Func<Editor> open = () =>
+			{
+				var e = new Editor(device.Address, device.Address.ToString(), ref config, Editor.EditorTypeValues.Device, ref settings, "Halle 4")
+					{ Username = "admin", Password = "admin", DisableWriteMenuAfterWriteToFixIp = ed?.DisableWriteMenuAfterWriteToFixIp ?? false };
+				var host = new Form { Size = new System.Drawing.Size(1200, 800) };
+				host.Controls.Add(e);
+				host.Show();
+				e.Show();
+				EditorHost.Pump(200);
+				return e;
+			};
 			EditorHost.Run(EditorHost.Default, () =>
 			{
-				ed = new Editor(sw.Device.Address, "127.0.9.4", ref config, Editor.EditorTypeValues.Device, ref settings, "Halle 4") { Username = "admin", Password = "admin" };
-				var host = new Form { Size = new System.Drawing.Size(1200, 800) };
-				host.Controls.Add(ed);
-				host.Show();
-				ed.Show();
-				EditorHost.Pump(200);
+				ed = open();
 				TabControl tabs = EditorHost.All(ed).OfType<TabControl>().First();
 				change(ed, tabs);
-				ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Write to Device").PerformClick();
+				WriteMenu(ed).PerformClick();
 				EditorHost.Pump(100);
+				// Reopened as the hosts do it, on the file read back.
+				reopened?.Invoke(open());
 			});
 			return ed;
 		}
+
+		static ToolStripMenuItem WriteMenu(Editor ed) =>
+			ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Write to Device");
 
 		static ConfigFile Held(SwitchProcess device)
 		{
@@ -97,6 +109,22 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.NotEqual(DialogResult.Retry, ed.DialogResult);
 			Assert.Contains(EditorHost.Messages, m => m.Contains(ResourcesMessageBox.mbtErrorConfigAdminPasswordInsecure));
 			Assert.Equal(before, File.ReadAllBytes(Path.Combine(sw.Device.Folder, "config.dat")));
+		}
+
+		[Fact]
+		public void AfterAWriteToTheFixedServiceAddressTheReopenedEditorWritesNoMore()
+		{
+			using (var device = new SwitchProcess(Resources.FixedIPAddress, "Service", "00:80:63:09:00:11", "-life", "0"))
+			{
+				bool writable = true;
+				Editor ed = Write((e, tabs) => EditorHost.Find<TextBox>(tabs.SelectedTab, "tb_Location").Text = "Werk", device: device,
+					reopened: e => writable = WriteMenu(e).Enabled);
+				Assert.True(ed.DialogResult == DialogResult.Retry, string.Join("\n", EditorHost.Messages));
+				Assert.True(ed.DisableWriteMenuAfterWriteToFixIp);
+				Assert.False(ed.IPAddrHasChanged);
+				Assert.False(writable);
+				Assert.Equal("Werk", Converter.CharArr2String(Held(device).Cfg_All.SwIdent.Location));
+			}
 		}
 	}
 }
