@@ -264,10 +264,6 @@ namespace NORVIDOR.Tests.Jobs
 				var main = Form("Main");
 				if (main != null)
 					Set("Main", "_gridHasChanges", false);
-				// The other windows close as a user closes them, so that they end what they run: a discovery window only
-				// stops its listener (on the life packets' port, which other tests take next) when it closes.
-				foreach (Form f in Forms().Where(f => f != main && !f.Modal))
-					f.BeginInvoke(new MethodInvoker(f.Close));
 				(main ?? Forms().FirstOrDefault())?.BeginInvoke(new MethodInvoker(Application.ExitThread));
 			}
 		}
