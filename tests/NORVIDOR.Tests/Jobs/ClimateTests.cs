@@ -69,15 +69,20 @@ namespace NORVIDOR.Tests.Jobs
 				Func<string, int> flashed = v => count(v, "Rebooted with firmware {0}"), received = v => count(v, "Firmware {0} received");
 				string swu = Path.Combine(program.Dir, "fw.swu");
 				File.WriteAllText(swu, "[ \"12\" ] hw1-f12-p03-x-V5.01a " + new string('x', 300));
+				// An update button: the image chosen, the switches' login given.
+				void Update(string button)
+				{
+					p.Click(Discovery, button);
+					program.WaitFor("DialogForm");
+					p.ChooseFile(swu);
+					program.WaitFor("UserLogin");
+					p.Set("UserLogin", "Username", "admin");
+					p.Set("UserLogin", "Password", "admin");
+					p.Click("UserLogin", "AcceptButton");
+				}
 				p.Call(Discovery, "gridDiscoverLifePakets.ClearSelection", true);
 				p.SetWhere(Discovery, "gridDiscoverLifePakets.childRows", "DataBoundItem.ActiveMACAddress", "00:80:63:08:01:01:MC", "IsSelected", true);
-				p.Click(Discovery, "btn_UpdateSelectedSwitches");
-				program.WaitFor("DialogForm");
-				p.ChooseFile(swu);
-				program.WaitFor("UserLogin");
-				p.Set("UserLogin", "Username", "admin");
-				p.Set("UserLogin", "Password", "admin");
-				p.Click("UserLogin", "AcceptButton");
+				Update("btn_UpdateSelectedSwitches");
 				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.FWUploadStatus").Contains("Firmware written"), 30, "Not updated");
 				program.Until(() => flashed("V5.01a") == 1, 10, "Not flashed");
 
@@ -85,13 +90,7 @@ namespace NORVIDOR.Tests.Jobs
 				Assert.Equal("00:80:63:08:01:01:MC 1,00:80:63:08:01:02:MC 2", string.Join(",", macs().Split(',').Zip(p.Get(Discovery, "_switchListDiscoveryViewModels.Order").Split(','), (m, o) => m + " " + o).OrderBy(x => x)));
 				File.WriteAllText(swu, "[ \"12\" ] hw1-f12-p03-x-V5.02a " + new string('x', 300));
 				program.Until(() => p.Get(Discovery, "btn_UpdateAllSwitches.Enabled") == "True", 30, "Update all stayed off");
-				p.Click(Discovery, "btn_UpdateAllSwitches");
-				program.WaitFor("DialogForm");
-				p.ChooseFile(swu);
-				program.WaitFor("UserLogin");
-				p.Set("UserLogin", "Username", "admin");
-				p.Set("UserLogin", "Password", "admin");
-				p.Click("UserLogin", "AcceptButton");
+				Update("btn_UpdateAllSwitches");
 				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.FWUploadStatus").Split(',').Count(x => x.Contains("Firmware written")) == 2, 60, "Not all updated");
 				program.Until(() => received("V5.02a") == 2, 10, "Not both sent");
 

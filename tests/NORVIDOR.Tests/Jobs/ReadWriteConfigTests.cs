@@ -14,23 +14,9 @@ namespace NORVIDOR.Tests.Jobs
 	{
 		const string Tftp = "127.0.7.2", ScpOnly = "127.0.7.3", Nobody = "127.0.7.9";
 
-		public sealed class Switches : IDisposable
+		public sealed class Switches : TwoSwitches
 		{
-			internal readonly SwitchProcess A = new SwitchProcess(Tftp, "Halle 1", "00:80:63:4A:07:02", "-life", "0");
-			internal readonly SwitchProcess B = new SwitchProcess(ScpOnly, "Halle 2", "00:80:63:4A:07:03", "-life", "0", "-auth", "6");
-			internal readonly RunningProgram Program = new RunningProgram(new[] { Tftp, ScpOnly, Nobody }, new string[0]);
-
-			public Switches()
-			{
-				Program.PassEvaluation();
-			}
-
-			public void Dispose()
-			{
-				Program.Dispose();
-				A.Dispose();
-				B.Dispose();
-			}
+			public Switches() : base(Tftp, "Halle 1", ScpOnly, "Halle 2", Tftp, ScpOnly, Nobody) { }
 		}
 
 		readonly Switches switches;

@@ -19,23 +19,9 @@ namespace NORVIDOR.Tests.Jobs
 	{
 		const string Tftp = "127.0.7.4", ScpOnly = "127.0.7.5";
 
-		public sealed class Switches : IDisposable
+		public sealed class Switches : TwoSwitches
 		{
-			internal readonly SwitchProcess A = new SwitchProcess(Tftp, "Halle 4", "00:80:63:4A:07:04", "-life", "0");
-			internal readonly SwitchProcess B = new SwitchProcess(ScpOnly, "Halle 5", "00:80:63:4A:07:05", "-life", "0", "-auth", "6");
-			internal readonly RunningProgram Program = new RunningProgram(new[] { Tftp, ScpOnly, "127.0.7.6", "127.0.7.7", "127.0.7.8" }, new string[0]);
-
-			public Switches()
-			{
-				Program.PassEvaluation();
-			}
-
-			public void Dispose()
-			{
-				Program.Dispose();
-				A.Dispose();
-				B.Dispose();
-			}
+			public Switches() : base(Tftp, "Halle 4", ScpOnly, "Halle 5", Tftp, ScpOnly, "127.0.7.6", "127.0.7.7", "127.0.7.8") { }
 		}
 
 		readonly Switches switches;
@@ -212,6 +198,31 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Contains("5", program.Driver.Text("Info"));
 			program.Driver.Click("Info", null);
 			Assert.False(program.Driver.Shows("UserLogin"));
+		}
+	}
+
+	/// <summary>
+	/// The program with one switch that takes the UDP login and TFTP and one that only takes SCP (MACs by their
+	/// addresses), the devices' addresses in its list.
+	/// </summary>
+	public abstract class TwoSwitches : IDisposable
+	{
+		internal readonly SwitchProcess A, B;
+		internal readonly RunningProgram Program;
+
+		protected TwoSwitches(string tftp, string nameA, string scpOnly, string nameB, params string[] devices)
+		{
+			A = new SwitchProcess(tftp, nameA, "00:80:63:4A:07:" + tftp.Split('.')[3].PadLeft(2, '0'), "-life", "0");
+			B = new SwitchProcess(scpOnly, nameB, "00:80:63:4A:07:" + scpOnly.Split('.')[3].PadLeft(2, '0'), "-life", "0", "-auth", "6");
+			Program = new RunningProgram(devices, new string[0]);
+			Program.PassEvaluation();
+		}
+
+		public void Dispose()
+		{
+			Program.Dispose();
+			A.Dispose();
+			B.Dispose();
 		}
 	}
 }
