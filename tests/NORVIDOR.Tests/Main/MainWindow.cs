@@ -232,9 +232,11 @@ namespace NORVIDOR.Tests.Main
 			typeof(gui.Main.Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Main, value);
 		}
 
-		/// <summary>Clicks a menu item or tool button of the main window, as a user does.</summary>
+		/// <summary>Clicks a menu item or tool button of the main window, as a user does: once it is enabled (a job's end
+		/// enables its items after its last question, which a check on another message may see closed already).</summary>
 		public static void Click(string item)
 		{
+			WaitFor(() => Member(item) is Control control ? control.Enabled : ((ToolStripItem)Member(item)).Enabled, item + " stayed disabled");
 			Do(() =>
 			{
 				if (Member(item) is Button button) button.PerformClick();
