@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Xunit;
 
 namespace NORVIDOR.Tests.Jobs
@@ -31,13 +30,7 @@ namespace NORVIDOR.Tests.Jobs
 				program.Driver.Click("UserLoginFirmware", "");
 				Assert.Contains("Verify new Firmware Version: ok (hw5-f08-p01-x-V5.05a)", program.Driver.Log(60));
 
-				string result = null;
-				for (DateTime end = DateTime.Now.AddSeconds(10); result == null || !result.Contains("#"); Thread.Sleep(200))
-				{
-					Assert.True(DateTime.Now < end, "Nothing on the clipboard");
-					result = program.Driver.Clipboard();
-				}
-				Assert.Equal("0#hw5-f08-p01-x-V5.05a", result);
+				Assert.Equal("0#hw5-f08-p01-x-V5.05a", program.Driver.Clipboard());
 				Assert.True(File.Exists(Path.Combine(program.DatabasePath, "127_0_7_12.dat")));
 			}
 		}

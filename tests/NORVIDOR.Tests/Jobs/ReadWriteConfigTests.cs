@@ -62,21 +62,21 @@ namespace NORVIDOR.Tests.Jobs
 		public void ReadCurrentCliConfigIntoTheDatabaseAndShowIt()
 		{
 			program.Job("readCurrentCLIConfigOfCheckedDevicesIntoDatabaseToolStripMenuItem", "UserLogin", "admin", Tftp);
+			// A job on one device shows what it read (the file is read here once it is shown: the window opens it for writing).
+			program.Driver.Click("CLI Config", null);
 
 			string[] lines = File.ReadAllLines(Database(Tftp, ".cfg"));
 			Assert.StartsWith("! Config read via", lines[0]);
 			Assert.Contains("hostname \"Halle 1\"", lines);
-			// A job on one device shows what it read.
-			program.Driver.Click("CLI Config", null);
 		}
 
 		[Fact]
 		public void ReadCliConfigWithAllParametersHoldsTheFactoryValuesToo()
 		{
 			program.Job("readCLIConfigOfCheckedDevicesIntoDatabasewithAllParametersToolStripMenuItem", "UserLogin", "admin", Tftp);
+			program.Driver.Click("CLI Config", null);
 
 			Assert.Contains("nscm authentication 1", File.ReadAllLines(Database(Tftp, ".cfg")));
-			program.Driver.Click("CLI Config", null);
 		}
 
 		[Fact]
@@ -85,20 +85,20 @@ namespace NORVIDOR.Tests.Jobs
 			File.WriteAllText(Path.Combine(switches.A.Folder, "reboot.cfg"), "location \"Halle 9\"\r\n");
 
 			Assert.Contains("Success", program.Job("readRebootCLIConfigOfCheckedDevicesIntoDatabaseToolStripMenuItem", "UserLogin", "admin", Tftp));
+			program.Driver.Click("Reboot CLI Config", null);
 
 			Assert.Equal("location \"Halle 9\"\r\n", File.ReadAllText(Database(Tftp, "_reboot.cfg")));
-			program.Driver.Click("Reboot CLI Config", null);
 		}
 
 		[Fact]
 		public void ReadLocalLogIntoTheDatabaseAndShowIt()
 		{
 			program.Job("readLocalLoggingMessagesOfCheckedDeviceIntoDatabaseviaSCPToolStripMenuItem", "UserLogin", "admin", ScpOnly);
+			program.Driver.Click("Local Log", null);
 
 			string[] lines = File.ReadAllLines(Database(ScpOnly, "_local.log"));
 			Assert.StartsWith("Local Logging messages read via", lines[0]);
 			Assert.Contains(lines, l => l.EndsWith("Started with firmware V5.00a"));
-			program.Driver.Click("Local Log", null);
 		}
 
 		[Fact]

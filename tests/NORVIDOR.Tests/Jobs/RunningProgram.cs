@@ -239,13 +239,17 @@ namespace NORVIDOR.Tests.Jobs
 			Click(title, "Open");
 		}
 
+		/// <summary>The program's result on the clipboard ("code#text"), once it is there (the program puts it there after its last window closed).</summary>
 		public string Clipboard()
 		{
 			string text = null;
-			var thread = new Thread(() => text = System.Windows.Forms.Clipboard.GetText());
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join(10000);
+			for (DateTime end = DateTime.Now.AddSeconds(10); (text == null || !text.Contains("#")) && DateTime.Now < end; Thread.Sleep(200))
+			{
+				var thread = new Thread(() => text = System.Windows.Forms.Clipboard.GetText());
+				thread.SetApartmentState(ApartmentState.STA);
+				thread.Start();
+				thread.Join(10000);
+			}
 			return text;
 		}
 
