@@ -29,6 +29,12 @@ namespace NORVIDOR.Tests
 			return dir;
 		}
 
+		/// <summary>Copies a file by reading and writing it: Mono's File.Copy (sendfile) was seen to lose a block of the exe and then spin for ever.</summary>
+		public static void Copy(string from, string to)
+		{
+			File.WriteAllBytes(to, File.ReadAllBytes(from));
+		}
+
 		/// <summary>Runs a .NET program under mono and returns what it printed.</summary>
 		public static string RunMono(string exe, params string[] args)
 		{

@@ -41,7 +41,7 @@ namespace NORVIDOR.Tests.Jobs
 			File.WriteAllText(Path.Combine(Dir, "NORVIDOR.config"), Settings.Value.Replace(Placeholder, Dir));
 			// The exe and its .config beside NORVIDOR.config, which it names.
 			foreach (string file in new[] { "NORVIDORStandAlone.exe", "NORVIDORStandAlone.exe.config" })
-				File.WriteAllBytes(Path.Combine(Dir, file), File.ReadAllBytes(Path.Combine(Bin, file))); // not File.Copy: see StartTests
+				TestPaths.Copy(Path.Combine(Bin, file), Path.Combine(Dir, file));
 			Environment.CurrentDirectory = Dir;
 			// Its other assemblies come from the tests' folder, by name, as in RunningProgram: Mono shares a loaded file
 			// (and the references resolved from it) between domains, so a domain that loaded the test host's shadow copies

@@ -28,7 +28,7 @@ namespace NORVIDOR.Tests.Jobs
 			Dir = TestPaths.NewTempDir();
 			string bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), config = Path.Combine(Dir, "NORVIDOR.config");
 			foreach (string file in new[] { "NORVIDORStandAlone.exe", "NORVIDORStandAlone.exe.config" })
-				File.WriteAllBytes(Path.Combine(Dir, file), File.ReadAllBytes(Path.Combine(bin, file))); // not File.Copy: see StartTests
+				TestPaths.Copy(Path.Combine(bin, file), Path.Combine(Dir, file));
 			string tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
 			TestPaths.RunMono(tool, "DoConfig", config, "3", "70");
 			var values = new List<string> { "PingSwitchList", "False" };

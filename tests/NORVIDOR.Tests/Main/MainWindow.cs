@@ -28,7 +28,7 @@ namespace NORVIDOR.Tests.Main
 		{
 			Dir = TestPaths.NewTempDir();
 			string bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), settings = Path.Combine(Dir, "NORVIDOR.config");
-			File.WriteAllBytes(Path.Combine(Dir, "NORVIDORStandAlone.exe"), File.ReadAllBytes(Path.Combine(bin, "NORVIDORStandAlone.exe"))); // not File.Copy: see StartTests
+			TestPaths.Copy(Path.Combine(bin, "NORVIDORStandAlone.exe"), Path.Combine(Dir, "NORVIDORStandAlone.exe"));
 			// The settings file is named by its full path: the test process does not start from the program's folder.
 			File.WriteAllText(Path.Combine(Dir, "NORVIDORStandAlone.exe.config"),
 				File.ReadAllText(Path.Combine(bin, "NORVIDORStandAlone.exe.config")).Replace("file=\"NORVIDOR.config\"", "file=\"" + settings + "\""));

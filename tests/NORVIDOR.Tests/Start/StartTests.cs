@@ -21,8 +21,7 @@ namespace NORVIDOR.Tests.Start
 		{
 			string dir = TestPaths.NewTempDir(), settings = Path.Combine(dir, "NORVIDOR.config");
 			foreach (string file in new[] { "NORVIDORStandAlone.exe", "NORVIDORStandAlone.exe.config" })
-				// Read and written: Mono's File.Copy (sendfile) was seen to lose a block of the exe here and then spin for ever.
-				File.WriteAllBytes(Path.Combine(dir, file), File.ReadAllBytes(Path.Combine(Bin, file)));
+				TestPaths.Copy(Path.Combine(Bin, file), Path.Combine(dir, file));
 			string tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
 			TestPaths.RunMono(tool, "DoConfig", settings, "3", "70");
 			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })
