@@ -246,7 +246,7 @@ namespace NORVIDOR.Tests.Jobs
 			program.Until(() => p.Get(Discovery, "buttonStopContinue.Enabled") == "True", 15, "Continue stayed off");
 			Assert.Empty(Listed().Intersect(All));
 			p.Click(Discovery, "buttonStopContinue");
-			program.Until(() => Listed().Contains("127.0.8.3") && Listed().Contains("127.0.8.4"), 10, "Not found again");
+			program.Until(() => new[] { "127.0.8.3", "127.0.8.4" }.All(Listed().Contains), 10, "Not found again");
 			Assert.DoesNotContain("127.0.8.2", Listed());
 			p.Click(Discovery, "btn_MoveAll");
 			program.Until(() => All.All(a => DeviceList().Any(d => d.Contains(a))), 5, "Not all moved");
