@@ -117,6 +117,7 @@ namespace NORVIDOR.Tests.Jobs
 						var ready = new ManualResetEvent(false);
 						var thread = new Thread(() =>
 						{
+							MonoUi.Start();
 							ui = new Control();
 							IntPtr handle = ui.Handle;
 							ready.Set();

@@ -48,6 +48,7 @@ namespace NORVIDOR.Tests.Jobs
 			// from another folder would bind their libraries (NLog, MvvmLight, Quartz) to a second copy for the test host too.
 			domain = AppDomain.CreateDomain("NORVIDORStandAlone", null,
 				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(Dir, "NORVIDORStandAlone.exe.config") });
+			domain.DoCallBack(MonoUi.Start);
 			P = (Remote)domain.CreateInstanceAndUnwrap(typeof(Remote).Assembly.FullName, typeof(Remote).FullName);
 			thread = new Thread(() =>
 			{
@@ -101,8 +102,19 @@ namespace NORVIDOR.Tests.Jobs
 			{
 				var table = (Hashtable)typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd").GetField("windows", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 				lock (table)
-					return table.Values.Cast<object>().Select(h => Control.FromHandle((IntPtr)h.GetType().GetProperty("Handle").GetValue(h)) as Form)
-						.Where(f => f != null && f.Visible && (bool)Shown.GetValue(f)).Distinct().ToArray();
+					return table.Values.Cast<object>().Select(Form).Where(f => f != null && f.Visible && (bool)Shown.GetValue(f)).Distinct().ToArray();
+			}
+
+			static Form Form(object hwnd)
+			{
+				try
+				{
+					return Control.FromHandle((IntPtr)hwnd.GetType().GetProperty("Handle").GetValue(hwnd)) as Form;
+				}
+				catch (TargetInvocationException)
+				{
+					return null; // its X window is being made or has gone (Hwnd.Handle throws)
+				}
 			}
 
 			static Form Form(string window) => Forms().FirstOrDefault(f => f.GetType().Name == window || f.Text.Trim() == window || f.Text.Contains(window));

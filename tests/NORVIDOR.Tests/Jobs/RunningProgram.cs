@@ -46,6 +46,7 @@ namespace NORVIDOR.Tests.Jobs
 				ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
 				ConfigurationFile = Path.Combine(Dir, "NORVIDORStandAlone.exe.config"),
 			});
+			domain.DoCallBack(MonoUi.Start);
 			Driver = (Driver)domain.CreateInstanceAndUnwrap(typeof(Driver).Assembly.FullName, typeof(Driver).FullName);
 			Driver.Start(Path.Combine(Dir, "NORVIDORStandAlone.exe"), args);
 		}

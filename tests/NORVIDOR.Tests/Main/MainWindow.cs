@@ -47,6 +47,7 @@ namespace NORVIDOR.Tests.Main
 				ConfigurationFile = Path.Combine(Dir, "NORVIDORStandAlone.exe.config"),
 			});
 			domain.SetData("dir", Dir);
+			domain.DoCallBack(MonoUi.Start);
 			Run(Ui.Start);
 		}
 
