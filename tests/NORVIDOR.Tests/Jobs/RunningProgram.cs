@@ -107,11 +107,13 @@ namespace NORVIDOR.Tests.Jobs
 	{
 		public override object InitializeLifetimeService() => null;
 
+		Thread program;
+
 		public void Start(string exe, string[] args)
 		{
-			var thread = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe, args)) { IsBackground = true };
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
+			program = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe, args)) { IsBackground = true };
+			program.SetApartmentState(ApartmentState.STA);
+			program.Start();
 		}
 
 		/// <summary>Cancels every window but the main window (what a failed test left open).</summary>
@@ -240,9 +242,14 @@ namespace NORVIDOR.Tests.Jobs
 			Click(title, "Open");
 		}
 
-		/// <summary>The program's result on the clipboard ("code#text"), once it is there (the program puts it there after its last window closed).</summary>
+		/// <summary>
+		/// The program's result on the clipboard ("code#text"), read once the program has ended (it puts it there after its
+		/// last window closed): read before, the clipboard may still belong to a program of an earlier test, whose ended
+		/// thread never answers, and Mono's read then waits for ever.
+		/// </summary>
 		public string Clipboard()
 		{
+			program.Join(30000);
 			string text = null;
 			for (DateTime end = DateTime.Now.AddSeconds(10); (text == null || !text.Contains("#")) && DateTime.Now < end; Thread.Sleep(200))
 			{
