@@ -125,17 +125,27 @@ namespace RalreTra.Application.Controls.Dialogs
                 };
 
             dialogWindow.Closing += DialogWindow_Closing;
+            // A save ends the dialog with DialogResult true. WPF sets DialogResult back to null when a
+            // close is cancelled, so that close goes through; a closed window can't be shown again,
+            // so BeforeOpen then takes a new one.
+            dialogWindow.Closing += (s, e) => e.Cancel = dialogWindow.DialogResult != true;
             Locator.UsersEditViewModel.Cancel = new Action(() =>
             {
                 DialogWindow_Closing(dialogWindow, new System.ComponentModel.CancelEventArgs(false));
             });
+            Locator.UsersEditViewModel.Accept = () => dialogWindow.DialogResult = true;
 
             // BeforeOpen reads the selection each time, so one window serves both adding (id 0, no
             // user selected) and editing the selected user.
-            return new DialogObject {
+            DialogObject dialog = null;
+            return dialog = new DialogObject {
                 Window = dialogWindow,
                 BeforeOpen = d =>
                 {
+                    if (d.DialogResult == true)
+                    {
+                        d = dialog.Window = CreateUserEditDialog().Window;
+                    }
                     string dialogTitle;
                     var selected = Locator.UsersViewModel.SelectedUser;
                     int id = 0;

@@ -15,9 +15,11 @@ using Quartz.Impl;
 using RalreTra.Application.Controls;
 using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Business.Configuration;
+using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.Tasks;
 using RalreTra.Application.Controls.ViewModel;
 using RalreTra.Application.Controls.ViewModel.Base;
+using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common.Helper;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.Messaging.Users;
@@ -119,13 +121,20 @@ namespace NORVIDOR.Tests.ClientServer
 			ioc.Register<IApplicationState, ApplicationState>();
 			ioc.Register<IApplicationStateManager, ApplicationStateManager>();
 			ServerNameOrganizer.SetupProvider(new StartedServer());
-			// The maps the commands use (AutoMapperConfig.Configure makes them with the rest).
+			// The maps the commands and UsersEditViewModel use (AutoMapperConfig.Configure makes them with the rest); the
+			// users' maps without their switch lists, whose SwitchListModel holds CategoryModels.
 			Mapper.Reset();
-			Mapper.Initialize(cfg => typeof(MappingConfiguration).GetMethod("CreateSwitchMapping", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { cfg }));
+			Mapper.Initialize(cfg =>
+			{
+				typeof(MappingConfiguration).GetMethod("CreateSwitchMapping", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { cfg });
+				cfg.CreateMap<UserModel, User>(MemberList.None).ForMember(u => u.SwitchList, o => o.Ignore());
+				cfg.CreateMap<User, UserModel>(MemberList.None).ForMember(u => u.SwitchList, o => o.Ignore());
+			});
 			new NORVIDORClientBusinessModule(ioc).Load();
 			ioc.Register(() => new CommonServicesBundle(State, Messenger.Default, Dispatcher, null));
 			ioc.Register<DatabaseManagmentViewModel>();
 			ioc.Register<PredefinedDevicesConfigFilesViewModel>();
+			ioc.Register<UsersEditViewModel>();
 		}
 
 		public static IUsersFacade Users { get { return ServiceLocator.Current.GetInstance<IUsersFacade>(); } }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using CommonServiceLocator;
+using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common.Helper;
 using RalreTra.Common.Messaging.Users;
 using RalreTra.Domain.Domain.UserDomain;
@@ -8,7 +10,7 @@ using static NORVIDOR.Tests.ClientServer.StandInServer;
 
 namespace NORVIDOR.Tests.ClientServer
 {
-	/// <summary>User management through the users facade, as UsersViewModel and ChangePasswordViewModel call it.</summary>
+	/// <summary>User management through the users facade, as UsersViewModel and ChangePasswordViewModel call it, and UsersEditViewModel's save.</summary>
 	public class UserManagementTests : IClassFixture<StandInServer>
 	{
 		[Fact]
@@ -37,6 +39,35 @@ namespace NORVIDOR.Tests.ClientServer
 
 			Assert.False(LogIn("mia", "pw").Granted);
 			Assert.True(LogIn("mia", "neu").Granted);
+		}
+
+		[Fact]
+		public void TheUserEditDialogAddsOnlyAValidUserAndStoresAnEdit()
+		{
+			LogIn("admin", "admin");
+			var edit = ServiceLocator.Current.GetInstance<UsersEditViewModel>();
+			int ended = 0;
+			edit.Accept = () => ended++;
+
+			edit.Prepare(0);
+			edit.SelectedUser.Username = "ida";
+			edit.SelectedUser.NewPassword = edit.SelectedUser.NewPasswordConfirm = "pw";
+			edit.SaveUserCommand.Execute(null);
+			Assert.Equal(0, ended);
+			Assert.True(Users.IsUsernameUnique("ida", 0));
+
+			edit.SelectedUser.FirstName = "Ida";
+			edit.SelectedUser.LastName = "Kern";
+			edit.SaveUserCommand.Execute(null);
+			Assert.Equal(1, ended);
+			int id = Users.GetAllUsers(new RequestAllUsersMessage()).Users.Single(u => u.Username == "ida").Id;
+
+			edit.Prepare(id);
+			edit.SelectedUser.LastName = "Stein";
+			edit.SaveUserCommand.Execute(null);
+			Assert.Equal(2, ended);
+			Assert.Equal("Stein", Users.GetUserById(id).LastName);
+			Assert.True(LogIn("ida", "pw").Granted);
 		}
 	}
 }

@@ -1,10 +1,17 @@
+using System;
+using System.Windows.Input;
 using AutoMapper;
+using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.ViewModel.Base;
+using RalreTra.Common.Helper;
 using RalreTra.Common.Interfaces;
+using RalreTra.Common.Messaging.Users;
 
 namespace RalreTra.Application.Controls.ViewModel.User
 {
+    using User = RalreTra.Domain.Domain.UserDomain.User;
+
     /// <summary>
     /// Dialog for adding (id 0) or editing a user; the user is read from the server each time it
     /// opens, and its name is checked for uniqueness.
@@ -23,6 +30,41 @@ namespace RalreTra.Application.Controls.ViewModel.User
         {
             get { return _selectedUser; }
             set { Set(() => SelectedUser, ref _selectedUser, value); }
+        }
+
+        /// <summary>
+        /// Ends the dialog as saved; set with Cancel by DialogFactory.CreateUserEditDialog.
+        /// </summary>
+        public Action Accept { get; set; }
+
+        /// <summary>
+        /// Adds the user (id 0, with its new password hashed) or updates it, then ends the dialog;
+        /// a user with validation errors is not saved.
+        /// </summary>
+        public ICommand SaveUserCommand
+        {
+            get
+            {
+                return new ExceptionHandlingRelayCommand(() =>
+                {
+                    // ValidateAll returns HasErrors.
+                    if (SelectedUser.ValidateAll())
+                    {
+                        return;
+                    }
+                    var user = Mapper.Map<User>(SelectedUser);
+                    if (user.Id == 0)
+                    {
+                        user.Password = Cryptography.CreateHash(SelectedUser.NewPassword);
+                        _userFacade.AddUser(new RequestAddUserMessage { NewUser = user });
+                    }
+                    else
+                    {
+                        _userFacade.UpdateUserInformation(new RequestUpdateUserMessage { UpdatedUser = user });
+                    }
+                    Accept();
+                });
+            }
         }
 
         public void Prepare(int id)
