@@ -74,6 +74,8 @@ namespace Telerik.Windows.Controls
 
 	public class RadTreeListView : GridViewDataControl
 	{
+		public Collection<TreeListViewTableDefinition> ChildTableDefinitions { get; } = new Collection<TreeListViewTableDefinition>();
+
 		public event EventHandler<RadRoutedEventArgs> PreviewSelected;
 		public event EventHandler<RadRoutedEventArgs> Selected;
 
@@ -89,6 +91,19 @@ namespace Telerik.Windows.Controls
 		{
 			base.OnSelectionChanged(e);
 			Selected?.Invoke(this, new RadRoutedEventArgs());
+		}
+	}
+
+	/// <summary>Names the child collection of each tree row (the stand-in shows the first level only).</summary>
+	public class TreeListViewTableDefinition : DependencyObject
+	{
+		public static readonly DependencyProperty ItemsSourceProperty =
+			DependencyProperty.Register("ItemsSource", typeof(object), typeof(TreeListViewTableDefinition));
+
+		public object ItemsSource
+		{
+			get { return GetValue(ItemsSourceProperty); }
+			set { SetValue(ItemsSourceProperty, value); }
 		}
 	}
 

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -20,8 +21,26 @@ namespace Telerik.Windows.Controls.GridView
 		public SortDescriptorCollection SortDescriptors { get; } = new SortDescriptorCollection();
 
 		public event EventHandler<GridViewSortingEventArgs> Sorting;
+		public event EventHandler<GridViewAddingNewEventArgs> AddingNewDataItem;
+		public event EventHandler<GridViewRowValidatingEventArgs> RowValidating;
+		public event EventHandler<GridViewRowEditEndedEventArgs> RowEditEnded;
+
+		/// <summary>Telerik's selection event, with its own arguments, in place of the Selector's.</summary>
+		public new event EventHandler<SelectionChangeEventArgs> SelectionChanged;
+
+		public SelectionMode SelectionMode
+		{
+			get { return CanSelectMultipleItems ? SelectionMode.Extended : SelectionMode.Single; }
+			set { CanSelectMultipleItems = value != SelectionMode.Single; }
+		}
 
 		public void Rebind() { Items.Refresh(); }
+
+		protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+		{
+			base.OnSelectionChanged(e);
+			SelectionChanged?.Invoke(this, new SelectionChangeEventArgs(e.AddedItems.Cast<object>().ToList(), e.RemovedItems.Cast<object>().ToList()));
+		}
 
 		protected override DependencyObject GetContainerForItemOverride() { return new GridViewRow(); }
 		protected override bool IsItemItsOwnContainerOverride(object item) { return item is GridViewRow; }

@@ -1,8 +1,11 @@
 using CommonServiceLocator;
 using GalaSoft.MvvmLight.Messaging;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
+using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.ViewModel;
 using System;
+using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 
@@ -47,6 +50,11 @@ namespace RalreTra.Application.Controls.View
 				}
 			});
 			this.SwitchGridView.Sorting += SwitchGridView_Sorting;
+			// The view model reads the grid's selection from SelectedSwitches, which no binding can fill.
+			this.SwitchGridView.SelectionChanged += (s, e) =>
+			{
+				((DatabaseSwitchListViewModel)this.DataContext).SelectedSwitches = new ObservableCollection<SwitchModel>(this.SwitchGridView.SelectedItems.Cast<SwitchModel>());
+			};
 		}
 
 		/// <summary>
