@@ -1,5 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Windows.Input;
+using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.ViewModel.Base;
 using RalreTra.Controller.Classes;
 
@@ -34,6 +36,21 @@ namespace RalreTra.Application.Controls.ViewModel
         }
 
         public bool IsCanceled { get; set; }
+
+        /// <summary>
+        /// Confirms the choice and closes the dialog.
+        /// </summary>
+        public ICommand OkCommand
+        {
+            get
+            {
+                return new ExceptionHandlingRelayCommand(() =>
+                {
+                    IsCanceled = false;
+                    Close();
+                });
+            }
+        }
 
         public void Prepare()
         {
