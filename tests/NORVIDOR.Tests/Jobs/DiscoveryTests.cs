@@ -76,6 +76,13 @@ namespace NORVIDOR.Tests.Jobs
 			p.Click(Ranges, "btn_Apply");
 			Assert.Contains("wrong value IP address range", Box());
 			Ok("MessageBoxForm");
+			// A typing slip: the field, once left, holds the address it reads as (0.0.0.0), and the range is taken as reversed.
+			p.Set(Ranges, "IPAddr_stop_1", "127.0.0.x");
+			p.Validate(Ranges, "ipAddr_stop_1");
+			p.Click(Ranges, "btn_Apply");
+			Assert.Contains("wrong value IP address range", Box());
+			Ok("MessageBoxForm");
+			Assert.Equal("0.0.0.0", p.Get(Ranges, "IPAddr_stop_1"));
 			p.Set(Ranges, "IPAddr_start_1", "127.0.8.2");
 			p.Set(Ranges, "IPAddr_stop_1", "127.0.8.3");
 			p.Click(Ranges, "btn_Apply");
@@ -168,9 +175,10 @@ namespace NORVIDOR.Tests.Jobs
 			p.Click(Discovery, "btn_Setup_Autoconfig");
 			program.WaitFor(Setup);
 			p.Set(Setup, "rb_IPv6.Checked", true);
-			p.Set(Setup, "IPAddr_start", "::ffff:127.0.8.21");
-			p.Set(Setup, "IPAddr_stop", "::ffff:127.0.8.23");
-			p.Set(Setup, "Gateway", "::ffff:127.0.8.1");
+			// Typed in full, longer than the fields' designer limit of 15 (an IPv4 address's length).
+			p.Type(Setup, "txt_ipAddr_start", "fd00:0:0:0:0:0:0:21");
+			p.Type(Setup, "txt_ipAddr_stop", "fd00:0:0:0:0:0:0:23");
+			p.Type(Setup, "txt_Gateway", "fd00:0:0:0:0:0:0:1");
 			p.Click(Setup, "btn_Apply");
 			program.Until(() => p.Get(Discovery, "btn_Start_Auto_Config.Enabled") == "True", 5, "Start stayed off");
 			p.Click(Discovery, "btn_Start_Auto_Config");

@@ -210,6 +210,17 @@ namespace NORVIDOR.Tests.Jobs
 			public void Validate(string window, string control) =>
 				Ui(window, f => typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Path(f, control), new object[] { new System.ComponentModel.CancelEventArgs() }), false);
 
+			/// <summary>Types the text into a text box as the keyboard does (a WM_CHAR each, over its selected text), so its limits apply.</summary>
+			public void Type(string window, string control, string text) =>
+				Ui(window, f =>
+				{
+					var box = (TextBoxBase)Path(f, control);
+					box.SelectAll();
+					foreach (char c in text)
+						typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
+					return null;
+				});
+
 			/// <summary>Double-clicks a row of a SourceGrid grid (row 1: the first below the header); returns at once.</summary>
 			public void DoubleClickRow(string window, string grid, int row)
 			{

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -8,7 +9,8 @@ namespace NORVIDOR.gui.common
     /// <summary>
     /// Text box for one IP address. Its text is also offered as an address and, for IPv4, as the
     /// number the configuration stores (0xC0A8010A for 192.168.1.10). The input is checked by the
-    /// forms that use it (Validating).
+    /// forms that use it (Validating); text they let go that is no address of an accepted family
+    /// is then replaced by the address it reads as (TextAsIPAddress), so the field holds addresses.
     /// </summary>
     public class IPAddressControl : TextBox
     {
@@ -22,7 +24,23 @@ namespace NORVIDOR.gui.common
             Both
         }
 
-        public AcceptedAddressFamilyValues AcceptedAddressFamily { get; set; } = AcceptedAddressFamilyValues.Both;
+        private AcceptedAddressFamilyValues acceptedAddressFamily = AcceptedAddressFamilyValues.Both;
+        private int maxLength = 32767;
+
+        public AcceptedAddressFamilyValues AcceptedAddressFamily
+        {
+            get { return acceptedAddressFamily; }
+            set { acceptedAddressFamily = value; MaxLength = maxLength; }
+        }
+
+        /// <summary>
+        /// A limit below the 45 characters of the longest IPv6 text (such as the 15 of an IPv4
+        /// address) holds only while the field takes IPv4 alone, whichever is set first; 0 is none.
+        /// </summary>
+        public override int MaxLength
+        {
+            set { maxLength = value; base.MaxLength = value > 0 && value < 45 && acceptedAddressFamily != AcceptedAddressFamilyValues.IPv4 ? 45 : value; }
+        }
 
         /// <summary>
         /// Text that is no address of an accepted family reads as the "any" address of the field's
@@ -59,6 +77,14 @@ namespace NORVIDOR.gui.common
             {
                 Text = (AcceptedAddressFamily == AcceptedAddressFamilyValues.IPv6 && value == 0u ? IPAddress.IPv6Any : value.FromUint()).ToString();
             }
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            IPAddress ip;
+            if (!e.Cancel && !(IPAddress.TryParse(Text, out ip) && IsAccepted(ip.AddressFamily)))
+                TextAsIPAddress = TextAsIPAddress;
         }
 
         private bool IsAccepted(AddressFamily family)
