@@ -76,15 +76,13 @@ namespace NORVIDOR.Tests.Jobs
 			p.Click(Ranges, "btn_Apply");
 			Assert.Contains("wrong value IP address range", Box());
 			Ok("MessageBoxForm");
-			// A typing slip: the field, once left, holds the address it reads as (0.0.0.0), and the range is taken as reversed.
-			p.Set(Ranges, "IPAddr_stop_1", "127.0.0.x");
-			p.Validate(Ranges, "ipAddr_stop_1");
-			p.Click(Ranges, "btn_Apply");
-			Assert.Contains("wrong value IP address range", Box());
-			Ok("MessageBoxForm");
-			Assert.Equal("0.0.0.0", p.Get(Ranges, "IPAddr_stop_1"));
 			p.Set(Ranges, "IPAddr_start_1", "127.0.8.2");
 			p.Set(Ranges, "IPAddr_stop_1", "127.0.8.3");
+			// A typing slip: the field, once left, holds the address it held when it was entered.
+			p.Enter(Ranges, "ipAddr_stop_1");
+			p.Set(Ranges, "IPAddr_stop_1", "127.0.8.x");
+			p.Validate(Ranges, "ipAddr_stop_1");
+			Assert.Equal("127.0.8.3", p.Get(Ranges, "IPAddr_stop_1"));
 			p.Click(Ranges, "btn_Apply");
 			program.WaitFor("Logdialog");
 			program.Until(() => p.Get("Logdialog", "btn_Close.Enabled") == "True", 20, "The discovery did not end");

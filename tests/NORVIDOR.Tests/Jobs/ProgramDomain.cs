@@ -210,6 +210,10 @@ namespace NORVIDOR.Tests.Jobs
 			public void Validate(string window, string control) =>
 				Ui(window, f => typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Path(f, control), new object[] { new System.ComponentModel.CancelEventArgs() }), false);
 
+			/// <summary>Enters a field as the focus does when the user clicks into it.</summary>
+			public void Enter(string window, string control) =>
+				Ui(window, f => typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Path(f, control), new object[] { EventArgs.Empty }));
+
 			/// <summary>Types the text into a text box as the keyboard does (a WM_CHAR each, over its selected text), so its limits apply.</summary>
 			public void Type(string window, string control, string text) =>
 				Ui(window, f =>

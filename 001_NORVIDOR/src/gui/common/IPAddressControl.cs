@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Net;
 using System.Net.Sockets;
@@ -10,7 +11,8 @@ namespace NORVIDOR.gui.common
     /// Text box for one IP address. Its text is also offered as an address and, for IPv4, as the
     /// number the configuration stores (0xC0A8010A for 192.168.1.10). The input is checked by the
     /// forms that use it (Validating); text they let go that is no address of an accepted family
-    /// is then replaced by the address it reads as (TextAsIPAddress), so the field holds addresses.
+    /// is then replaced by the address the field held when it was entered, else by the address it
+    /// reads as (TextAsIPAddress), so the field holds addresses.
     /// </summary>
     public class IPAddressControl : TextBox
     {
@@ -79,12 +81,25 @@ namespace NORVIDOR.gui.common
             }
         }
 
+        private string enteredText;
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            enteredText = Text;
+        }
+
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
+            if (!e.Cancel && !HoldsAddress(Text))
+                Text = HoldsAddress(enteredText) ? enteredText : TextAsIPAddress.ToString();
+        }
+
+        private bool HoldsAddress(string text)
+        {
             IPAddress ip;
-            if (!e.Cancel && !(IPAddress.TryParse(Text, out ip) && IsAccepted(ip.AddressFamily)))
-                TextAsIPAddress = TextAsIPAddress;
+            return text != null && IPAddress.TryParse(text.Trim(), out ip) && IsAccepted(ip.AddressFamily);
         }
 
         private bool IsAccepted(AddressFamily family)
