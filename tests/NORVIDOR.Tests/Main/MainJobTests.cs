@@ -413,12 +413,16 @@ namespace NORVIDOR.Tests.Main
 				Assert.Contains("00:80:63:11:22:33;Halle 3;Linie 1;Max", File.ReadAllText(files.Last()));
 
 				Ui.Click("CheckAlltoolStripButton");
-				// The Excel inventory needs its template beside the program (and Jet OLE DB, Excel on Windows): without it, the code's message.
+				// The Excel inventory copies its template from beside the program, then writes through Jet OLE DB (Windows
+				// only): here the copy is made and Mono's OleDbConnection refuses.
+				string template = Path.Combine(Ui.Dir, "InventoryTemplate.xls"), inventory = Path.Combine(Ui.Dir, "InventoryPath", "inventory.xls");
+				TestPaths.Copy(Path.Combine(Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), "InventoryTemplate.xls"), template);
 				Ui.Reset();
-				Ui.NextFile = Path.Combine(Ui.Dir, "InventoryPath", "inventory.xls");
+				Ui.NextFile = inventory;
 				Ui.Click("createExcelInventoryListForCheckedDevicesFromDatabaseToolStripMenuItem");
 				WaitIdle("_writeInventoryListWorker");
-				Assert.Contains(string.Format(ResourcesMessageBox.mbtErrorExcelExportTemplateMissing, Ui.Settings.startUpPath + "InventoryTemplate.xls"), Ui.SeenText);
+				Assert.Equal(File.ReadAllBytes(template), File.ReadAllBytes(inventory));
+				Assert.Contains("Warning: OleDb is not implemented.", Ui.SeenText);
 
 				// Open the inventory file: the program the system has for it (none here: the code's message).
 				Ui.Reset();
