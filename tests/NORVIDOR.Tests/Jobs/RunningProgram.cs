@@ -243,22 +243,16 @@ namespace NORVIDOR.Tests.Jobs
 		}
 
 		/// <summary>
-		/// The program's result on the clipboard ("code#text"), read once the program has ended (it puts it there after its
-		/// last window closed): read before, the clipboard may still belong to a program of an earlier test, whose ended
-		/// thread never answers, and Mono's read then waits for ever.
+		/// The program's result on the clipboard ("code#text") once the program has ended (it puts it there after its last
+		/// window closed), as Mono's X11 driver of the program's domain keeps it to hand it out. Not read through X: the
+		/// selection's owner is that domain's window, and the read's answer, sent back through the program's ended
+		/// thread, came now and then never (the read waited for ever).
 		/// </summary>
 		public string Clipboard()
 		{
 			program.Join(30000);
-			string text = null;
-			for (DateTime end = DateTime.Now.AddSeconds(10); (text == null || !text.Contains("#")) && DateTime.Now < end; Thread.Sleep(200))
-			{
-				var thread = new Thread(() => text = System.Windows.Forms.Clipboard.GetText());
-				thread.SetApartmentState(ApartmentState.STA);
-				thread.Start();
-				thread.Join(10000);
-			}
-			return text;
+			object data = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			return (string)data.GetType().GetField("plain_text_source", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(data);
 		}
 
 		Task<bool> write;
