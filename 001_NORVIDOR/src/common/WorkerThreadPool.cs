@@ -263,10 +263,18 @@ namespace NORVIDOR.common
 
 			// warten, bis keine Threads mehr laufen
 			if (_lastStartedThread != null)
-				_lastStartedThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler((o, a) =>
+			{
+				int fired = 0;
+				RunWorkerCompletedEventHandler finished = (o, a) =>
 				{
-					FireControlWorkerFinishedEvent(e);
-				});
+					if (Interlocked.Exchange(ref fired, 1) == 0)
+						FireControlWorkerFinishedEvent(e);
+				};
+				_lastStartedThread.RunWorkerCompleted += finished;
+				// The last job may have ended before the handler was added (a firmware update waits a second after its start).
+				if (!_lastStartedThread.IsBusy)
+					finished(null, null);
+			}
 		}
 
 		private void ControlWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
