@@ -35,6 +35,17 @@ namespace NORVIDOR.Tests
 			File.WriteAllBytes(to, File.ReadAllBytes(from));
 		}
 
+		/// <summary>
+		/// Reads a file that the program in the test process is writing, as another program does, letting its appends
+		/// go on: File.ReadAllText shares reading only, and Mono, which checks sharing within the process, then refused
+		/// the program's append (its auto-configuration run ended on it).
+		/// </summary>
+		public static string ReadShared(string path)
+		{
+			using (var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+				return reader.ReadToEnd();
+		}
+
 		/// <summary>Runs a .NET program under mono and returns what it printed.</summary>
 		public static string RunMono(string exe, params string[] args)
 		{

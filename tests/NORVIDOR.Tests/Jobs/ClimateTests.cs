@@ -38,7 +38,7 @@ namespace NORVIDOR.Tests.Jobs
 				p.Click(Discovery, "checkBoxRunInLogging");
 				program.WaitFor("DialogForm");
 				p.ChooseFile(runIn);
-				program.Until(() => File.Exists(runIn) && File.ReadAllText(runIn).Contains("EventType"), 5, "No run-in log");
+				program.Until(() => File.Exists(runIn) && TestPaths.ReadShared(runIn).Contains("EventType"), 5, "No run-in log");
 
 				Func<SwitchProcess, string> log = s => File.ReadAllText(Path.Combine(s.Folder, "local.log"));
 				p.Click(Discovery, "btn_ResetAllDebugCounters");
@@ -56,7 +56,7 @@ namespace NORVIDOR.Tests.Jobs
 				p.Click(Discovery, "btn_RebootAllSwitches");
 				program.Until(() => log(first).Contains("Rebooted"), 5, "Not all rebooted");
 				// The run-in log takes each reboot the life packets show (the uptime went back).
-				program.Until(() => File.ReadAllText(runIn).Split('\n').Count(l => l.Contains("Device Reboot")) == 2, 15, "Reboots not logged");
+				program.Until(() => TestPaths.ReadShared(runIn).Split('\n').Count(l => l.Contains("Device Reboot")) == 2, 15, "Reboots not logged");
 
 				p.Click(Discovery, "btn_SaveCSV");
 				program.WaitFor("DialogForm");

@@ -181,9 +181,9 @@ namespace NORVIDOR.Tests.Jobs
 			program.Until(() => p.Get(Discovery, "btn_Start_Auto_Config.Enabled") == "True", 5, "Start stayed off");
 			p.Click(Discovery, "btn_Start_Auto_Config");
 			string log = p.Get("Main", "NorvoNia.autoConfigLogfile");
-			program.Until(() => System.IO.File.Exists(log) && System.IO.File.ReadAllText(log).Contains("configurations successful"), 20, "No end in the log");
+			program.Until(() => System.IO.File.Exists(log) && TestPaths.ReadShared(log).Contains("configurations successful"), 20, "No end in the log");
 			// Each switch answered with the address and gateway written (the IPv6 check compares the values).
-			Assert.Contains("3/3 configurations successful", System.IO.File.ReadAllText(log));
+			Assert.Contains("3/3 configurations successful", TestPaths.ReadShared(log));
 
 			// A switch found later is configured from a CSV: its line by its MAC (the prefix length in the mask's column), with name, location and contact.
 			using (new SwitchProcess("127.0.8.5", "Neu", "00:80:63:08:00:05", "-life", "0"))
@@ -199,8 +199,8 @@ namespace NORVIDOR.Tests.Jobs
 				p.Click(Setup, "btn_Apply");
 				program.Until(() => p.Find(Setup) == null, 5, "The setup stayed");
 				p.Click(Discovery, "btn_Start_Auto_Config");
-				program.Until(() => System.IO.File.ReadAllText(log).Split(new[] { "configurations successful" }, 0).Length == 3, 20, "No second end in the log");
-				string text = System.IO.File.ReadAllText(log);
+				program.Until(() => TestPaths.ReadShared(log).Split(new[] { "configurations successful" }, 0).Length == 3, 20, "No second end in the log");
+				string text = TestPaths.ReadShared(log);
 				Assert.Contains("1/1 configurations successful", text.Substring(text.IndexOf("3/3")));
 				Assert.Contains("Switch location  : Rack 5", text);
 				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.IPv6Address").Contains("::ffff:127.0.8.25"), 10, "Not configured");
