@@ -45,6 +45,8 @@ namespace Switch
         readonly int ports;
         /// <summary>The MAC of the next switch in a chain (-next; FF:FF:FF:FF:FF:FF for the last), as the climate test orders them.</summary>
         readonly string next;
+        /// <summary>How long a received firmware image flashes before the reboot (-flash, seconds).</summary>
+        readonly int flashSeconds;
         readonly List<string> log = new List<string>();
         readonly uint[,] counters = new uint[Cfg.NUM_PORTS_MAX, Cfg.UDP_COUNTER_NUMBERS];
         readonly Dictionary<IPAddress, Tuple<DateTime, bool>> access = new Dictionary<IPAddress, Tuple<DateTime, bool>>();
@@ -104,6 +106,7 @@ namespace Switch
             }
             ports = Config.Cfg_Cap.Port_Type_Cap.Count(t => t != 0);
             next = options.ContainsKey("-next") ? Converter.MacAddrWithoutSeparator(options["-next"]) : string.Empty;
+            flashSeconds = options.ContainsKey("-flash") ? int.Parse(options["-flash"]) : 3;
             Config.Cfg_EEPROM.MacAdr = Fixed(Converter.MacAddrWithoutSeparator(mac), Cfg.MAC_ADDR_BYTES_ASCII);
             Address = address;
             Config.Cfg_All.IPCfg.IP_Addr = Converter.IPAddress2Number(address.ToString());
@@ -714,7 +717,7 @@ namespace Switch
                 return null;
             }
             flashVersion = version;
-            flashUntil = DateTime.Now.AddSeconds(3);
+            flashUntil = DateTime.Now.AddSeconds(flashSeconds);
             Log("Firmware " + version + " received, flashing");
             return null;
         }
@@ -727,7 +730,7 @@ namespace Switch
                 if (scheduledVersion != null && DateTime.Now >= scheduledAt)
                 {
                     flashVersion = scheduledVersion;
-                    flashUntil = DateTime.Now.AddSeconds(3);
+                    flashUntil = DateTime.Now.AddSeconds(flashSeconds);
                     scheduledVersion = null;
                     Log("Scheduled firmware " + flashVersion + " flashing");
                 }

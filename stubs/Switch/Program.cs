@@ -1,13 +1,14 @@
 // Stand-in switch (not a real device; for NORVIDOR's tests and for trying the program by hand).
 // Start: mono Switch.exe <ip 127.0.0.x> <name> <MAC> <folder> [-user U] [-password P] [-auth N]
-//        [-fw V] [-ports N] [-life S] [-next MAC]
+//        [-fw V] [-ports N] [-life S] [-next MAC] [-flash S]
 // It answers the UDP requests on <ip>:50266 and the broadcasts to 127.255.255.255:50266 (a shared
 // bind, so several switches take them), sends life packets to 127.0.0.1:50268 every S seconds
 // (default 5, 0 = none), serves TFTP on <ip>:69, SCP (SSH) on <ip>:22 and SNMPv3 on <ip>:161 (the
 // ports below 1024 need root), and prints "ready" once it listens. It runs until it is killed.
 // The name (and the -fw/-ports type plate) is taken on the first start in a folder; later starts
 // keep what config.dat holds. Address, MAC, -user, -password, -auth and -next (the next switch of a
-// chain, as life packets report it; FF:FF:FF:FF:FF:FF for the last) apply on every start.
+// chain, as life packets report it; FF:FF:FF:FF:FF:FF for the last) apply on every start. A firmware
+// image flashes -flash seconds (default 3) before the switch reboots into it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,7 +29,7 @@ namespace Switch
         {
             if (args.Length < 4 || args.Length % 2 != 0)
             {
-                Console.Error.WriteLine("usage: Switch.exe <ip 127.0.0.x> <name> <MAC> <folder> [-user U] [-password P] [-auth N] [-fw V] [-ports N] [-life S] [-next MAC]");
+                Console.Error.WriteLine("usage: Switch.exe <ip 127.0.0.x> <name> <MAC> <folder> [-user U] [-password P] [-auth N] [-fw V] [-ports N] [-life S] [-next MAC] [-flash S]");
                 return 1;
             }
             var options = new Dictionary<string, string>();

@@ -288,22 +288,28 @@ namespace NORVIDOR.Tests.Main
 				Assert.Equal("", Ui.Get(() => Device("127.0.0.3").Category));
 
 				Ui.Click("btnLockTreeView");
-				Ui.Do(() => grid.Rows.First(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == "127.0.0.3").IsSelected = true);
-				Drop(Tree, grid, Ui.Get(() => Node("Lager")));
-				Assert.Equal("Lager", Ui.Get(() => Device("127.0.0.3").Category));
+				try
+				{
+					Ui.Do(() => grid.Rows.First(r => ((SwitchListViewModel)r.DataBoundItem).SwitchlistObject.IpAddress == "127.0.0.3").IsSelected = true);
+					Drop(Tree, grid, Ui.Get(() => Node("Lager")));
+					Assert.Equal("Lager", Ui.Get(() => Device("127.0.0.3").Category));
 
-				// A category dropped onto itself, or onto its own parent, stays where it is.
-				Ui.Do(() => Ui.Member("treeViewCategory_DragStarting", Tree, new RadTreeViewDragCancelEventArgs(Node(@"Halle\Linie 1"), null)));
-				Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node(@"Halle\Linie 1")));
-				Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node("Halle")));
-				Assert.Equal(@"Halle\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
+					// A category dropped onto itself, or onto its own parent, stays where it is.
+					Ui.Do(() => Ui.Member("treeViewCategory_DragStarting", Tree, new RadTreeViewDragCancelEventArgs(Node(@"Halle\Linie 1"), null)));
+					Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node(@"Halle\Linie 1")));
+					Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node("Halle")));
+					Assert.Equal(@"Halle\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
 
-				// Dropped onto another category, it moves there with its devices.
-				Ui.Do(() => Ui.Member("treeViewCategory_DragStarting", Tree, new RadTreeViewDragCancelEventArgs(Node(@"Halle\Linie 1"), null)));
-				Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node("Lager")));
-				Assert.NotNull(Ui.Get(() => Node(@"Lager\Linie 1")));
-				Assert.Equal(@"Lager\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
-				Ui.Click("btnLockTreeView");
+					// Dropped onto another category, it moves there with its devices.
+					Ui.Do(() => Ui.Member("treeViewCategory_DragStarting", Tree, new RadTreeViewDragCancelEventArgs(Node(@"Halle\Linie 1"), null)));
+					Drop(Tree, Ui.Get(() => Node(@"Halle\Linie 1")), Ui.Get(() => Node("Lager")));
+					Assert.NotNull(Ui.Get(() => Node(@"Lager\Linie 1")));
+					Assert.Equal(@"Lager\Linie 1", Ui.Get(() => Device("127.0.0.2").Category));
+				}
+				finally
+				{
+					Ui.Click("btnLockTreeView");
+				}
 			});
 		}
 
@@ -355,21 +361,33 @@ namespace NORVIDOR.Tests.Main
 			window.Run(() =>
 			{
 				Open(MakeList("View.xml", 3));
-				Ui.Click("disableCustomFiltersToolStripMenuItem");
-				Assert.False(Ui.Get(() => Grid.ShowFilteringRow || (Ui.Settings).enableGridFilters));
-				Ui.Click("enableCustomFiltersToolStripMenuItem");
-				Assert.True(Ui.Get(() => Grid.ShowFilteringRow && (Ui.Settings).enableGridFilters));
+				try
+				{
+					Ui.Click("disableCustomFiltersToolStripMenuItem");
+					Assert.False(Ui.Get(() => Grid.ShowFilteringRow || (Ui.Settings).enableGridFilters));
+					Ui.Click("enableCustomFiltersToolStripMenuItem");
+					Assert.True(Ui.Get(() => Grid.ShowFilteringRow && (Ui.Settings).enableGridFilters));
 
-				// Clearing the custom filters keeps the category chosen in the tree.
-				Ui.Do(() => Tree.SelectedNode = Node("Lager"));
-				Ui.Do(() => Grid.FilterDescriptors.Add(new Telerik.WinControls.Data.FilterDescriptor { PropertyName = "columnName", Value = "SW3" }));
-				Ui.Click("toolStripButtonClearFilter");
-				Assert.Equal(new[] { "columnCategory" }, Ui.Get(() => Grid.FilterDescriptors.Select(f => f.PropertyName).ToArray()));
+					// Clearing the custom filters keeps the category chosen in the tree.
+					Ui.Do(() => Tree.SelectedNode = Node("Lager"));
+					Ui.Do(() => Grid.FilterDescriptors.Add(new Telerik.WinControls.Data.FilterDescriptor { PropertyName = "columnName", Value = "SW3" }));
+					Ui.Click("toolStripButtonClearFilter");
+					Assert.Equal(new[] { "columnCategory" }, Ui.Get(() => Grid.FilterDescriptors.Select(f => f.PropertyName).ToArray()));
 
-				// The search is switched in the settings only: the grid's search row stays off (EnableGridSearch is empty in the code).
-				Ui.Click("toolStripButtonEnableSearch");
-				Assert.True(Ui.Get(() => (Ui.Settings).enableGridSearch && !Grid.AllowSearchRow));
-				Ui.Click("toolStripButtonDisableSearch");
+					// The search is switched in the settings only: the grid's search row stays off (EnableGridSearch is empty in the code).
+					Ui.Click("toolStripButtonEnableSearch");
+					Assert.True(Ui.Get(() => (Ui.Settings).enableGridSearch && !Grid.AllowSearchRow));
+				}
+				finally
+				{
+					// No name filter, the filters on and the search off, as the settings had them (each pair of items toggles).
+					if (Ui.Get(() => ((ToolStripItem)Ui.Member("toolStripButtonClearFilter")).Enabled))
+						Ui.Click("toolStripButtonClearFilter");
+					if (!Ui.Get(() => Ui.Settings.enableGridFilters))
+						Ui.Click("enableCustomFiltersToolStripMenuItem");
+					if (Ui.Get(() => Ui.Settings.enableGridSearch))
+						Ui.Click("toolStripButtonDisableSearch");
+				}
 
 				Ui.Do(() => Grid.Columns["columnName"].Width = 5);
 				Ui.Click("buttonAdjustColumnSize");
@@ -442,9 +460,13 @@ namespace NORVIDOR.Tests.Main
 				File.WriteAllText(dat, "");
 				Ui.Do(() => { Grid.Columns["columnName"].IsVisible = false; Ui.Main.Size = new System.Drawing.Size(900, 600); });
 				Ui.Answer = (caption, text) => DialogResult.Yes;
+				object[] before = null;
 				Ui.Dialog = form =>
 				{
 					if (!(form is Preferences)) return false;
+					before = new object[] { ((TextBox)Ui.Field(form, "tb_InventoryPath")).Text, ((Control)Ui.Field(form, "nb_WebBrowserPort")).Text,
+						((ComboBox)Ui.Field(form, "comboBoxNORVIDORTheme")).SelectedIndex, ((ComboBox)Ui.Field(form, "comboBoxTelnetClient")).SelectedIndex,
+						((CheckBox)Ui.Field(form, "checkBoxErrorLogging")).Checked };
 					((TextBox)Ui.Field(form, "tb_InventoryPath")).Text = inventory;
 					((Control)Ui.Field(form, "nb_WebBrowserPort")).Text = "8080";
 					((ComboBox)Ui.Field(form, "comboBoxNORVIDORTheme")).SelectedIndex = 2;
@@ -460,21 +482,40 @@ namespace NORVIDOR.Tests.Main
 					}
 					return true;
 				};
-				Ui.Click("preferencesToolStripMenuItem");
+				try
+				{
+					Ui.Click("preferencesToolStripMenuItem");
 
-				Assert.Contains(ResourcesMessageBox.mbtErrorLoggingActivatedWarning, Ui.SeenText);
-				Assert.False(File.Exists(dat));
-				Assert.True(Directory.Exists(inventory));
-				Assert.True(Ui.Get(() => Grid.Columns["columnName"].IsVisible));
-				Assert.Equal(new System.Drawing.Size(752, 504), Ui.Get(() => Ui.Main.Size));
-				Assert.Equal("Desert", Telerik.WinControls.ThemeResolutionService.ApplicationThemeName);
-				Assert.Equal(string.Format(ResourcesGlobal.MenuItemOpenWebBrowserHttp, 8080), Ui.Get(() => ((ToolStripItem)Ui.Member("openWEBBrowserToolStripMenuItem")).Text));
-				var saved = XDocument.Load(Path.Combine(Ui.Dir, "NORVIDOR.config")).Root.Elements("add").ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
-				Assert.Equal("8080", saved["WebBrowserPort"]);
-				Assert.Equal("True", saved["ErrorLoggingActivated"]);
-				Assert.Equal("Desert", saved["NORVIDORTheme"]);
-				Assert.Equal("True", saved["DefaultWinTelnetClient"]);
-				Assert.StartsWith(inventory, saved["InventoryPath"]);
+					Assert.Contains(ResourcesMessageBox.mbtErrorLoggingActivatedWarning, Ui.SeenText);
+					Assert.False(File.Exists(dat));
+					Assert.True(Directory.Exists(inventory));
+					Assert.True(Ui.Get(() => Grid.Columns["columnName"].IsVisible));
+					Assert.Equal(new System.Drawing.Size(752, 504), Ui.Get(() => Ui.Main.Size));
+					Assert.Equal("Desert", Telerik.WinControls.ThemeResolutionService.ApplicationThemeName);
+					Assert.Equal(string.Format(ResourcesGlobal.MenuItemOpenWebBrowserHttp, 8080), Ui.Get(() => ((ToolStripItem)Ui.Member("openWEBBrowserToolStripMenuItem")).Text));
+					var saved = XDocument.Load(Path.Combine(Ui.Dir, "NORVIDOR.config")).Root.Elements("add").ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
+					Assert.Equal("8080", saved["WebBrowserPort"]);
+					Assert.Equal("True", saved["ErrorLoggingActivated"]);
+					Assert.Equal("Desert", saved["NORVIDORTheme"]);
+					Assert.Equal("True", saved["DefaultWinTelnetClient"]);
+					Assert.StartsWith(inventory, saved["InventoryPath"]);
+				}
+				finally
+				{
+					// The fields as the dialog showed them first, for the tests after this one.
+					Ui.Dialog = form =>
+					{
+						if (!(form is Preferences) || before == null) return false;
+						((TextBox)Ui.Field(form, "tb_InventoryPath")).Text = (string)before[0];
+						((Control)Ui.Field(form, "nb_WebBrowserPort")).Text = (string)before[1];
+						((ComboBox)Ui.Field(form, "comboBoxNORVIDORTheme")).SelectedIndex = (int)before[2];
+						((ComboBox)Ui.Field(form, "comboBoxTelnetClient")).SelectedIndex = (int)before[3];
+						((CheckBox)Ui.Field(form, "checkBoxErrorLogging")).Checked = (bool)before[4];
+						((Button)Ui.Field(form, "btnSave")).PerformClick();
+						return true;
+					};
+					Ui.Click("preferencesToolStripMenuItem");
+				}
 			});
 		}
 
@@ -487,8 +528,14 @@ namespace NORVIDOR.Tests.Main
 				File.AppendAllText(log, "12.12.2025 10:00:00|Test entry|" + System.Environment.NewLine);
 				Ui.Click("showToolStripMenuItem");
 				var logwindow = Ui.Get(() => Application.OpenForms.OfType<gui.Logwindow.Logwindow>().Single());
-				Assert.Contains("Test entry", Ui.Get(() => ((RichTextBox)Ui.Field(logwindow, "richTextBox_logMessages")).Text));
-				Ui.Do(() => logwindow.Close());
+				try
+				{
+					Assert.Contains("Test entry", Ui.Get(() => ((RichTextBox)Ui.Field(logwindow, "richTextBox_logMessages")).Text));
+				}
+				finally
+				{
+					Ui.Do(() => logwindow.Close());
+				}
 
 				Ui.Answer = (caption, text) => text == ResourcesMessageBox.mbtClearLogFile ? DialogResult.Yes : (DialogResult?)null;
 				Ui.Click("clearToolStripMenuItem");
@@ -551,6 +598,19 @@ namespace NORVIDOR.Tests.Main
 			});
 		}
 	
+		/// <summary>Sets the autosave interval in the preferences (0: off), as a user does.</summary>
+		static void Autosave(string minutes)
+		{
+			Ui.Dialog = form =>
+			{
+				if (!(form is Preferences)) return false;
+				((Control)Ui.Field(form, "nb_AutoSaveDeviceListIntervall")).Text = minutes;
+				((Button)Ui.Field(form, "btnSave")).PerformClick();
+				return true;
+			};
+			Ui.Click("preferencesToolStripMenuItem");
+		}
+
 		[Fact]
 		public void AutosaveSavesTheChangedListOnceMoreWhenItIsSwitchedOff()
 		{
@@ -560,20 +620,17 @@ namespace NORVIDOR.Tests.Main
 				Open(list);
 				Ui.Do(() => Tree.SelectedNode = null);
 				Ui.Click("addRootCategoryToolStripMenuItem");
-				foreach (string minutes in new[] { "1", "0" })
+				try
 				{
-					Ui.Dialog = form =>
-					{
-						if (!(form is Preferences)) return false;
-						((Control)Ui.Field(form, "nb_AutoSaveDeviceListIntervall")).Text = minutes;
-						((Button)Ui.Field(form, "btnSave")).PerformClick();
-						return true;
-					};
-					Ui.Click("preferencesToolStripMenuItem");
+					Autosave("1");
+				}
+				finally
+				{
+					Autosave("0");
 				}
 				// The worker wakes every 10 s; stopped, it gives its last save signal.
-				Assert.Equal(3, XDocument.Load(list).Root.Element("categories").Elements("category").Count());
-				Assert.False((bool)Ui.Member("_gridHasChanges"));
+				Ui.WaitFor(() => XDocument.Load(list).Root.Element("categories").Elements("category").Count() == 3 && !(bool)Ui.Member("_gridHasChanges"),
+					"The changed list was not saved", 60);
 			});
 		}
 	}

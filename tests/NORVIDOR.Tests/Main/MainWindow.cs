@@ -88,6 +88,8 @@ namespace NORVIDOR.Tests.Main
 		{
 			try { ((Action)AppDomain.CurrentDomain.GetData("job"))(); }
 			catch (Exception ex) { AppDomain.CurrentDomain.SetData("error", ex.ToString()); }
+			// A job's answers that were not taken (it failed before) don't answer the next job's windows.
+			finally { Reset(); }
 		}
 
 		internal static void Start()

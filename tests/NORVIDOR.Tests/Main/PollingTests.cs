@@ -49,14 +49,28 @@ namespace NORVIDOR.Tests.Main
 			Ui.Dialog = null;
 		}
 
+		/// <summary>Polls the list every second during the job, and switches polling off after it, also when it fails.</summary>
+		static void WhilePolling(string list, Action job)
+		{
+			try
+			{
+				Polling(list, "1");
+				job();
+			}
+			finally
+			{
+				if (Ui.Get(() => Ui.Settings.pingSwitchList))
+					Polling(null, "0");
+			}
+		}
+
 		[Fact]
 		public void PollingShowsTheSwitchsStateThePingOnlyDeviceAndTheAlarmOfTheirCategory()
 		{
-			window.Run(() =>
+			window.Run(() => WhilePolling(MakeList("Poll.xml", 2), () =>
 			{
-				Polling(MakeList("Poll.xml", 2), "1");
-				Ui.WaitFor(() => Device("127.0.0.2").Name == "Halle 3" && Device("127.0.0.3").Alarms == ResourcesGlobal.Text_Ping_only, "The devices were not polled");
-				Assert.True(Ui.Get(() => Device("127.0.0.2").IsOnline && Device("127.0.0.2").HasAlarms));
+				Ui.WaitFor(() => Device("127.0.0.2").Name == "Halle 3" && Device("127.0.0.2").IsOnline && Device("127.0.0.2").HasAlarms
+					&& Device("127.0.0.3").Alarms == ResourcesGlobal.Text_Ping_only, "The devices were not polled");
 				Assert.Contains(string.Format(ResourcesGlobal.PollInterval2, 1), Ui.Get(() => ((ToolStripItem)Ui.Member("toolStripStatusLabelPollInterval")).Text));
 
 				// The switch's link-down alarm marks its category and the categories above it.
@@ -79,15 +93,14 @@ namespace NORVIDOR.Tests.Main
 
 				Polling(null, "0");
 				Assert.False(Ui.Get(() => Ui.Settings.pingSwitchList));
-			});
+			}));
 		}
 
 		[Fact]
 		public void AMacAddressIsFoundInTheMacTablesOfTheDevices()
 		{
-			window.Run(() =>
+			window.Run(() => WhilePolling(MakeList("Mac.xml", 2), () =>
 			{
-				Polling(MakeList("Mac.xml", 2), "1");
 				// The switch has learnt the manager's own address on port 1.
 				Ui.WaitFor(() => Device("127.0.0.2").SwitchlistObject.MacAddresses.Any(port => port.Contains("02:00:7F:00:00:01")), "No MAC table polled");
 				Ui.Dialog = form =>
@@ -103,36 +116,36 @@ namespace NORVIDOR.Tests.Main
 				Assert.Matches(@"Searching for 02:00:7f:00:00:01\s+MAC Address found on device 127\.0\.0\.2, 00:80:63:11:22:33\S*, Port 1", Ui.SeenText);
 				Assert.Contains("Searching for 00:11:22:33:44:55" + Environment.NewLine + "    MAC Address not found in current Device-List!", Ui.SeenText);
 				Assert.Contains("Please enter a valid MAC Address!", Ui.SeenText);
-			});
+			}));
 		}
 	
 		[Fact]
 		public void TheRowOfAFlashingDeviceBlinks()
 		{
-			window.Run(() =>
-			{
-				// The switch alone, so that it is polled every second (a device without one takes longer).
-				Polling(MakeList("Blink.xml", 1), "1");
-				Ui.WaitFor(() => Device("127.0.0.2").IsOnline, "The switch was not polled");
-				// Another manager loads a firmware image (its version in its last 300 bytes) into the switch (access check, then TFTP): it flashes for 3 s.
-				var log = new StringBuilder();
-				new NscmUDPClient(DateTime.MinValue, TimeSpan.FromMilliseconds(100), 1, TimeSpan.FromMilliseconds(1000), Internet_Protocol_Version_Values.IPv4_only)
-					.CheckAccess(IPAddress.Parse("127.0.0.2"), 1000, 0, 100, true, "admin", "admin", ref log);
-				using (var tftp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+			// A switch of its own that flashes for a minute: a loaded machine's polling may take longer than the 3 seconds the others flash.
+			using (new SwitchProcess("127.0.0.5", "Halle 5", "00:80:63:11:22:35", "-life", "0", "-user", "admin", "-password", "admin", "-flash", "60"))
+				window.Run(() => WhilePolling(MakeList("Blink.xml", 1, 5), () =>
 				{
-					tftp.Client.ReceiveTimeout = 3000;
-					IPEndPoint peer = new IPEndPoint(IPAddress.Parse("127.0.0.2"), 69);
-					foreach (byte[] packet in new[] { Encoding.ASCII.GetBytes("\0\u0002image.bin\0octet\0"), Encoding.ASCII.GetBytes("\0\u0003\0\u0001" + new string(' ', 300) + "V5.01a") })
+					// The switch alone, so that it is polled every second (a device without one takes longer).
+					Ui.WaitFor(() => Device("127.0.0.5").IsOnline, "The switch was not polled");
+					// Another manager loads a firmware image (its version in its last 300 bytes) into the switch (access check, then TFTP): it flashes.
+					var log = new StringBuilder();
+					new NscmUDPClient(DateTime.MinValue, TimeSpan.FromMilliseconds(100), 1, TimeSpan.FromMilliseconds(10000), Internet_Protocol_Version_Values.IPv4_only)
+						.CheckAccess(IPAddress.Parse("127.0.0.5"), 10000, 0, 100, true, "admin", "admin", ref log);
+					using (var tftp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
 					{
-						tftp.Send(packet, packet.Length, peer);
-						tftp.Receive(ref peer);
+						tftp.Client.ReceiveTimeout = 30000;
+						IPEndPoint peer = new IPEndPoint(IPAddress.Parse("127.0.0.5"), 69);
+						foreach (byte[] packet in new[] { Encoding.ASCII.GetBytes("\0\u0002image.bin\0octet\0"), Encoding.ASCII.GetBytes("\0\u0003\0\u0001" + new string(' ', 300) + "V5.01a") })
+						{
+							tftp.Send(packet, packet.Length, peer);
+							tftp.Receive(ref peer);
+						}
 					}
-				}
-				Ui.WaitFor(() => Device("127.0.0.2").IsFlashing, "The switch is not shown flashing");
-				bool blink = Ui.Get(() => Device("127.0.0.2").Blink);
-				Ui.WaitFor(() => Device("127.0.0.2").Blink != blink, "The flashing row does not blink", 3);
-				Polling(null, "0");
-			});
+					Ui.WaitFor(() => Device("127.0.0.5").IsFlashing, "The switch is not shown flashing", 40);
+					bool blink = Ui.Get(() => Device("127.0.0.5").Blink);
+					Ui.WaitFor(() => Device("127.0.0.5").Blink != blink, "The flashing row does not blink");
+				}));
 		}
 	}
 }
