@@ -85,14 +85,19 @@ namespace NORVIDOR.Tests.ClientServer
 			{
 				Discovery.SetAutomaticDiscoveryState(new RequestSetAutomaticDiscoveryStateMessage { EnableAutomaticDiscovery = true });
 				Discovery.SetLogMessagesListeningState(true);
-				viewModel.CheckAllListeners();
-				Assert.True(viewModel.AutodiscoveryEnabled && viewModel.LogMessagesListeningEnabled);
-				Assert.True(State.AutodiscoveryEnabled && State.LogMessagesListeningEnabled);
-				Assert.True(changed.WaitFor(m => m.IsAutodiscoveryEnabled, 0));
-
-				Discovery.SetAutomaticDiscoveryState(new RequestSetAutomaticDiscoveryStateMessage { EnableAutomaticDiscovery = false });
-				Discovery.SetLogMessagesListeningState(false);
-				viewModel.CheckAllListeners();
+				try
+				{
+					viewModel.CheckAllListeners();
+					Assert.True(viewModel.AutodiscoveryEnabled && viewModel.LogMessagesListeningEnabled);
+					Assert.True(State.AutodiscoveryEnabled && State.LogMessagesListeningEnabled);
+					Assert.True(changed.WaitFor(m => m.IsAutodiscoveryEnabled, 0));
+				}
+				finally
+				{
+					Discovery.SetAutomaticDiscoveryState(new RequestSetAutomaticDiscoveryStateMessage { EnableAutomaticDiscovery = false });
+					Discovery.SetLogMessagesListeningState(false);
+					viewModel.CheckAllListeners();
+				}
 				Assert.False(viewModel.AutodiscoveryEnabled || viewModel.LogMessagesListeningEnabled);
 				Assert.False(State.AutodiscoveryEnabled || State.LogMessagesListeningEnabled);
 			}

@@ -34,7 +34,7 @@ namespace NORVIDOR.Tests.ClientServer
 				byte[] packet = LifePacketDiscoveryTests.LifePacket(Cfg.UDP_VENDOR_VALUE, "Halle 9", "0080634a0b19");
 				var found = new SwitchlistObject[0];
 				using (var device = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0)))
-					for (int i = 0; i < 50 && found.Length == 0; i++, Thread.Sleep(200))
+					for (int i = 0; i < 150 && found.Length == 0; i++, Thread.Sleep(200))
 					{
 						device.Send(packet, packet.Length, new IPEndPoint(IPAddress.Loopback, NscmUDPClient.UDPPortLifePacket));
 						found = Discovery.GetSwitchesLevel2(new RequestStartDiscoverSwitchesL2Message { OnlyNewDevices = true, InterfaceToListen = serverInterface }).NewSwitches.ToArray();

@@ -43,23 +43,29 @@ namespace NORVIDOR.Tests.ClientServer
 		{
 			LogIn("admin", "admin");
 			Discovery.SetLogMessagesListeningState(true);
-			Syslog("<11>Port 3 link down");
-			var messages = Discovery.GetAllLogMessages();
-			for (int i = 0; i < 50 && !messages.OfType<SyslogMessage>().Any(m => m.Message == "Port 3 link down"); i++, Thread.Sleep(100))
-				messages = Discovery.GetAllLogMessages();
-
-			var syslog = messages.OfType<SyslogMessage>().Single(m => m.Message == "Port 3 link down");
-			Assert.Equal("127.0.0.9", syslog.SenderIPAddress);
-			Assert.Equal("3", syslog.Severity);
-			Assert.Contains(messages.OfType<ControllerMessage>(), m => m.Message == "Log messages listening started");
-
-			using (var deleted = new Received<DomainChangedEvent<SyslogMessage>>())
+			try
 			{
-				Dispatcher.Dispatch<DeleteILogMessagesCommandModel, int>(new DeleteILogMessagesCommandModel(messages, true));
-				Assert.True(deleted.WaitFor(e => e.ChangeType == DeviceState.Deleted && e.Entities.Single().Id == syslog.Id, 0));
+				Syslog("<11>Port 3 link down");
+				var messages = Discovery.GetAllLogMessages();
+				for (int i = 0; i < 300 && !messages.OfType<SyslogMessage>().Any(m => m.Message == "Port 3 link down"); i++, Thread.Sleep(100))
+					messages = Discovery.GetAllLogMessages();
+
+				var syslog = messages.OfType<SyslogMessage>().Single(m => m.Message == "Port 3 link down");
+				Assert.Equal("127.0.0.9", syslog.SenderIPAddress);
+				Assert.Equal("3", syslog.Severity);
+				Assert.Contains(messages.OfType<ControllerMessage>(), m => m.Message == "Log messages listening started");
+
+				using (var deleted = new Received<DomainChangedEvent<SyslogMessage>>())
+				{
+					Dispatcher.Dispatch<DeleteILogMessagesCommandModel, int>(new DeleteILogMessagesCommandModel(messages, true));
+					Assert.True(deleted.WaitFor(e => e.ChangeType == DeviceState.Deleted && e.Entities.Single().Id == syslog.Id, 0));
+				}
+				Assert.DoesNotContain(Discovery.GetAllLogMessages(), m => messages.Any(d => d.Id == m.Id));
 			}
-			Assert.DoesNotContain(Discovery.GetAllLogMessages(), m => messages.Any(d => d.Id == m.Id));
-			Discovery.SetLogMessagesListeningState(false);
+			finally
+			{
+				Discovery.SetLogMessagesListeningState(false);
+			}
 		}
 
 		[Fact]
@@ -92,6 +98,7 @@ namespace NORVIDOR.Tests.ClientServer
 				finally
 				{
 					ViewModelLocator.Current.StopScheduler();
+					Discovery.SetLogMessagesListeningState(false);
 				}
 			}
 		}

@@ -87,9 +87,15 @@ namespace NORVIDOR.Tests.ClientServer
 			}
 			finally
 			{
-				LogIn("admin", "admin");
-				State.GeneralSettings.ClientUserSessionTimeout = timeout;
-				((ApplicationStateManager)StateManager).SaveSettings();
+				// The save passes only while the new login is not yet idle for the one second set above, which a busy machine
+				// may miss: login and save go again until the server has its timeout back (the class's other tests need it).
+				for (DateTime end = DateTime.Now.AddSeconds(30); ; )
+				{
+					LogIn("admin", "admin");
+					State.GeneralSettings.ClientUserSessionTimeout = timeout;
+					if (((ApplicationStateManager)StateManager).SaveSettings() || DateTime.Now > end)
+						break;
+				}
 			}
 		}
 	}

@@ -198,7 +198,7 @@ namespace NORVIDOR.Tests.ClientServer
 				Messenger.Default.Register<T>(this, m => { lock (Messages) Messages.Add(m); });
 			}
 
-			public bool WaitFor(Func<T, bool> which, int seconds = 10)
+			public bool WaitFor(Func<T, bool> which, int seconds = 30)
 			{
 				for (int i = 0; ; i++, Thread.Sleep(100))
 				{

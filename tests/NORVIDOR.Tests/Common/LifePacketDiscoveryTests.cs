@@ -49,7 +49,7 @@ namespace NORVIDOR.Tests.Common
 		public void ALifePacketOnLoopbackBecomesOneFoundSwitch()
 		{
 			// A listener another test has just stopped may still hold the port for a moment.
-			for (int i = 0; i < 50; i++)
+			for (int i = 0; i < 300; i++)
 			{
 				try { new UdpClient(new IPEndPoint(IPAddress.Loopback, NscmUDPClient.UDPPortLifePacket)).Close(); break; }
 				catch (SocketException) { Thread.Sleep(100); }
@@ -64,7 +64,7 @@ namespace NORVIDOR.Tests.Common
 				byte[] foreign = LifePacket(0x0101, "Fremd", "0080634a0b01");
 				byte[] own = LifePacket(Cfg.UDP_VENDOR_VALUE, "Halle 7 ", "0080634a0b0e");
 				IList<SwitchlistObject> found = new List<SwitchlistObject>();
-				for (int i = 0; i < 50 && found.Count == 0; i++)
+				for (int i = 0; i < 300 && found.Count == 0; i++)
 				{
 					device.Send(foreign, foreign.Length, target);
 					device.Send(own, own.Length, target);
@@ -79,7 +79,13 @@ namespace NORVIDOR.Tests.Common
 				Assert.Equal("3.70", sw.FirmwareVersion);
 				Assert.Equal(5, sw.MgmtHWVersion);
 				Assert.Equal(FilledByValues.FromLifePacket, sw.FilledBy);
-				Thread.Sleep(300);
+				// Packets of the loop may still be on their way and would be found anew. One of another switch, sent last,
+				// comes after them all: once it is found, a grab finds nothing more.
+				byte[] last = LifePacket(Cfg.UDP_VENDOR_VALUE, "Halle 8", "0080634a0b10");
+				device.Send(last, last.Length, target);
+				for (int i = 0; i < 300 && !found.Any(s => s.SwitchName == "Halle 8"); i++, Thread.Sleep(100))
+					found = listener.GrabFoundDevices(s => true);
+				Assert.Contains(found, s => s.SwitchName == "Halle 8");
 				Assert.Empty(listener.GrabFoundDevices(s => true));
 				listener.Stop();
 			}

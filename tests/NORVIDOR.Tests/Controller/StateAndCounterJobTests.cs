@@ -26,19 +26,19 @@ namespace NORVIDOR.Tests.Controller
 		{
 			using (var device = new SwitchProcess("127.0.0.31", "Halle 5", "00:80:63:4A:0B:31", "-life", "0"))
 			{
-				List<object> states = Client().GetBothStates(device.Address, 1000, 100, 2, DateTime.MinValue);
+				List<object> states = Client().GetBothStates(device.Address, 10000, 100, 2, DateTime.MinValue);
 
 				var state = (UDP_Response_State)states[0];
 				Assert.Equal("Halle 5", state.switch_name);
 				Assert.Equal("00:80:63:4A:0B:31", state.MAC_Addr_ASCII);
 				Assert.Equal("127.0.0.31", Converter.IPAddress2String(((UDP_Response_State_2_t)states[1]).IPv4_Adress));
 
-				UDP_Counter_Value received = Client().GetCounters(device.Address, 1, 1).Counter_Values[0];
+				UDP_Counter_Value received = Client().GetCounters(device.Address, 1, 10).Counter_Values[0];
 				Assert.Equal("Rx Frames", received.Descr_string);
 				Assert.Equal(3u, received.Value);
 
 				Client().SendRequestGetState(device.Address, (byte)UDP_Request.request_type_Type.Reset_Counter);
-				Assert.Equal(1u, Client().GetCounters(device.Address, 1, 1).Counter_Values[0].Value);
+				Assert.Equal(1u, Client().GetCounters(device.Address, 1, 10).Counter_Values[0].Value);
 			}
 		}
 

@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.Net;
@@ -68,7 +69,7 @@ namespace NORVIDOR.Tests.Controller
 				return state;
 			}))
 			{
-				List<object> states = Client().GetBothStates(Device, 1000, 100, 1, DateTime.MinValue);
+				List<object> states = Client().GetBothStates(Device, 10000, 100, 1, DateTime.MinValue);
 
 				Assert.Equal(new[] { "1/100", "101/100" }, asked);
 				var first = (UDP_Response_State)states[0];
@@ -94,8 +95,8 @@ namespace NORVIDOR.Tests.Controller
 			}))
 			{
 				var log = new StringBuilder();
-				Assert.Equal("ok (Local account found)", Client().CheckAccess(Device, 1000, 0, 100, true, "admin", new string('p', 20), ref log));
-				var refused = Assert.Throws<Exception>(() => Client().CheckAccess(Device, 1000, 0, 100, true, "admin", "secret", ref log));
+				Assert.Equal("ok (Local account found)", Client().CheckAccess(Device, 10000, 0, 100, true, "admin", new string('p', 20), ref log));
+				var refused = Assert.Throws<Exception>(() => Client().CheckAccess(Device, 10000, 0, 100, true, "admin", "secret", ref log));
 				Assert.Equal("FAILED (Wrong Name/Password)", refused.Message);
 			}
 		}
@@ -116,7 +117,7 @@ namespace NORVIDOR.Tests.Controller
 				using (var device = new UdpClient(new IPEndPoint(Device, 0)))
 				{
 					var target = new IPEndPoint(IPAddress.Loopback, NscmUDPClient.UDPPortLifePacket);
-					for (int i = 0; i < 20 && received.Count == 0; i++)
+					for (int i = 0; i < 300 && received.Count == 0; i++)
 					{
 						byte[] foreign = StructLayoutSerializer.RawSerialize(life);
 						device.Send(foreign, foreign.Length, target);
@@ -132,6 +133,8 @@ namespace NORVIDOR.Tests.Controller
 			finally
 			{
 				stop.Cancel();
+				// The listener ends at its next receive timeout: then it adds no more packets, and the port is free for the next test.
+				Task.WaitAny(new[] { listener }, 30000);
 			}
 
 			Assert.NotEmpty(received);

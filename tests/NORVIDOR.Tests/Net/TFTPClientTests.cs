@@ -30,12 +30,14 @@ namespace NORVIDOR.Tests.Net
 			var listener = new UdpClient(new IPEndPoint(Device, 69));
 			return Task.Run(() =>
 			{
-				using (listener)
 				using (var transfer = new UdpClient(new IPEndPoint(Device, 0)))
 				{
 					listener.Client.ReceiveTimeout = transfer.Client.ReceiveTimeout = 10000;
 					IPEndPoint client = null;
-					byte[] request = listener.Receive(ref client);
+					byte[] request;
+					// Port 69 goes back once the request is in, not after the session: a failed test does not keep it from the next one.
+					using (listener)
+						request = listener.Receive(ref client);
 					string[] text = Encoding.ASCII.GetString(request, 2, request.Length - 2).Split('\0');
 					session(transfer, client);
 					return request[1] + "|" + text[0] + "|" + text[1];

@@ -89,10 +89,16 @@ namespace NORVIDOR.Tests.Start
 		{
 			var output = new StringBuilder();
 			using (Process p = Start(Install(), output, "-h"))
-			{
-				Answer(output, t => t == "Info", "The usage box");
-				Assert.True(p.WaitForExit(30000), "The program went on after the usage box. Output: " + output);
-			}
+				try
+				{
+					Answer(output, t => t == "Info", "The usage box");
+					Assert.True(p.WaitForExit(30000), "The program went on after the usage box. Output: " + output);
+				}
+				finally
+				{
+					if (!p.HasExited)
+						p.Kill();
+				}
 		}
 
 		/// <summary>Top-level windows of the X display, by title; closed through WM_DELETE_WINDOW.</summary>
