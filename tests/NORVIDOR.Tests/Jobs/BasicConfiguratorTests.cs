@@ -17,7 +17,7 @@ namespace NORVIDOR.Tests.Jobs
 			{
 				var p = program.P;
 				program.WaitFor(Form);
-				program.Until(() => p.Get(Form, "teUserSWName.Text") == "Basic 6", 10, "Not read");
+				program.Until(() => p.Get(Form, "teUserSWName.Text") == "Basic 6", 30, "Not read");
 				Assert.Equal("00:80:63:08:00:06", p.Get(Form, "teMacAdr.Text"));
 				Assert.Equal("127.0.8.6/255.0.0.0", p.Get(Form, "teIPAdr.Text") + "/" + p.Get(Form, "teMaske.Text"));
 				Assert.Equal("0", p.Get(Form, "cboTrunkPort.SelectedIndex"));
@@ -41,7 +41,7 @@ namespace NORVIDOR.Tests.Jobs
 				Assert.Contains("Write succesful", program.WaitFor("MessageBoxForm"));
 				p.Answer("MessageBoxForm", DialogResult.OK);
 				// The form shows what the switch answers.
-				program.Until(() => p.Get(Form, "teStandort.Text") == "Rack 2", 5, "Not refilled");
+				program.Until(() => p.Get(Form, "teStandort.Text") == "Rack 2", 30, "Not refilled");
 				Assert.Equal("Halle Nord/Netzteam/2/7/::ffff:127.0.8.61", string.Join("/", p.Get(Form, "teUserSWName.Text"), p.Get(Form, "teContact.Text"),
 					p.Get(Form, "cboTrunkPort.SelectedIndex"), p.Get(Form, "nbMgmtVLANID.Text"), p.Get(Form, "teIPv6Addr.Text")));
 

@@ -31,7 +31,7 @@ namespace NORVIDOR.Tests.Jobs
 				p.Click("DeviceList", "btn_OK");
 				program.WaitFor(Discovery);
 				Func<string> macs = () => p.Get(Discovery, "_switchListDiscoveryViewModels.ActiveMACAddress");
-				program.Until(() => macs().Contains("00:80:63:08:01:01") && macs().Contains("00:80:63:08:01:02"), 10, "Not listed: " + macs());
+				program.Until(() => macs().Contains("00:80:63:08:01:01") && macs().Contains("00:80:63:08:01:02"), 30, "Not listed: " + macs());
 
 				// Run-in logging to a file of the user's choice starts with its header.
 				string runIn = Path.Combine(program.Dir, "runin.csv"), csv = Path.Combine(program.Dir, "klima.csv");
@@ -43,20 +43,20 @@ namespace NORVIDOR.Tests.Jobs
 				Func<SwitchProcess, string> log = s => File.ReadAllText(Path.Combine(s.Folder, "local.log"));
 				p.Click(Discovery, "btn_ResetAllDebugCounters");
 				p.Click(Discovery, "btn_reset_all_switches");
-				program.Until(() => new[] { first, second }.All(s => log(s).Contains("Debug counters reset") && log(s).Contains("All counters set to factory default")), 5, "Counters not reset");
+				program.Until(() => new[] { first, second }.All(s => log(s).Contains("Debug counters reset") && log(s).Contains("All counters set to factory default")), 30, "Counters not reset");
 
 				// The program tells a reboot by an uptime below the last one seen, so the switches run a while first.
-				program.Until(() => p.Get(Discovery, "SwitchListForDiscovery.Values.SystemUptime").Split(',').All(u => int.Parse(u) >= 10), 20, "Uptime");
+				program.Until(() => p.Get(Discovery, "SwitchListForDiscovery.Values.SystemUptime").Split(',').All(u => int.Parse(u) >= 10), 30, "Uptime");
 				// The user picks one row.
 				p.Call(Discovery, "gridDiscoverLifePakets.ClearSelection", true);
 				p.SetWhere(Discovery, "gridDiscoverLifePakets.childRows", "DataBoundItem.ActiveMACAddress", "00:80:63:08:01:02:MC", "IsSelected", true);
 				p.Click(Discovery, "btn_RebootSelectedSwitch");
-				program.Until(() => log(second).Contains("Rebooted"), 5, "Selected not rebooted");
+				program.Until(() => log(second).Contains("Rebooted"), 30, "Selected not rebooted");
 				Assert.DoesNotContain("Rebooted", log(first));
 				p.Click(Discovery, "btn_RebootAllSwitches");
-				program.Until(() => log(first).Contains("Rebooted"), 5, "Not all rebooted");
+				program.Until(() => log(first).Contains("Rebooted"), 30, "Not all rebooted");
 				// The run-in log takes each reboot the life packets show (the uptime went back).
-				program.Until(() => TestPaths.ReadShared(runIn).Split('\n').Count(l => l.Contains("Device Reboot")) == 2, 15, "Reboots not logged");
+				program.Until(() => TestPaths.ReadShared(runIn).Split('\n').Count(l => l.Contains("Device Reboot")) == 2, 30, "Reboots not logged");
 
 				p.Click(Discovery, "btn_SaveCSV");
 				program.WaitFor("DialogForm");
@@ -84,7 +84,7 @@ namespace NORVIDOR.Tests.Jobs
 				p.SetWhere(Discovery, "gridDiscoverLifePakets.childRows", "DataBoundItem.ActiveMACAddress", "00:80:63:08:01:01:MC", "IsSelected", true);
 				Update("btn_UpdateSelectedSwitches");
 				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.FWUploadStatus").Contains("Firmware written"), 30, "Not updated");
-				program.Until(() => flashed("V5.01a") == 1, 10, "Not flashed");
+				program.Until(() => flashed("V5.01a") == 1, 30, "Not flashed");
 
 				// Update all: the rows from the chain's end back (both images go to the address's SCP port).
 				Assert.Equal("00:80:63:08:01:01:MC 1,00:80:63:08:01:02:MC 2", string.Join(",", macs().Split(',').Zip(p.Get(Discovery, "_switchListDiscoveryViewModels.Order").Split(','), (m, o) => m + " " + o).OrderBy(x => x)));

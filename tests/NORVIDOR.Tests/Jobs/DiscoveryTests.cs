@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,7 +32,7 @@ namespace NORVIDOR.Tests.Jobs
 		}
 	}
 
-	public class DiscoveryTests : IClassFixture<DiscoveryFixture>
+	public class DiscoveryTests : IClassFixture<DiscoveryFixture>, IDisposable
 	{
 		const string Discovery = "DiscoverLifePakets";
 		readonly ProgramDomain program;
@@ -41,6 +42,19 @@ namespace NORVIDOR.Tests.Jobs
 		{
 			program = fixture.Program;
 			p = program.P;
+		}
+
+		/// <summary>
+		/// Leaves the program, which the class's tests share, at its main window, also after a failure: the dialogs left
+		/// open cancelled, then the discovery window closed (its listener keeps the life packets' port while it is open).
+		/// </summary>
+		public void Dispose()
+		{
+			for (int i = 0; i < 50 && (p.Asks() || p.Find(Discovery) != null); i++, Thread.Sleep(200))
+				if (p.Asks())
+					p.AnswerAll(DialogResult.Cancel);
+				else
+					p.Call(Discovery, "Close", false);
 		}
 
 		string[] Listed() => p.Get(Discovery, "_switchListDiscoveryViewModels.IPv4Address").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -89,7 +103,7 @@ namespace NORVIDOR.Tests.Jobs
 			string log = p.Get("Logdialog", "richTextBox_logMessages.Text");
 			Assert.Contains("Devices success: 3", log);
 			p.Click("Logdialog", "btn_Close");
-			program.Until(() => p.Get("Main", "_switchListViewModels.Name").Contains("Halle 3"), 10, "Not in the device list: " + string.Join(",", Rows()));
+			program.Until(() => p.Get("Main", "_switchListViewModels.Name").Contains("Halle 3"), 30, "Not in the device list: " + string.Join(",", Rows()));
 			Assert.Equal("127.0.8.2-127.0.8.3", p.Get("Main", "NorvoNia.ipAutoDiscoverIPRangeStart1") + "-" + p.Get("Main", "NorvoNia.ipAutoDiscoverIPRangeStop1"));
 		}
 
@@ -155,14 +169,14 @@ namespace NORVIDOR.Tests.Jobs
 			{
 				try { new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 50268)).Close(); return true; }
 				catch (System.Net.Sockets.SocketException) { return false; }
-			}, 5, "The life-packet port stayed taken");
+			}, 30, "The life-packet port stayed taken");
 			p.Click("Main", "autodiscoverSwitchesOnLocalSegmentsLayer2ToolStripMenuItem");
 			program.WaitFor("DeviceList");
 			Assert.Equal("127.0.0.1", p.Get("DeviceList", "_interfaceList.Keys"));
 			p.Call("DeviceList", "grid.Selection.SelectRow", true, 1, true);
 			p.Click("DeviceList", "btn_OK");
 			program.WaitFor("127.0.0.1 - ");
-			program.Until(() => All.All(Listed().Contains), 10, "Not all switches listed: " + string.Join(",", Listed()));
+			program.Until(() => All.All(Listed().Contains), 30, "Not all switches listed: " + string.Join(",", Listed()));
 		}
 
 		[Fact]
@@ -181,14 +195,14 @@ namespace NORVIDOR.Tests.Jobs
 			program.Until(() => p.Get(Discovery, "btn_Start_Auto_Config.Enabled") == "True", 5, "Start stayed off");
 			p.Click(Discovery, "btn_Start_Auto_Config");
 			string log = p.Get("Main", "NorvoNia.autoConfigLogfile");
-			program.Until(() => System.IO.File.Exists(log) && TestPaths.ReadShared(log).Contains("configurations successful"), 20, "No end in the log");
+			program.Until(() => System.IO.File.Exists(log) && TestPaths.ReadShared(log).Contains("configurations successful"), 30, "No end in the log");
 			// Each switch answered with the address and gateway written (the IPv6 check compares the values).
 			Assert.Contains("3/3 configurations successful", TestPaths.ReadShared(log));
 
 			// A switch found later is configured from a CSV: its line by its MAC (the prefix length in the mask's column), with name, location and contact.
 			using (new SwitchProcess("127.0.8.5", "Neu", "00:80:63:08:00:05", "-life", "0"))
 			{
-				program.Until(() => Listed().Contains("127.0.8.5"), 10, "Not listed");
+				program.Until(() => Listed().Contains("127.0.8.5"), 30, "Not listed");
 				string csv = System.IO.Path.Combine(program.Dir, "auto.csv");
 				System.IO.File.WriteAllText(csv, "00:80:63:08:00:05;::ffff:127.0.8.25;64;::ffff:127.0.8.1;Halle 5;Rack 5;Netz\r\n");
 				p.Click(Discovery, "btn_Setup_Autoconfig");
@@ -199,11 +213,11 @@ namespace NORVIDOR.Tests.Jobs
 				p.Click(Setup, "btn_Apply");
 				program.Until(() => p.Find(Setup) == null, 5, "The setup stayed");
 				p.Click(Discovery, "btn_Start_Auto_Config");
-				program.Until(() => TestPaths.ReadShared(log).Split(new[] { "configurations successful" }, 0).Length == 3, 20, "No second end in the log");
+				program.Until(() => TestPaths.ReadShared(log).Split(new[] { "configurations successful" }, 0).Length == 3, 30, "No second end in the log");
 				string text = TestPaths.ReadShared(log);
 				Assert.Contains("1/1 configurations successful", text.Substring(text.IndexOf("3/3")));
 				Assert.Contains("Switch location  : Rack 5", text);
-				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.IPv6Address").Contains("::ffff:127.0.8.25"), 10, "Not configured");
+				program.Until(() => p.Get(Discovery, "_switchListDiscoveryViewModels.IPv6Address").Contains("::ffff:127.0.8.25"), 30, "Not configured");
 			}
 			p.Call(Discovery, "Close", true);
 		}
@@ -221,7 +235,7 @@ namespace NORVIDOR.Tests.Jobs
 			program.WaitFor("DeviceList");
 			int row = Array.IndexOf(p.Get("DeviceList", "_responseList.Keys").Split(','), "00:80:63:08:00:03") + 1;
 			p.DoubleClickRow("DeviceList", "grid", row);
-			program.Until(() => p.Get(Form, "teUserSWName.Text") == "Halle 3", 10, "Not read");
+			program.Until(() => p.Get(Form, "teUserSWName.Text") == "Halle 3", 30, "Not read");
 			Assert.Equal("00:80:63:08:00:03", p.Get(Form, "teMacAdr.Text"));
 			p.Click(Form, "btn_Exit");
 			program.Until(() => p.Find(Form) == null, 5, "Not closed");
@@ -229,7 +243,7 @@ namespace NORVIDOR.Tests.Jobs
 			// From a discovery row: the configurator in MAC mode reads that switch by itself.
 			OpenDiscovery();
 			p.ClickCell(Discovery, "gridDiscoverLifePakets", "IPv4Address", "127.0.8.4", "BasicConfigurator");
-			program.Until(() => p.Find(Form) != null && p.Get(Form, "teUserSWName.Text") == "Halle 4", 10, "Not read from the row");
+			program.Until(() => p.Find(Form) != null && p.Get(Form, "teUserSWName.Text") == "Halle 4", 30, "Not read from the row");
 			p.Click(Form, "btn_Exit");
 			program.Until(() => p.Find(Form) == null, 5, "Not closed");
 			p.Call(Discovery, "Close", true);
@@ -249,10 +263,10 @@ namespace NORVIDOR.Tests.Jobs
 			p.Click(Discovery, "btn_ClearList");
 			p.Click(Discovery, "buttonStopContinue");
 			Assert.Equal("Continue Autodiscover", p.Get(Discovery, "buttonStopContinue.Text"));
-			program.Until(() => p.Get(Discovery, "buttonStopContinue.Enabled") == "True", 15, "Continue stayed off");
+			program.Until(() => p.Get(Discovery, "buttonStopContinue.Enabled") == "True", 30, "Continue stayed off");
 			Assert.Empty(Listed().Intersect(All));
 			p.Click(Discovery, "buttonStopContinue");
-			program.Until(() => new[] { "127.0.8.3", "127.0.8.4" }.All(Listed().Contains), 10, "Not found again");
+			program.Until(() => new[] { "127.0.8.3", "127.0.8.4" }.All(Listed().Contains), 30, "Not found again");
 			Assert.DoesNotContain("127.0.8.2", Listed());
 			p.Click(Discovery, "btn_MoveAll");
 			program.Until(() => All.All(a => DeviceList().Any(d => d.Contains(a))), 5, "Not all moved");

@@ -28,7 +28,7 @@ namespace NORVIDOR.Tests.Jobs
 	/// The lambdas run in the program's domain (see MainWindow).
 	/// </summary>
 	[Collection("main window")]
-	public class EditorMainWindowTests : IClassFixture<MainWindowSwitch>
+	public class EditorMainWindowTests : IClassFixture<MainWindowSwitch>, IDisposable
 	{
 		readonly MainWindow window;
 		readonly MainWindowSwitch sw;
@@ -38,6 +38,23 @@ namespace NORVIDOR.Tests.Jobs
 			this.window = window;
 			this.sw = sw;
 		}
+
+		/// <summary>
+		/// Leaves the main window, which the collection's tests share, as it found it, also after a failure: the editors
+		/// closed, the log dialogs' closer ended, the answers forgotten.
+		/// </summary>
+		public void Dispose()
+		{
+			window.Run(() =>
+			{
+				logCloser = null;
+				CloseEditors();
+				Ui.Reset();
+			});
+		}
+
+		/// <summary>The running test's closer of log dialogs (in the program's domain); it ends once this is another.</summary>
+		static object logCloser;
 
 		/// <summary>Opens a list holding the switch; logins are answered with its admin account, log dialogs closed once done.</summary>
 		static void OpenList()
@@ -53,9 +70,10 @@ namespace NORVIDOR.Tests.Jobs
 				EditorHost.All(form).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
 				return true;
 			};
+			object closer = logCloser = new object();
 			new Thread(() =>
 			{
-				while (Ui.Main != null && !Ui.Main.IsDisposed)
+				while (logCloser == closer && Ui.Main != null && !Ui.Main.IsDisposed)
 				{
 					foreach (Logdialog log in Application.OpenForms.OfType<Logdialog>().ToList())
 					{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NORVIDOR.gui.Editor;
 using NORVIDOR.gui.Editor.subs;
@@ -41,6 +42,9 @@ namespace NORVIDOR.Tests.Jobs
 			var shown = new Dictionary<string, string>();
 			EditorHost.Run(form =>
 			{
+				// A dialog is answered once shown: Mono's X11 driver runs timers while it maps a window, before its Load.
+				if (!(bool)Shown.GetValue(form))
+					return false;
 				// A ping from the device to itself, then no more.
 				if (form is Ping_IP_v4_v6_Form)
 				{
@@ -50,14 +54,9 @@ namespace NORVIDOR.Tests.Jobs
 				}
 				if (!(form is State || form is StatePortSFPInfo || form is StatePortStatisticCounter || form is LocalLog || form is MACTable || form is CableDiagPorts))
 					return EditorHost.Default(form);
-				// The dialogs ask the switch when they are shown.
-				if (form.Tag == null)
-				{
-					form.Tag = DateTime.Now.AddMilliseconds(250);
-					return false;
-				}
-				// ... or, as the cable test, in the background until they may be closed
-				if (DateTime.Now < (DateTime)form.Tag || EditorHost.All(form).OfType<Button>().Any(b => b.Name == "btn_Close" && !b.Enabled))
+				// The dialogs ask the switch when they are shown (in OnShown, so done by now) ... or, as the cable test, in the
+				// background until they may be closed, or, as the MAC table, until its Refresh is offered again.
+				if (EditorHost.All(form).OfType<Button>().Any(b => b.Name == "btn_Close" && !b.Enabled) || form is MACTable && !EditorHost.Find<Button>(form, "btn_Refresh").Enabled)
 					return false;
 				shown[form.Text.Trim()] = string.Join(" | ", EditorHost.All(form).Where(c => c.Visible && (c is TextBoxBase || c is ListView || c is Label || c is DataGridView)).Select(Text));
 				form.Close();
@@ -78,6 +77,9 @@ namespace NORVIDOR.Tests.Jobs
 			});
 			return shown;
 		}
+
+		/// <summary>Set once a form's OnShown has run (Mono's Form.shown_raised).</summary>
+		static readonly FieldInfo Shown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		static string Text(Control c)
 		{

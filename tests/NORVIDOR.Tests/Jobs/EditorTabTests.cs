@@ -72,20 +72,29 @@ namespace NORVIDOR.Tests.Jobs
 			var log = new MemoryTarget { Layout = "${message}" };
 			var logging = new LoggingConfiguration();
 			logging.AddRuleForAllLevels(log);
+			LoggingConfiguration before = LogManager.Configuration;
 			LogManager.Configuration = logging;
 			string[] titles = null;
-			EditorHost.Run(EditorHost.Default, () =>
+			try
 			{
-				Editor ed = Open();
-				TabControl tabs = EditorHost.All(ed).OfType<TabControl>().First();
-				titles = tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
-				foreach (string title in titles)
-					Show(ed, title);
-				Assert.Equal("Halle 9", EditorHost.Find<TextBox>(Show(ed, "Agent"), "tb_Name").Text);
-				Assert.Equal("127.0.9.2", EditorHost.Find<IPAddressControl>(Show(ed, "IP Setup"), "ipAddressControl_IP_Addr").Text);
-				Assert.Equal("admin", EditorHost.Find<TextBox>(Show(ed, "Accounts"), "tb_Admin_Username").Text);
-				Assert.False(ed.EditorValuesChanged);
-			});
+				EditorHost.Run(EditorHost.Default, () =>
+				{
+					Editor ed = Open();
+					TabControl tabs = EditorHost.All(ed).OfType<TabControl>().First();
+					titles = tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+					foreach (string title in titles)
+						Show(ed, title);
+					Assert.Equal("Halle 9", EditorHost.Find<TextBox>(Show(ed, "Agent"), "tb_Name").Text);
+					Assert.Equal("127.0.9.2", EditorHost.Find<IPAddressControl>(Show(ed, "IP Setup"), "ipAddressControl_IP_Addr").Text);
+					Assert.Equal("admin", EditorHost.Find<TextBox>(Show(ed, "Accounts"), "tb_Admin_Username").Text);
+					Assert.False(ed.EditorValuesChanged);
+				});
+			}
+			finally
+			{
+				// The test process's logging as before, for the tests after this one.
+				LogManager.Configuration = before;
+			}
 			Assert.Empty(log.Logs);
 			Assert.Empty(EditorHost.Messages);
 			// A tab for each of the switch's 8 ports, and the tabs its capabilities allow.

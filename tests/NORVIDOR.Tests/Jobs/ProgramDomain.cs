@@ -286,6 +286,9 @@ namespace NORVIDOR.Tests.Jobs
 					f.BeginInvoke(new MethodInvoker(() => f.DialogResult = result));
 			}
 
+			/// <summary>Whether a dialog (a message box too) is open.</summary>
+			public bool Asks() => Forms().Any(f => f.Modal);
+
 			public void Exit()
 			{
 				var main = Form("Main");

@@ -51,11 +51,11 @@ namespace NORVIDOR.Tests.Jobs
 				Assert.True(DateTime.Now < end, what);
 		}
 
-		/// <summary>Waits for the switch's reboot into the firmware and for the 2 s it stays offline after it, so that the next test finds it answering with fresh counters.</summary>
+		/// <summary>Waits for the switch's reboot into the firmware and until it answers again after it (it stays offline for 2 s), so that the next test finds it answering with fresh counters.</summary>
 		static void Rebooted(SwitchProcess device, string version)
 		{
 			WaitFor(() => SwitchLog(device).Contains("Rebooted with firmware hw5-f08-p01-x-" + version), "The switch did not take the firmware");
-			Thread.Sleep(2000);
+			WaitFor(() => Udp().GetState(device.Address, 500, 0, 0, DateTime.MinValue) != null, "The switch did not answer after its reboot");
 		}
 
 		static NscmUDPClient Udp() => new NscmUDPClient(DateTime.MinValue, TimeSpan.FromMilliseconds(100), 1, TimeSpan.FromMilliseconds(1000), Internet_Protocol_Version_Values.IPv4_only);

@@ -116,16 +116,18 @@ namespace NORVIDOR.Tests.Jobs
 			program.Start();
 		}
 
-		/// <summary>Cancels every window but the main window (what a failed test left open).</summary>
+		/// <summary>Cancels every window but the main window (what a failed test left open), and waits until they have gone.</summary>
 		public void Tidy()
 		{
-			foreach (Form form in Forms().Where(f => f.GetType().Name != "Main" && f.IsHandleCreated))
+			List<Form> left = Forms().Where(f => f.GetType().Name != "Main" && f.IsHandleCreated).ToList();
+			foreach (Form form in left)
 				form.BeginInvoke(new MethodInvoker(() =>
 				{
 					form.DialogResult = DialogResult.Cancel;
 					form.Close();
 				}));
-			Thread.Sleep(500);
+			for (DateTime end = DateTime.Now.AddSeconds(10); Forms().Intersect(left).Any(f => f.Visible) && DateTime.Now < end;)
+				Thread.Sleep(100);
 		}
 
 		/// <summary>Ends the message loop of every window's thread, as closing the program does.</summary>
