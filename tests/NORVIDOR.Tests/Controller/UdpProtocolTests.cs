@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.Net;
@@ -134,7 +133,7 @@ namespace NORVIDOR.Tests.Controller
 			{
 				stop.Cancel();
 				// The listener ends at its next receive timeout: then it adds no more packets, and the port is free for the next test.
-				Task.WaitAny(new[] { listener }, 30000);
+				((IAsyncResult)listener).AsyncWaitHandle.WaitOne(30000);
 			}
 
 			Assert.NotEmpty(received);

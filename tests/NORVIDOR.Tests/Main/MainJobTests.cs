@@ -598,17 +598,18 @@ namespace NORVIDOR.Tests.Main
 			});
 		}
 	
-		/// <summary>Sets the autosave interval in the preferences (0: off), as a user does.</summary>
-		static void Autosave(string minutes)
+		/// <summary>Sets a field of the preferences and saves them, as a user does.</summary>
+		internal static void Preference(string field, string value)
 		{
 			Ui.Dialog = form =>
 			{
 				if (!(form is Preferences)) return false;
-				((Control)Ui.Field(form, "nb_AutoSaveDeviceListIntervall")).Text = minutes;
+				((Control)Ui.Field(form, field)).Text = value;
 				((Button)Ui.Field(form, "btnSave")).PerformClick();
 				return true;
 			};
 			Ui.Click("preferencesToolStripMenuItem");
+			Ui.Dialog = null;
 		}
 
 		[Fact]
@@ -622,11 +623,11 @@ namespace NORVIDOR.Tests.Main
 				Ui.Click("addRootCategoryToolStripMenuItem");
 				try
 				{
-					Autosave("1");
+					Preference("nb_AutoSaveDeviceListIntervall", "1");
 				}
 				finally
 				{
-					Autosave("0");
+					Preference("nb_AutoSaveDeviceListIntervall", "0");
 				}
 				// The worker wakes every 10 s; stopped, it gives its last save signal.
 				Ui.WaitFor(() => XDocument.Load(list).Root.Element("categories").Elements("category").Count() == 3 && !(bool)Ui.Member("_gridHasChanges"),

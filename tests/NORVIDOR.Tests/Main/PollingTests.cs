@@ -38,15 +38,7 @@ namespace NORVIDOR.Tests.Main
 		{
 			if (list != null)
 				Open(list);
-			Ui.Dialog = form =>
-			{
-				if (!(form is Preferences)) return false;
-				((Control)Ui.Field(form, "nb_PingSwitchListIntervall")).Text = interval;
-				((Button)Ui.Field(form, "btnSave")).PerformClick();
-				return true;
-			};
-			Ui.Click("preferencesToolStripMenuItem");
-			Ui.Dialog = null;
+			Preference("nb_PingSwitchListIntervall", interval);
 		}
 
 		/// <summary>Polls the list every second during the job, and switches polling off after it, also when it fails.</summary>
