@@ -41,7 +41,7 @@ namespace NORVIDOR.Tests.Jobs
 
 		/// <summary>
 		/// Leaves the main window, which the collection's tests share, as it found it, also after a failure: the editors
-		/// closed, the log dialogs' closer ended, the answers forgotten.
+		/// closed, the log dialogs' closer ended (the answers are forgotten after each job that Run runs).
 		/// </summary>
 		public void Dispose()
 		{
@@ -49,7 +49,6 @@ namespace NORVIDOR.Tests.Jobs
 			{
 				logCloser = null;
 				CloseEditors();
-				Ui.Reset();
 			});
 		}
 

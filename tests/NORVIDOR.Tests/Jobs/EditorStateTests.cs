@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NORVIDOR.gui.Editor;
 using NORVIDOR.gui.Editor.subs;
+using NORVIDOR.Tests.Main;
 using RalreTra.Controller.IO;
 using Xunit;
 using Nia = NORVIDOR.common.NorvoNia;
@@ -43,7 +43,7 @@ namespace NORVIDOR.Tests.Jobs
 			EditorHost.Run(form =>
 			{
 				// A dialog is answered once shown: Mono's X11 driver runs timers while it maps a window, before its Load.
-				if (!(bool)Shown.GetValue(form))
+				if (!(bool)Ui.Field(form, "shown_raised"))
 					return false;
 				// A ping from the device to itself, then no more.
 				if (form is Ping_IP_v4_v6_Form)
@@ -77,9 +77,6 @@ namespace NORVIDOR.Tests.Jobs
 			});
 			return shown;
 		}
-
-		/// <summary>Set once a form's OnShown has run (Mono's Form.shown_raised).</summary>
-		static readonly FieldInfo Shown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		static string Text(Control c)
 		{
