@@ -161,7 +161,8 @@ namespace RalreTra.StandInServer
 
 		public ResponseAddSwitchToDbMesage AddSwitchToDb(RequestSwitchEntityMessage m)
 		{
-			return Do(m, s => new ResponseAddSwitchToDbMesage { NewSwitch = Store(s, new[] { m.Switch }, SameMac).Single() });
+			// A switch added by hand is not read yet (MAC "?"): it is known by its address.
+			return Do(m, s => new ResponseAddSwitchToDbMesage { NewSwitch = Store(s, new[] { m.Switch }, (a, b) => b.MacAddress == "?" ? SameIp(a, b) && a.ActiveIPv6Address == b.ActiveIPv6Address : SameMac(a, b)).Single() });
 		}
 
 		public ResponseAddSwitchListToDbMessage AddSwitchListToDbByMAC(RequestSwitchListMessage m)

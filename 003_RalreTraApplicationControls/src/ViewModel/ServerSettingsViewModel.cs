@@ -1,7 +1,10 @@
 using System.Collections.Generic;
+using System.Windows.Input;
 using AutoMapper;
+using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.ViewModel.Base;
+using RalreTra.Common.Interfaces;
 
 namespace RalreTra.Application.Controls.ViewModel
 {
@@ -11,8 +14,11 @@ namespace RalreTra.Application.Controls.ViewModel
     /// </summary>
     public class ServerSettingsViewModel : ClosableViewModelBase<ServerSettingsViewModel>
     {
-        public ServerSettingsViewModel(CommonServicesBundle commonServices) : base(commonServices)
+        private readonly IApplicationStateManager _applicationStateManager;
+
+        public ServerSettingsViewModel(IApplicationStateManager applicationStateManager, CommonServicesBundle commonServices) : base(commonServices)
         {
+            _applicationStateManager = applicationStateManager;
             SettingsCategories = new List<SettingsCategoryModel>
             {
                 new SettingsCategoryModel("General", "GeneralTab"),
@@ -42,6 +48,41 @@ namespace RalreTra.Application.Controls.ViewModel
             AutoDiscoverySettings = Mapper.Map<AutoDiscoverySettingsModel>(ApplicationState.AutoDiscoverySettings);
             LogMessagesSettings = Mapper.Map<LogMessagesSettingsModel>(ApplicationState.LogMessagesSettings);
             RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// Maps each settings model that passes its own validation back into the application state
+        /// (a failing one leaves the state as loaded, so it is not sent), sends the settings and
+        /// closes the dialog once the server has stored them.
+        /// </summary>
+        public ICommand SaveCommand
+        {
+            get
+            {
+                return new ExceptionHandlingRelayCommand(() =>
+                {
+                    MapBack(GeneralSettings, ApplicationState.GeneralSettings);
+                    MapBack(PollSettings, ApplicationState.PollSettings);
+                    MapBack(UdpSettings, ApplicationState.UdpSettings);
+                    MapBack(EMailSettings, ApplicationState.EMailSettings);
+                    MapBack(AutoDiscoverySettings, ApplicationState.AutoDiscoverySettings);
+                    MapBack(LogMessagesSettings, ApplicationState.LogMessagesSettings);
+                    if (_applicationStateManager.SaveSettings())
+                    {
+                        Cancel();
+                    }
+                });
+            }
+        }
+
+        private static void MapBack<TModel, TSettings>(TModel model, TSettings settings) where TModel : ValidatableBindableBase
+        {
+            // All properties again, as some rules read another property (ValidateEmptyIfEnabled).
+            model.ValidateAllProperties();
+            if (!model.HasErrors)
+            {
+                Mapper.Map(model, settings);
+            }
         }
     }
 }

@@ -3,11 +3,13 @@ using RalreTra.Domain.Domain.UserDomain;
 namespace RalreTra.Common.Interfaces
 {
     /// <summary>
-    /// Loads the application state from the server and sets the logged-in user.
+    /// Loads the application state from the server (and saves its settings there) and sets the logged-in user.
     /// </summary>
     public interface IApplicationStateManager
     {
         bool LoadSettings();
+
+        bool SaveSettings();
 
         void SetToken(string token);
 

@@ -1,11 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommonServiceLocator;
+using GalaSoft.MvvmLight.Messaging;
 using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
+using RalreTra.Application.Controls.Helpers.Commands;
 using RalreTra.Application.Controls.ViewModel;
 using RalreTra.Common.Messaging.Discovery;
 using RalreTra.Controller.Enums;
+using RalreTra.Controller.Resources;
 using RalreTra.Domain.Domain.SwitchDomain;
 using Xunit;
 using static NORVIDOR.Tests.ClientServer.StandInServer;
@@ -69,6 +73,45 @@ namespace NORVIDOR.Tests.ClientServer
 			Assert.DoesNotContain(ServerSwitches(), s => s.Id == switches[0].Id);
 			Assert.DoesNotContain(Discovery.GetAllDevices(), d => d.SwitchId == switches[0].Id);
 			Assert.DoesNotContain(State.Domain.Switches, s => s.Id == switches[0].Id);
+		}
+
+		/// <summary>
+		/// The dialog "Add new devices": each address added goes into the database and is listed by the
+		/// database switch list; a malformed one is refused with a message.
+		/// </summary>
+		[Fact]
+		public void AddressesAddedByHandAreListedAndAMalformedOneIsRefused()
+		{
+			LogIn("admin", "admin");
+			var list = ServiceLocator.Current.GetInstance<DatabaseSwitchListViewModel>();
+			var dialog = ServiceLocator.Current.GetInstance<AddSwitchToDatabaseViewModel>();
+			var closed = 0;
+			dialog.Cancel = () => closed++;
+			list.Init();
+			try
+			{
+				foreach (var address in new[] { "127.0.4.1", "127.0.4.2" })
+				{
+					dialog.IpAddress = address;
+					dialog.AddCommand.Execute(null);
+				}
+				Assert.Equal(2, closed);
+				Assert.Equal(new[] { "127.0.4.1", "127.0.4.2" }, list.Switches.Select(s => s.IPv4Address).Where(a => a.StartsWith("127.0.4.")));
+				Assert.Equal(2, ServerSwitches().Count(s => s.IpAddress.StartsWith("127.0.4.")));
+
+				using (var refused = new Received<GenericMessage<Exception>>())
+				{
+					dialog.IpAddress = "127.0.4";
+					dialog.AddCommand.Execute(null);
+					Assert.True(refused.WaitFor(m => m.Content is CommandValidationException && m.Content.Message == ResourcesMessageBox.mbtErrorIPAddressIsNotValid, 0));
+				}
+				Assert.Equal(2, closed);
+				Assert.Equal(2, ServerSwitches().Count(s => s.IpAddress.StartsWith("127.0.4")));
+			}
+			finally
+			{
+				Messenger.Default.Unregister(list);
+			}
 		}
 
 		/// <summary>

@@ -22,17 +22,40 @@ namespace NORVIDOR.Tests.ClientServer
 	/// </summary>
 	public class SettingsTests : IClassFixture<StandInServer>
 	{
+		/// <summary>
+		/// The controller settings dialog's save: a changed poll setting is stored on the server (logged, and
+		/// loaded again as at login); a poll model that fails its validation is not sent.
+		/// </summary>
 		[Fact]
-		public void SavedServerSettingsAreLoadedAgainAndLogged()
+		public void ControllerSettingsDialogSavesAChangedPollSettingButNoInvalidOne()
 		{
 			LogIn("admin", "admin");
-			State.GeneralSettings.OfflineSwitchTimeout = 77;
-			Assert.True(((ApplicationStateManager)StateManager).SaveSettings());
-			State.GeneralSettings.OfflineSwitchTimeout = 0;
+			var dialog = ServiceLocator.Current.GetInstance<ServerSettingsViewModel>();
+			var closed = 0;
+			dialog.Cancel = () => closed++;
+			var interval = State.PollSettings.PollInterval;
+			try
+			{
+				dialog.Prepare();
+				dialog.PollSettings.PollInterval = TimeSpan.FromMinutes(7);
+				dialog.SaveCommand.Execute(null);
+				Assert.Equal(1, closed);
 
-			Assert.True(StateManager.LoadSettings());
-			Assert.Equal(77u, State.GeneralSettings.OfflineSwitchTimeout);
-			Assert.Contains(Discovery.GetAllLogMessages().OfType<ControllerMessage>(), m => m.Message == "Settings changed by admin");
+				dialog.Prepare();
+				dialog.PollSettings.PollInterval = TimeSpan.FromMinutes(8);
+				dialog.PollSettings.PingTimeout = TimeSpan.FromSeconds(20);
+				dialog.SaveCommand.Execute(null);
+
+				Assert.True(StateManager.LoadSettings());
+				Assert.Equal(TimeSpan.FromMinutes(7), State.PollSettings.PollInterval);
+				Assert.Equal(TimeSpan.FromSeconds(1), State.PollSettings.PingTimeout);
+				Assert.Contains(Discovery.GetAllLogMessages().OfType<ControllerMessage>(), m => m.Message == "Settings changed by admin");
+			}
+			finally
+			{
+				State.PollSettings.PollInterval = interval;
+				StateManager.SaveSettings();
+			}
 		}
 
 		[Fact]

@@ -22,6 +22,7 @@ using RalreTra.Application.Controls.ViewModel.Base;
 using RalreTra.Application.Controls.ViewModel.User;
 using RalreTra.Common.Helper;
 using RalreTra.Common.Interfaces;
+using RalreTra.Common.Messaging;
 using RalreTra.Common.Messaging.Users;
 using RalreTra.Controller.Utils;
 using RalreTra.Domain.Domain.SwitchDomain;
@@ -129,12 +130,25 @@ namespace NORVIDOR.Tests.ClientServer
 				typeof(MappingConfiguration).GetMethod("CreateSwitchMapping", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { cfg });
 				cfg.CreateMap<UserModel, User>(MemberList.None).ForMember(u => u.SwitchList, o => o.Ignore());
 				cfg.CreateMap<User, UserModel>(MemberList.None).ForMember(u => u.SwitchList, o => o.Ignore());
+				// ServerSettingsViewModel's maps both ways by the members' names (the general settings' two
+				// renamed members aside), and the database switch list's by the members it reads.
+				foreach (var (settings, model) in new[] { (typeof(GeneralSettings), typeof(GeneralSettingsModel)), (typeof(PollSettings), typeof(PollSettingsModel)), (typeof(UdpSettings), typeof(UdpSettingsModel)),
+					(typeof(EMailSettings), typeof(EMailSettingsModel)), (typeof(AutoDiscoverySettings), typeof(AutoDiscoverySettingsModel)), (typeof(LogMessagesSettings), typeof(LogMessagesSettingsModel)) })
+				{
+					cfg.CreateMap(settings, model, MemberList.None);
+					cfg.CreateMap(model, settings, MemberList.None);
+				}
+				cfg.CreateMap<SwitchlistObject, SwitchModel>(MemberList.None).ForMember(m => m.Id, o => o.MapFrom(f => f.Id)).ForMember(m => m.IPv4Address, o => o.MapFrom(f => f.IpAddress))
+					.ForMember(m => m.ActiveMacAddress, o => o.MapFrom(f => f.MacAddress)).ForAllOtherMembers(o => o.Ignore());
 			});
 			new NORVIDORClientBusinessModule(ioc).Load();
 			ioc.Register(() => new CommonServicesBundle(State, Messenger.Default, Dispatcher, null));
 			ioc.Register<DatabaseManagmentViewModel>();
 			ioc.Register<PredefinedDevicesConfigFilesViewModel>();
 			ioc.Register<UsersEditViewModel>();
+			ioc.Register<ServerSettingsViewModel>();
+			ioc.Register<AddSwitchToDatabaseViewModel>();
+			ioc.Register<DatabaseSwitchListViewModel>();
 		}
 
 		public static IUsersFacade Users { get { return ServiceLocator.Current.GetInstance<IUsersFacade>(); } }
