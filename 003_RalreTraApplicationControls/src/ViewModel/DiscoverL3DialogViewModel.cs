@@ -324,6 +324,7 @@ namespace RalreTra.Application.Controls.ViewModel
                             DoDiscover();
                         },
                         TaskCreationOptions.None);
+                    MessengerInstance.Send(new GalaSoft.MvvmLight.Messaging.NotificationMessage(this, typeof(DiscoverL3DialogViewModel), "Apply"));
                 }, 
                 
                 (e) => { return ApplicationState.CurrentUser.IsAdmin() && IsSettingMode && AddressRanges.Any() && ValidateRanges(); });
