@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -18,7 +19,8 @@ namespace NORVIDOR.Tests.ClientServer
 {
 	/// <summary>
 	/// The server settings (as the settings dialog saves them through ApplicationStateManager), the
-	/// predefined devices with their files and the time-scheduled configurations (through their commands).
+	/// predefined devices with their files and the time-scheduled configurations (through their dialogs'
+	/// view models and commands).
 	/// </summary>
 	public class SettingsTests : IClassFixture<StandInServer>
 	{
@@ -36,37 +38,87 @@ namespace NORVIDOR.Tests.ClientServer
 		}
 
 		[Fact]
-		public void PredefinedDevicesAndTheirFilesAreKeptOnTheServer()
+		public void PredefinedDevicesAreAddedEditedAndDeletedThroughTheirDialog()
 		{
 			LogIn("admin", "admin");
-			Dispatcher.InsertEntity(new PredefinedDevice { MACAddress = "00:80:63:00:00:41", ConfigFileName = "a.cfg" }, true);
-			var device = Settings.GetPredefinedDevices(new RequestGetPredefinedDevicesMessage()).PredefinedDevices.Single(d => d.MACAddress == "00:80:63:00:00:41");
-			device.ConfigFileName = "b.cfg";
-			Dispatcher.UpdateEntity(device, true);
-			((FileServiceFacade)ServiceLocator.Current.GetInstance<IFileServiceFacade>()).UploadPredefinedFile(new UploadFileMessage { FileName = "b.cfg", FileStream = new MemoryStream(Encoding.ASCII.GetBytes("hostname S41\n")) });
+			var dialog = ServiceLocator.Current.GetInstance<PredefinedDevicesListViewModel>();
+			try
+			{
+				foreach (var name in new[] { "a.cfg", "b.cfg" })
+					((FileServiceFacade)ServiceLocator.Current.GetInstance<IFileServiceFacade>()).UploadPredefinedFile(new UploadFileMessage { FileName = name, FileStream = new MemoryStream(Encoding.ASCII.GetBytes("hostname S41\n")) });
+				var files = ServiceLocator.Current.GetInstance<PredefinedDevicesConfigFilesViewModel>();
+				files.Prepare();
+				Assert.Equal(new[] { "a.cfg", "b.cfg" }, files.ConfigFiles);
 
-			Assert.Equal("b.cfg", Settings.GetPredefinedDevices(new RequestGetPredefinedDevicesMessage()).PredefinedDevices.Single(d => d.Id == device.Id).ConfigFileName);
-			var files = ServiceLocator.Current.GetInstance<PredefinedDevicesConfigFilesViewModel>();
-			files.Prepare();
-			Assert.Equal(new[] { "b.cfg" }, files.ConfigFiles);
+				dialog.Prepare();
+				dialog.AddCommand.Execute(null);
+				dialog.SelectedDevice.MACAddress = "00:80:63:00:00:41";
+				dialog.SelectedDevice.ConfigFileName = "a.cfg";
+				dialog.SaveCommand.Execute(dialog.SelectedDevice);
+				var device = dialog.PredefinedDevices.Single();
+				device.ConfigFileName = "b.cfg";
+				dialog.SaveCommand.Execute(device);
+				Assert.Equal("b.cfg", PredefinedDevices().Single(d => d.MACAddress == "00:80:63:00:00:41").ConfigFileName);
 
-			Assert.Equal(0, Dispatcher.DeleteEntity(device, true));
-			Assert.Empty(Settings.GetPredefinedDevices(new RequestGetPredefinedDevicesMessage()).PredefinedDevices);
+				dialog.AddCommand.Execute(null);
+				dialog.SelectedDevice.MACAddress = "00:80:63:00:00:41";
+				dialog.SelectedDevice.ConfigFileName = "a.cfg";
+				dialog.SaveCommand.Execute(dialog.SelectedDevice);
+				Assert.Equal("This MAC Address is already existing.", dialog.SelectedDevice.ValidationResult);
+				Assert.Single(PredefinedDevices());
+
+				dialog.DeleteCommand.Execute(dialog.PredefinedDevices.Single(d => d.Id != 0));
+				Assert.Empty(PredefinedDevices());
+			}
+			finally
+			{
+				PredefinedDevices().ForEach(d => Dispatcher.DeleteEntity(d, true));
+				((SettingsFacade)Settings).DeletePredefinedDeviceFiles(new DeleteFilesMessage { FileNames = { "a.cfg", "b.cfg" } });
+			}
 		}
 
 		[Fact]
-		public void TimeScheduledConfigurationsAreSavedChangedAndDeleted()
+		public void TimeScheduledConfigurationsAreAddedEditedAndDeletedThroughTheirDialog()
 		{
 			LogIn("admin", "admin");
-			var start = new DateTime(2030, 1, 1, 2, 0, 0);
-			Dispatcher.InsertEntity(new TimeScheduledConfiguration { IPAddress = "127.0.0.42", ConfigFileName = "c.cfg", StartDateTime = start, EndDateTime = start.AddHours(1) }, true);
-			var configuration = Settings.GetTimeScheduledConfigurations(new RequestGetTimeScheduledConfigurationsMessage()).TimeScheduledConfigurations.Single();
-			configuration.EndDateTime = start.AddHours(2);
-			Dispatcher.UpdateEntity(configuration, true);
-			Assert.Equal(start.AddHours(2), Settings.GetTimeScheduledConfigurations(new RequestGetTimeScheduledConfigurationsMessage()).TimeScheduledConfigurations.Single().EndDateTime);
+			var dialog = ServiceLocator.Current.GetInstance<TimeScheduledConfigurationViewModel>();
+			try
+			{
+				dialog.Prepare();
+				dialog.AddCommand.Execute(null);
+				var configuration = dialog.SelectedConfiguration;
+				configuration.ConfigFileName = "c.cfg";
+				configuration.IPAddress = "127.0.0.256";
+				dialog.SaveCommand.Execute(configuration);
+				Assert.Equal("Please enter a valid IP address.", configuration.ValidationResult);
+				Assert.Empty(TimeScheduledConfigurations());
 
-			Assert.Equal(0, Dispatcher.DeleteEntity(configuration, true));
-			Assert.Empty(Settings.GetTimeScheduledConfigurations(new RequestGetTimeScheduledConfigurationsMessage()).TimeScheduledConfigurations);
+				configuration.IPAddress = "127.0.0.42";
+				dialog.SaveCommand.Execute(configuration);
+				configuration = dialog.Configurations.Single();
+				Assert.Equal("127.0.0.42", TimeScheduledConfigurations().Single().IPAddress);
+				var end = configuration.EndDateTime.AddHours(1);
+				configuration.EndDateTime = end;
+				dialog.SaveCommand.Execute(configuration);
+				Assert.Equal(end, TimeScheduledConfigurations().Single().EndDateTime);
+
+				dialog.DeleteCommand.Execute(dialog.Configurations.Single());
+				Assert.Empty(TimeScheduledConfigurations());
+			}
+			finally
+			{
+				TimeScheduledConfigurations().ForEach(c => Dispatcher.DeleteEntity(c, true));
+			}
+		}
+
+		static List<PredefinedDevice> PredefinedDevices()
+		{
+			return Settings.GetPredefinedDevices(new RequestGetPredefinedDevicesMessage()).PredefinedDevices.ToList();
+		}
+
+		static List<TimeScheduledConfiguration> TimeScheduledConfigurations()
+		{
+			return Settings.GetTimeScheduledConfigurations(new RequestGetTimeScheduledConfigurationsMessage()).TimeScheduledConfigurations.ToList();
 		}
 	}
 }

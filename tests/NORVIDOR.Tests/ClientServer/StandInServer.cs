@@ -15,6 +15,7 @@ using Quartz.Impl;
 using RalreTra.Application.Controls;
 using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Business.Configuration;
+using RalreTra.Application.Controls.Helpers;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.Tasks;
 using RalreTra.Application.Controls.ViewModel;
@@ -24,6 +25,7 @@ using RalreTra.Common.Helper;
 using RalreTra.Common.Interfaces;
 using RalreTra.Common.Messaging.Users;
 using RalreTra.Controller.Utils;
+using RalreTra.Domain.Domain.SettingsDomain;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.Domain.Domain.UserDomain;
 using RalreTra.WcfServiceClient;
@@ -129,12 +131,19 @@ namespace NORVIDOR.Tests.ClientServer
 				typeof(MappingConfiguration).GetMethod("CreateSwitchMapping", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { cfg });
 				cfg.CreateMap<UserModel, User>(MemberList.None).ForMember(u => u.SwitchList, o => o.Ignore());
 				cfg.CreateMap<User, UserModel>(MemberList.None).ForMember(u => u.SwitchList, o => o.Ignore());
+				// The predefined devices' and scheduled configurations' maps both ways, as Configure makes them.
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<PredefinedDeviceModel, PredefinedDevice>());
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<PredefinedDevice, PredefinedDeviceModel>());
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<TimeScheduledConfigurationModel, TimeScheduledConfiguration>());
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<TimeScheduledConfiguration, TimeScheduledConfigurationModel>());
 			});
 			new NORVIDORClientBusinessModule(ioc).Load();
 			ioc.Register(() => new CommonServicesBundle(State, Messenger.Default, Dispatcher, null));
 			ioc.Register<DatabaseManagmentViewModel>();
 			ioc.Register<PredefinedDevicesConfigFilesViewModel>();
 			ioc.Register<UsersEditViewModel>();
+			ioc.Register<PredefinedDevicesListViewModel>();
+			ioc.Register<TimeScheduledConfigurationViewModel>();
 		}
 
 		public static IUsersFacade Users { get { return ServiceLocator.Current.GetInstance<IUsersFacade>(); } }

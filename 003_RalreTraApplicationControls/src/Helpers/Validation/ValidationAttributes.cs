@@ -1,12 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Numerics;
 using CommonServiceLocator;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Common.Interfaces;
+using RalreTra.Common.Messaging.Files;
 using RalreTra.Common.Messaging.Settings;
 
 namespace RalreTra.Application.Controls.Helpers.Validation
@@ -226,13 +226,17 @@ namespace RalreTra.Application.Controls.Helpers.Validation
         }
     }
 
+    /// <summary>The name of a configuration file the controller holds (GetConfigFilesOnServer).</summary>
     public class FileValidationAttribute : ValidatorBase
     {
-        public FileValidationAttribute() : base("Please enter a valid file name.") { }
+        public FileValidationAttribute() : base("This file is not on the controller.") { }
         protected override string Check(object value, ValidationContext context)
         {
             var name = value as string;
-            return string.IsNullOrEmpty(name) || name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 ? null : ErrorMessageString;
+            if (string.IsNullOrEmpty(name))
+                return null;
+            var response = ServiceLocator.Current.GetInstance<ISettingsFacade>().GetConfigFilesOnServer(new RequestGetConfigFilesOnServerMessage());
+            return response != null && response.ConfigFilesOnServer != null && response.ConfigFilesOnServer.Contains(name) ? null : ErrorMessageString;
         }
     }
 
