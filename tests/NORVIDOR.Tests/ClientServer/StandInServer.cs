@@ -15,6 +15,7 @@ using Quartz.Impl;
 using RalreTra.Application.Controls;
 using RalreTra.Application.Controls.Business;
 using RalreTra.Application.Controls.Business.Configuration;
+using RalreTra.Application.Controls.Helpers;
 using RalreTra.Application.Controls.Model;
 using RalreTra.Application.Controls.Tasks;
 using RalreTra.Application.Controls.ViewModel;
@@ -25,6 +26,7 @@ using RalreTra.Common.Interfaces;
 using RalreTra.Common.Messaging;
 using RalreTra.Common.Messaging.Users;
 using RalreTra.Controller.Utils;
+using RalreTra.Domain.Domain.SettingsDomain;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.Domain.Domain.UserDomain;
 using RalreTra.WcfServiceClient;
@@ -140,6 +142,11 @@ namespace NORVIDOR.Tests.ClientServer
 				}
 				cfg.CreateMap<SwitchlistObject, SwitchModel>(MemberList.None).ForMember(m => m.Id, o => o.MapFrom(f => f.Id)).ForMember(m => m.IPv4Address, o => o.MapFrom(f => f.IpAddress))
 					.ForMember(m => m.ActiveMacAddress, o => o.MapFrom(f => f.MacAddress)).ForAllOtherMembers(o => o.Ignore());
+				// The predefined devices' and scheduled configurations' maps both ways, as Configure makes them.
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<PredefinedDeviceModel, PredefinedDevice>());
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<PredefinedDevice, PredefinedDeviceModel>());
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<TimeScheduledConfigurationModel, TimeScheduledConfiguration>());
+				MappingHelper.IgnoreAuditable(cfg.CreateMap<TimeScheduledConfiguration, TimeScheduledConfigurationModel>());
 			});
 			new NORVIDORClientBusinessModule(ioc).Load();
 			ioc.Register(() => new CommonServicesBundle(State, Messenger.Default, Dispatcher, null));
@@ -149,6 +156,8 @@ namespace NORVIDOR.Tests.ClientServer
 			ioc.Register<ServerSettingsViewModel>();
 			ioc.Register<AddSwitchToDatabaseViewModel>();
 			ioc.Register<DatabaseSwitchListViewModel>();
+			ioc.Register<PredefinedDevicesListViewModel>();
+			ioc.Register<TimeScheduledConfigurationViewModel>();
 		}
 
 		public static IUsersFacade Users { get { return ServiceLocator.Current.GetInstance<IUsersFacade>(); } }
