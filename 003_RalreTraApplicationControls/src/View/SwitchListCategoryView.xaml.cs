@@ -3,7 +3,10 @@ using System.Windows;
 using System.Windows.Input;
 using GalaSoft.MvvmLight.Messaging;
 using NLog;
+using RalreTra.Application.Controls.Communication.MvvmMessages;
+using RalreTra.Application.Controls.Helpers.Behaviours.DragDropHelpers;
 using Telerik.Windows.Controls;
+using Telerik.Windows.Controls.TreeListView;
 
 namespace RalreTra.Application.Controls.View
 {
@@ -13,6 +16,8 @@ namespace RalreTra.Application.Controls.View
     public partial class SwitchListCategoryView
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+
+        private Point _dragStart;
 
         private ViewModelLocator Locator
         {
@@ -63,6 +68,50 @@ namespace RalreTra.Application.Controls.View
             // Focus on either grid asks, by message, for the device list to be brought to the
             // front.
             Messenger.Default.Send(new NotificationMessage(this, "BringDeviceListToFront"));
+        }
+
+        /// <summary>
+        /// Switches dragged in from the main window's device list, dropped on a common list
+        /// (Unassigned Devices leaves their categories).
+        /// </summary>
+        private void GeneralCategoriesRadGridView_Drop(object sender, DragEventArgs e)
+        {
+            var dragged = e.Data.GetData(typeof(DragDropLocal)) as DragDropLocal;
+            if (dragged != null)
+                Messenger.Default.Send(new GridViewDropMessage { DataContext = (e.OriginalSource as FrameworkElement)?.DataContext, DraggedItem = dragged.GetObject() });
+        }
+
+        /// <summary>
+        /// A drop on a category row: in its upper quarter before it, in its lower quarter after it,
+        /// else inside it.
+        /// </summary>
+        private void CategoriesRadTreeListView_Drop(object sender, DragEventArgs e)
+        {
+            var row = ((DependencyObject)e.OriginalSource).ParentOfType<TreeListViewRow>();
+            if (row == null)
+                return;
+            var y = e.GetPosition(row).Y / row.ActualHeight;
+            Messenger.Default.Send(new TreeListViewDropMessage { DraggedItem = e.Data, OriginalSource = row, DropPosition = y < 0.25 ? DropPosition.Before : y > 0.75 ? DropPosition.After : DropPosition.Inside });
+        }
+
+        private void CategoriesRadTreeListView_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            _dragStart = e.GetPosition(null);
+        }
+
+        /// <summary>
+        /// A category row dragged farther than the system's drag distance carries its category
+        /// under "DragData".
+        /// </summary>
+        private void CategoriesRadTreeListView_PreviewMouseMove(object sender, MouseEventArgs e)
+        {
+            var moved = e.GetPosition(null) - _dragStart;
+            var row = ((DependencyObject)e.OriginalSource).ParentOfType<TreeListViewRow>();
+            if (e.LeftButton == MouseButtonState.Pressed && row != null
+                && (Math.Abs(moved.X) > SystemParameters.MinimumHorizontalDragDistance || Math.Abs(moved.Y) > SystemParameters.MinimumVerticalDragDistance))
+            {
+                DragDrop.DoDragDrop(row, new DataObject("DragData", new object[] { row.DataContext }), DragDropEffects.Move);
+            }
         }
     }
 }

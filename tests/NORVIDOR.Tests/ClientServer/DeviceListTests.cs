@@ -1,9 +1,19 @@
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using NORVIDOR.common;
+using NORVIDOR.gui.common;
 using RalreTra.Application.Controls.Business;
+using RalreTra.Application.Controls.Helpers.Behaviours.DragDropHelpers;
 using RalreTra.Common.Messaging.Discovery;
 using RalreTra.Common.Messaging.SwitchLists;
+using RalreTra.Controller.Globals;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.WcfServiceClient.Facades;
+using Telerik.WinControls.UI;
 using Xunit;
 using static NORVIDOR.Tests.ClientServer.StandInServer;
 
@@ -64,6 +74,11 @@ namespace NORVIDOR.Tests.ClientServer
 			Assert.DoesNotContain(State.Domain.Categories, c => c.Id == sub.Id);
 		}
 
+		/// <summary>
+		/// Out again as a drag from the main window's device grid onto "Unassigned Devices" takes them: the grid's drag
+		/// data (handed to the WPF view through OLE, so serialized) carries the row's switch as the client domain holds
+		/// it, and the view model's GridViewDropMessage handler removes that switch's device in the list from its category.
+		/// </summary>
 		[Fact]
 		public void DevicesMoveIntoACategoryAndOutAgain()
 		{
@@ -79,7 +94,28 @@ namespace NORVIDOR.Tests.ClientServer
 			Assert.Equal(category.Id, Discovery.GetAllDevices().Single(d => d.Id == device.Id).AssignedToCategories.Single().CategoryId);
 			Assert.Equal(category.Id, device.AssignedToCategories.Single().CategoryId);
 
-			Dispatcher.Dispatch<RemoveDevicesFromCategoryCommandModel, int>(new RemoveDevicesFromCategoryCommandModel(new[] { device }, true));
+			bool clientServer = Globals.ClientServer;
+			new Globals(true);
+			try
+			{
+				var grid = new DragAndDropGrid { Columns = { new GridViewTextBoxColumn("IpAddress") }, DataSource = new BindingList<SwitchListViewModel> { SwitchListViewModel.CreateFromSwitchlistObject(sw, true, list.Id) } };
+				grid.Rows[0].IsSelected = true;
+				var data = (DataObject)typeof(DragAndDropGrid).GetMethod("DragData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null);
+				Assert.Same(grid, data.GetData(typeof(DragAndDropGrid).FullName));
+				var stream = new MemoryStream();
+				new BinaryFormatter().Serialize(stream, data.GetData(typeof(DragDropLocal)));
+				stream.Position = 0;
+				var dragged = Assert.IsType<SwitchlistObject[]>(((DragDropLocal)new BinaryFormatter().Deserialize(stream)).GetObject());
+				Assert.Equal(device.Id, dragged.Single().Devices.Single().Id);
+
+				// As the GridViewDropMessage handler does (SwitchListCategoryViewModel does not load under Mono).
+				var devices = dragged.Select(s => s.Devices.FirstOrDefault(d => d.SwitchListId == list.Id)).Where(d => d != null).ToList();
+				Dispatcher.Dispatch<RemoveDevicesFromCategoryCommandModel, int>(new RemoveDevicesFromCategoryCommandModel(devices));
+			}
+			finally
+			{
+				new Globals(clientServer);
+			}
 			Assert.Empty(Discovery.GetAllDevices().Single(d => d.Id == device.Id).AssignedToCategories);
 			Assert.Empty(device.AssignedToCategories);
 		}

@@ -2,6 +2,11 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using CommonServiceLocator;
+using NORVIDOR.common;
+using RalreTra.Application.Controls.Helpers.Behaviours.DragDropHelpers;
+using RalreTra.Common.Interfaces;
+using RalreTra.Controller.Globals;
 using Telerik.WinControls.UI;
 
 namespace NORVIDOR.gui.common
@@ -10,7 +15,8 @@ namespace NORVIDOR.gui.common
     /// The device grids: a RadGridView with the project's default settings, whose selected rows
     /// can be dragged out (e.g. onto the category tree) when SetDragNDrop is on. The drag carries
     /// the grid itself (DataFormats name: typeof(DragAndDropGrid).FullName); the drop target reads
-    /// its SelectedRows.
+    /// its SelectedRows. In client-server mode it also carries a DragDropLocal of the selected
+    /// rows' switches as the client domain holds them, for the hosted WPF category view.
     /// </summary>
     public class DragAndDropGrid : RadGridView
     {
@@ -115,8 +121,19 @@ namespace NORVIDOR.gui.common
                     return;
                 dragBox = Rectangle.Empty;
                 if (SelectedRows.Count > 0)
-                    DoDragDrop(new DataObject(typeof(DragAndDropGrid).FullName, this), DragDropEffects.Move);
+                    DoDragDrop(DragData(), DragDropEffects.Move);
             };
+        }
+
+        private DataObject DragData()
+        {
+            var data = new DataObject(typeof(DragAndDropGrid).FullName, this);
+            if (Globals.ClientServer)
+            {
+                var ids = this.GetSelectedViewModelsFromGrid().Select(vm => vm.Id).ToList();
+                data.SetData(new DragDropLocal(ServiceLocator.Current.GetInstance<IApplicationState>().Domain.Switches.Where(s => ids.Contains(s.Id)).ToArray()));
+            }
+            return data;
         }
     }
 }
