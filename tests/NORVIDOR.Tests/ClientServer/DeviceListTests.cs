@@ -14,6 +14,7 @@ using RalreTra.Controller.Globals;
 using RalreTra.Domain.Domain.SwitchDomain;
 using RalreTra.WcfServiceClient.Facades;
 using Telerik.WinControls.UI;
+using NORVIDOR.Tests.Jobs;
 using Xunit;
 using static NORVIDOR.Tests.ClientServer.StandInServer;
 
@@ -98,10 +99,17 @@ namespace NORVIDOR.Tests.ClientServer
 			new Globals(true);
 			try
 			{
-				var grid = new DragAndDropGrid { Columns = { new GridViewTextBoxColumn("IpAddress") }, DataSource = new BindingList<SwitchListViewModel> { SwitchListViewModel.CreateFromSwitchlistObject(sw, true, list.Id) } };
-				grid.Rows[0].IsSelected = true;
-				var data = (DataObject)typeof(DragAndDropGrid).GetMethod("DragData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null);
-				Assert.Same(grid, data.GetData(typeof(DragAndDropGrid).FullName));
+				// On the tests' one UI thread: under Mono a worker's end is posted to the thread of the first control.
+				DataObject data = null;
+				EditorHost.Run(form => false, () =>
+				{
+					using (var grid = new DragAndDropGrid { Columns = { new GridViewTextBoxColumn("IpAddress") }, DataSource = new BindingList<SwitchListViewModel> { SwitchListViewModel.CreateFromSwitchlistObject(sw, true, list.Id) } })
+					{
+						grid.Rows[0].IsSelected = true;
+						data = (DataObject)typeof(DragAndDropGrid).GetMethod("DragData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null);
+						Assert.Same(grid, data.GetData(typeof(DragAndDropGrid).FullName));
+					}
+				});
 				var stream = new MemoryStream();
 				new BinaryFormatter().Serialize(stream, data.GetData(typeof(DragDropLocal)));
 				stream.Position = 0;
