@@ -63,21 +63,10 @@ namespace RalreTra.Application.Controls.ViewModel
             {
                 return new ExceptionHandlingGenericRelayCommand<PredefinedDeviceModel>(model =>
                 {
-                    model.ValidateAllProperties();
-                    if (model.HasErrors)
+                    if (SaveRow<PredefinedDevice>(model))
                     {
-                        return;
+                        Prepare();
                     }
-                    var device = Mapper.Map<PredefinedDevice>(model);
-                    if (device.Id == 0)
-                    {
-                        CommandDispatcher.InsertEntity(device, true);
-                    }
-                    else
-                    {
-                        CommandDispatcher.UpdateEntity(device, true);
-                    }
-                    Prepare();
                 }, model => model != null);
             }
         }

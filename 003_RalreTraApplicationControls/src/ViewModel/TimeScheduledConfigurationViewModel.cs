@@ -66,21 +66,10 @@ namespace RalreTra.Application.Controls.ViewModel
             {
                 return new ExceptionHandlingGenericRelayCommand<TimeScheduledConfigurationModel>(model =>
                 {
-                    model.ValidateAllProperties();
-                    if (model.HasErrors)
+                    if (SaveRow<TimeScheduledConfiguration>(model))
                     {
-                        return;
+                        Prepare();
                     }
-                    var configuration = Mapper.Map<TimeScheduledConfiguration>(model);
-                    if (configuration.Id == 0)
-                    {
-                        CommandDispatcher.InsertEntity(configuration, true);
-                    }
-                    else
-                    {
-                        CommandDispatcher.UpdateEntity(configuration, true);
-                    }
-                    Prepare();
                 }, model => model != null);
             }
         }

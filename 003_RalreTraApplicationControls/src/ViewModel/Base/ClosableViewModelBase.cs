@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
+using AutoMapper;
 using GalaSoft.MvvmLight.Messaging;
 using RalreTra.Application.Controls.Communication.MvvmMessages;
 using RalreTra.Application.Controls.Dialogs;
@@ -47,6 +48,23 @@ namespace RalreTra.Application.Controls.ViewModel.Base
 			Messenger.Default.Send(new CloseDialogNotificationMessage(this, typeof(TViewModel), "Close"));
 			if (Cancel != null)
 				Cancel();
+		}
+
+		/// <summary>
+		/// Saves a list dialog's row on the server: inserted when its Id is 0, else updated; a row
+		/// that fails its validation is not saved. Returns whether it was sent.
+		/// </summary>
+		protected bool SaveRow<TEntity>(ValidatableBindableBase row) where TEntity : IdentifyableDomain
+		{
+			row.ValidateAllProperties();
+			if (row.HasErrors)
+				return false;
+			var entity = Mapper.Map<TEntity>(row);
+			if (entity.Id == 0)
+				CommandDispatcher.InsertEntity(entity, true);
+			else
+				CommandDispatcher.UpdateEntity(entity, true);
+			return true;
 		}
 
 		/// <summary>
