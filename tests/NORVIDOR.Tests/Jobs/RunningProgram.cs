@@ -116,18 +116,36 @@ namespace NORVIDOR.Tests.Jobs
 			program.Start();
 		}
 
-		/// <summary>Cancels every window but the main window (what a failed test left open), and waits until they have gone.</summary>
+		/// <summary>
+		/// Cancels every window but the main window (what a failed test left open), and waits until they have gone. A job's
+		/// log window is ended as its Cancel and Close buttons end it, through its flag, until its job closes it: the job
+		/// waits for that flag, and for ever on a log window closed otherwise, holding the menus' jobs off for good.
+		/// </summary>
 		public void Tidy()
 		{
 			List<Form> left = Forms().Where(f => f.GetType().Name != "Main" && f.IsHandleCreated).ToList();
-			foreach (Form form in left)
-				form.BeginInvoke(new MethodInvoker(() =>
-				{
-					form.DialogResult = DialogResult.Cancel;
-					form.Close();
-				}));
-			for (DateTime end = DateTime.Now.AddSeconds(10); Forms().Intersect(left).Any(f => f.Visible) && DateTime.Now < end;)
-				Thread.Sleep(100);
+			for (DateTime end = DateTime.Now.AddSeconds(30); DateTime.Now < end; Thread.Sleep(200))
+			{
+				List<Form> open = Forms().Intersect(left).Where(f => f.Visible).ToList();
+				if (open.Count == 0)
+					return;
+				foreach (Form form in open)
+					try
+					{
+						form.BeginInvoke(new MethodInvoker(() =>
+						{
+							FieldInfo canceled = form.GetType().GetField("canceled", BindingFlags.Instance | BindingFlags.NonPublic);
+							if (form.GetType().Name == "Logdialog" && canceled != null)
+								canceled.SetValue(form, true);
+							else
+							{
+								form.DialogResult = DialogResult.Cancel;
+								form.Close();
+							}
+						}));
+					}
+					catch (InvalidOperationException) { } // it has gone meanwhile
+			}
 		}
 
 		/// <summary>Ends the message loop of every window's thread, as closing the program does.</summary>
@@ -363,17 +381,21 @@ namespace NORVIDOR.Tests.Jobs
 				if (DateTime.Now > end)
 					throw new TimeoutException("The job did not end: " + text);
 			}
-			try
+			// The job ends when its log window has gone; a press the window didn't take (a button takes no click while a
+			// modal dialog of any thread has the windows disabled) is made again, as the user clicks again.
+			for (DateTime end = DateTime.Now.AddSeconds(seconds); Forms().Contains(log); Thread.Sleep(1000))
 			{
-				log.BeginInvoke(new MethodInvoker(() => Press(close)));
+				try
+				{
+					log.BeginInvoke(new MethodInvoker(() => Press(close)));
+				}
+				catch (InvalidOperationException) when (!log.IsHandleCreated)
+				{
+					return text; // it closed by itself (WaitAndClose) meanwhile
+				}
+				if (DateTime.Now > end)
+					throw new TimeoutException("The log window did not close: " + text);
 			}
-			catch (InvalidOperationException) when (!log.IsHandleCreated)
-			{
-				return text; // it closed by itself (WaitAndClose) meanwhile
-			}
-			// The job ends when its log window has gone.
-			for (DateTime end = DateTime.Now.AddSeconds(10); Forms().Contains(log) && DateTime.Now < end;)
-				Thread.Sleep(50);
 			return text;
 		}
 	}
