@@ -223,12 +223,26 @@ namespace NORVIDOR.Tests.Jobs
 		/// <summary>
 		/// Clicks a button as the mouse does: the button takes the focus first. (A text box that loses it drops its caret on
 		/// its own thread then; Mono's one caret, shared by the threads' windows, crashes when it goes while another
-		/// thread paints, as it may when the window closes at the end of a job.)
+		/// thread paints, as it may when the window closes at the end of a job. So the main window's thread, which paints
+		/// the job's progress, waits while a dialog of another thread drops it, as a job's login dialog does.)
 		/// </summary>
 		static void Press(Button button)
 		{
+			Form main = Forms().FirstOrDefault(f => f.GetType().Name == "Main" && f.IsHandleCreated);
+			var parked = new ManualResetEventSlim();
+			var go = new ManualResetEventSlim();
+			if (main != null && main.InvokeRequired)
+			{
+				main.BeginInvoke(new MethodInvoker(() =>
+				{
+					parked.Set();
+					go.Wait(10000);
+				}));
+				parked.Wait(10000);
+			}
 			button.Focus();
 			Application.DoEvents();
+			go.Set();
 			button.PerformClick();
 		}
 
