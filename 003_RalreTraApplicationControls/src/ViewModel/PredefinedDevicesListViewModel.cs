@@ -80,10 +80,7 @@ namespace RalreTra.Application.Controls.ViewModel
             {
                 return new ExceptionHandlingGenericRelayCommand<PredefinedDeviceModel>(model =>
                 {
-                    if (model.Id != 0)
-                    {
-                        CommandDispatcher.DeleteEntity(Mapper.Map<PredefinedDevice>(model), true);
-                    }
+                    DeleteRow<PredefinedDevice>(model);
                     Prepare();
                 }, model => model != null);
             }

@@ -83,10 +83,7 @@ namespace RalreTra.Application.Controls.ViewModel
             {
                 return new ExceptionHandlingGenericRelayCommand<TimeScheduledConfigurationModel>(model =>
                 {
-                    if (model.Id != 0)
-                    {
-                        CommandDispatcher.DeleteEntity(Mapper.Map<TimeScheduledConfiguration>(model), true);
-                    }
+                    DeleteRow<TimeScheduledConfiguration>(model);
                     Prepare();
                 }, model => model != null);
             }

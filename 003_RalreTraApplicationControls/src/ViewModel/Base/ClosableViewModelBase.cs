@@ -68,6 +68,16 @@ namespace RalreTra.Application.Controls.ViewModel.Base
 		}
 
 		/// <summary>
+		/// Deletes a list dialog's row on the server; a row not saved yet (Id 0) only leaves the list.
+		/// </summary>
+		protected void DeleteRow<TEntity>(ValidatableBindableBase row) where TEntity : IdentifyableDomain
+		{
+			var entity = Mapper.Map<TEntity>(row);
+			if (entity.Id != 0)
+				CommandDispatcher.DeleteEntity(entity, true);
+		}
+
+		/// <summary>
 		/// Invoked whenever the control is shown.
 		/// </summary>
 		public virtual void OnShow()
