@@ -263,7 +263,7 @@ namespace NORVIDOR.IO
             FileInfo fileInfo = new System.IO.FileInfo(file);
 
             // Replace removes every occurrence of the extension text, not only the trailing one.
-            return fileInfo.Name.Replace(fileInfo.Extension, string.Empty);
+            return fileInfo.Extension.Length == 0 ? fileInfo.Name : fileInfo.Name.Replace(fileInfo.Extension, string.Empty);
         }
 
         /// <summary>
