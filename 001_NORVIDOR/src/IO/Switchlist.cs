@@ -265,20 +265,33 @@ namespace NORVIDOR.IO
                 string activevlanids = GetNodeValue(iter.Current, "activevlanids", true);
                 if (!string.IsNullOrEmpty(activevlanids))
                 {
-                    // Comma-separated list such as "1,10,20". Every item must be a valid ushort or
-                    // Convert throws, and the exception is handled by the constructor, which
-                    // discards the whole file.
-                    sw.ActiveVlanIds =
-                        activevlanids.Split(',').ToList().ConvertAll(new Converter<string, ushort>(Convert.ToUInt16)).
-                            ToArray();
+                    // Comma-separated list such as "1,10,20". If any item is not a valid ushort,
+                    // the list keeps its default and the entry is still loaded.
+                    try
+                    {
+                        sw.ActiveVlanIds =
+                            activevlanids.Split(',').ToList().ConvertAll(new Converter<string, ushort>(Convert.ToUInt16)).
+                                ToArray();
+                    }
+                    catch
+                    {
+                        // invalid item, keep the default
+                    }
                 }
 
                 string activevoicevlanids = GetNodeValue(iter.Current, "activevoicevlanids", true);
                 if (!string.IsNullOrEmpty(activevoicevlanids))
                 {
-                    sw.ActiveVoiceVlanIds =
-                        activevoicevlanids.Split(',').ToList().ConvertAll(new Converter<string, ushort>(Convert.ToUInt16)).
-                            ToArray();
+                    try
+                    {
+                        sw.ActiveVoiceVlanIds =
+                            activevoicevlanids.Split(',').ToList().ConvertAll(new Converter<string, ushort>(Convert.ToUInt16)).
+                                ToArray();
+                    }
+                    catch
+                    {
+                        // invalid item, keep the default
+                    }
                 }
 
                 // Entries are deduplicated by IP address and the first one wins. The later fields
@@ -322,20 +335,26 @@ namespace NORVIDOR.IO
                 string local_log = GetNodeValue(iter.Current, "poe", true);
                 if (!string.IsNullOrEmpty(local_log))
                 {
-                    // byte.Parse throws on non-numeric or out-of-range text, unlike the TryParse
-                    // fields above; that exception reaches the constructor's catch.
-                    sw.PoEState = byte.Parse(local_log);
+                    // Non-numeric or out-of-range text leaves the default value, like the TryParse
+                    // fields above.
+                    byte poeState;
+                    if (byte.TryParse(local_log, out poeState))
+                        sw.PoEState = poeState;
 
                 }
                 string loc_log = GetNodeValue(iter.Current, "local_log", true);
                 if (!string.IsNullOrEmpty(loc_log))
                 {
-                    sw.LocalLoggingState = byte.Parse(loc_log);
+                    byte localLoggingState;
+                    if (byte.TryParse(loc_log, out localLoggingState))
+                        sw.LocalLoggingState = localLoggingState;
                 }
                 string rstpState = GetNodeValue(iter.Current, "rstpState", true);
                 if (!string.IsNullOrEmpty(rstpState))
                 {
-                    sw.RSTPState = byte.Parse(rstpState);
+                    byte rstpStateValue;
+                    if (byte.TryParse(rstpState, out rstpStateValue))
+                        sw.RSTPState = rstpStateValue;
                 }
                 string firmwareUpdateTime = GetNodeValue(iter.Current, "firmwareUpdateTime", true);
                 if (!string.IsNullOrEmpty(firmwareUpdateTime))
@@ -361,7 +380,9 @@ namespace NORVIDOR.IO
                 string runningBootPartition = GetNodeValue(iter.Current, "runningBootPartition", true);
                 if (!string.IsNullOrEmpty(runningBootPartition))
                 {
-                    sw.RunningBootPartition = byte.Parse(runningBootPartition);
+                    byte runningBootPartitionValue;
+                    if (byte.TryParse(runningBootPartition, out runningBootPartitionValue))
+                        sw.RunningBootPartition = runningBootPartitionValue;
                 }
                 i++;
             }
