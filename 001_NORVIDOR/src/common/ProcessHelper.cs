@@ -17,14 +17,14 @@ namespace NORVIDOR.common
         /// <returns></returns>
         public static bool CheckFileExists(string processToStart)
         {
-            // Text before the first "-" is taken as the file path, e.g. "C:\tool.exe -a" gives
-            // "C:\tool.exe ". A null or empty input gives false.
+            // Text before the first " -" is taken as the file path, e.g. "C:\tool.exe -a" gives
+            // "C:\tool.exe". A null or empty input gives false.
             string file = processToStart;
             if (!String.IsNullOrEmpty(file))
             {
                 if (file.Contains("-"))
                 {
-                    var arr = file.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                    var arr = file.Split(new string[] { " -" }, StringSplitOptions.RemoveEmptyEntries);
                     file = arr[0];
                 }
             }
@@ -44,9 +44,9 @@ namespace NORVIDOR.common
                     arguments = String.Empty;
                 }
                 // Each piece after the first gets its "-" back and is appended to the arguments,
-                // space separated; e.g. "tool.exe -x -y" with empty arguments gives path "tool.exe
-                // " and arguments "-x  -y ".
-                var arr = processToStart.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                // space separated; e.g. "tool.exe -x -y" with empty arguments gives path "tool.exe"
+                // and arguments "-x -y".
+                var arr = processToStart.Split(new string[] { " -" }, StringSplitOptions.RemoveEmptyEntries);
                 processToStart = arr[0];
                 for (int i = 1; i < arr.Length; i++)
                 {
@@ -57,7 +57,7 @@ namespace NORVIDOR.common
                     arguments += String.Format("-{0}", arr[i]);
                 }
             }
-            // Throws if the file cannot be started; a "-" inside the path itself also splits it.
+            // Throws if the file cannot be started; a " -" inside the path itself also splits it.
             Process.Start(processToStart, arguments);
         }
     }
