@@ -86,7 +86,17 @@ namespace NORVIDOR.common {
 		}
 
 		public SwitchListViewModel(SwitchlistObject switchListObject, int? switchListId = null) {
-			CreateFromSwitchlistObject(switchListObject, switchListObject.IsOnline, switchListId);
+			if (switchListObject.FilledBy == FilledByValues.Saved) {
+				FillSavedValues(switchListObject);
+				switchListObject.IsNew = true;
+			}
+			else if (switchListObject.FilledBy == FilledByValues.LegacyConfig || switchListObject.FilledBy == FilledByValues.SnmpDm)
+				switchListObject.IsNew = true;
+
+			UpdateFromSwitchListObjectInternal(switchListObject, switchListObject.IsOnline, switchListObject.IsNew, switchListId);
+			Category = switchListObject.Category;
+			if (Globals.ClientServer)
+				HasBeenUpdated = true;
 		}
 
 		#endregion
@@ -1420,8 +1430,8 @@ namespace NORVIDOR.common {
 						state2
 					};
 				}
-				else if (!NscmPing.SimplePing(IPAddressVX(ipVersion), 1000) && !dualstackSwitchIp6Address
-				         || (dualstackSwitchIp6Address && !NscmPing.SimplePing(IPAddressVX(AddressFamily.InterNetwork), 1000))) {
+				else if (!NscmPing.SimplePing(IPAddressVX(ipVersion), 1000)
+				         && (!dualstackSwitchIp6Address || !NscmPing.SimplePing(IPAddressVX(AddressFamily.InterNetwork), 1000))) {
 					pingResult = new object[] {
 						IPAddressVX(ipVersion),
 						SwitchlistObject,
