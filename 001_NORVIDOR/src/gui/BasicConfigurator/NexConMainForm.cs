@@ -416,6 +416,10 @@ namespace NORVIDOR.gui.BasicConfigurator
                 teIPv6Gateway.Enabled = false;
                 cb_ipv6_address_mode.Enabled = false;
             }
+            else
+            {
+                cb_ipv6_address_mode.Enabled = true;
+            }
             FillIPv6AccessMode(cb_ipv6_address_mode);
             teIPv6Addr.Text = response.IPv6IPAddress;
             nbPrefixLength.Text = response.ipv6_prefix_length.ToString();
