@@ -357,7 +357,7 @@ namespace NORVIDOR.gui.Editor
             cfg.cfg_Ext.Dot1x_EAPOL_Timeout = ushort.Parse(nb_Dot1x_EAPOL_Timeout.Text);
             cfg.cfg_Ext.Dot1x_EAPOL_Retries = byte.Parse(nb_Dot1x_EAPOL_Retries.Text);
             cfg.cfg_Ext.Dot1x_auth_fail_retries = byte.Parse(nb_Dot1x_auth_fail_retries.Text);
-            if (comboBox_dot1x_mac_bypass.Enabled) {cfg.cfg_Ext.Dot1x_mac_bypass = (byte) comboBox_dot1x_mac_bypass.SelectedValue;}
+            if (comboBox_dot1x_mac_bypass.Enabled && comboBox_dot1x_mac_bypass.SelectedValue != null) {cfg.cfg_Ext.Dot1x_mac_bypass = (byte) comboBox_dot1x_mac_bypass.SelectedValue;}
             if (comboBox_Dot1x_voice_vlan_eap_mode.Enabled) {cfg.cfg_Ext.Dot1x_voice_vlan_eap_mode = (byte)comboBox_Dot1x_voice_vlan_eap_mode.SelectedValue;}
 
             if (Checks.IsInBit((uint)cfg.cfg_Cap.Global_Cap_3, 1024u))
