@@ -202,7 +202,7 @@ namespace NORVIDOR.gui.Editor
 			}
 
 			// Manager authentication
-			if (Checks.IsInBit((uint)cfg.cfg_Cap.Global_Cap_8, (int)Capabilities.Cap8.NEXMANCAP_SCP))
+			if (Checks.IsInBit((uint)cfg.cfg_Cap.Global_Cap_8, (int)Capabilities.Cap8.NEXMANCAP_SCP2))
 			{
 				comboBox_radius_nscm_authentication_mode.SelectedValue = disable ? (byte)6 : cfg.cfg_Ext.radius_nscm_authentication_mode;
 				comboBox_radius_nscm_authentication_mode.Enabled = !disable;
@@ -361,6 +361,11 @@ namespace NORVIDOR.gui.Editor
 					}
 				}
 			}
+			else
+			{
+				comboBox_ssh_authentication_mode.Enabled = false;
+				label_ssh_authentication_mode.Enabled = false;
+			}
 
 			// selectScpAuthenticationMode
 			if (Checks.IsInBit((uint)cfg.cfg_Cap.Global_Cap_8, (int)Capabilities.Cap8.NEXMANCAP_SCP))
@@ -386,8 +391,8 @@ namespace NORVIDOR.gui.Editor
 			}
 			else
 			{
-				comboBox_ssh_authentication_mode.Enabled = false;
-				label_ssh_authentication_mode.Enabled = false;
+				comboBox_scp_authentication_mode.Enabled = false;
+				label1.Enabled = false;
 			}
 
 			// selectV24AuthenticationMode
@@ -636,11 +641,9 @@ namespace NORVIDOR.gui.Editor
 
 		private void ComboBoxRadiusNscmAuthenticationModeSelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Tests the list position, not the stored value. Index 5 is "SNMPv3 - Local Accounts"
-			// only when the SCP2, RADIUS and SNMPv3 EngineId capabilities are all present, because
-			// each capability adds its own entries before it. With a different capability set,
-			// index 5 is some other entry.
-			if (comboBox_radius_nscm_authentication_mode.SelectedIndex == 5)
+			// Tests the stored value, not the list position, because each capability adds its own
+			// entries and shifts the positions. Value 5 is "SNMPv3 - Local Accounts".
+			if (Equals(comboBox_radius_nscm_authentication_mode.SelectedValue, (byte)5))
 			{
 				// "SNMPv3 - Local Accounts"
 				MessageBoxes.ShowWarning(ResourcesMessageBox.mbtWarningChangeManagerAuth);
