@@ -440,8 +440,6 @@ namespace NORVIDOR.gui.Editor
                 comboBox_password_encryption_mode.SelectedIndexChanged -=
                     ComboBoxPasswordEncryptionModeSelectedIndexChanged;
                 SetPasswordEncryptionModeValues(true);
-                comboBox_password_encryption_mode.SelectedIndexChanged +=
-                    ComboBoxPasswordEncryptionModeSelectedIndexChanged;
 
                 // Hash modes 1, 3 and 4 are kept. Any other mode is forced to 4, for example
                 // Standard 0 or DES 2 becomes 4. The combo box stays editable unless the mode is
@@ -457,6 +455,9 @@ namespace NORVIDOR.gui.Editor
                     comboBox_password_encryption_mode.SelectedValue = (byte)4;
                     editorForm.CfgRunTimeData.cfg_Ext.password_encryption_mode = 4;
                 }
+
+                comboBox_password_encryption_mode.SelectedIndexChanged +=
+                    ComboBoxPasswordEncryptionModeSelectedIndexChanged;
 
                 comboBox_password_encryption_mode.Enabled =
                     editorForm.CfgRunTimeData.cfg_Ext.password_encryption_mode != 4;
@@ -486,7 +487,11 @@ namespace NORVIDOR.gui.Editor
 
             if (PasswordStrengthCheckerValueEnable())
             {
-                CheckSetPasswordStrength((Control) sender);
+                if (!CheckSetPasswordStrength((Control) sender))
+                {
+                    e.Cancel = true;
+                    bEditorValuesValid = false;
+                }
             }
         }
 
