@@ -436,6 +436,7 @@ namespace NORVIDOR.gui.Editor
 		    if (cb_dhcp_relay_circuit_id_vlanid.Checked) cfg.cfg_Ext.dhcp_relay_circuit_id |= 0x00000008;
 		    if (cb_dhcp_relay_circuit_id_user.Checked) cfg.cfg_Ext.dhcp_relay_circuit_id |= 0x00000004;
      		cfg.cfg_Ext.DhcpRelayCiruitIdUserAddon =  tb_dhcp_relay_circuit_id_user_addon.Text;
+		    int Row = 0;
      		
      		
 		    for (int Port = 1; Port < 20; Port++)
@@ -445,15 +446,16 @@ namespace NORVIDOR.gui.Editor
 		            // The stored entry is copied into Buf, edited, and written back on line 960,
 		            // so the changes reach the array only through that final assignment.
 		            Dhcp_relay_port_conf_t Buf = cfg.cfg_Ext.dhcp_relay_port_cfg[Port];
+		            Row++;
 
 		            // A role that cannot be read from the grid is stored as 0, the first entry in
 		            // CbvRole.
 		            try
 		            {
            	            // Grid rows are numbered only for ports that pass the capability check,
-           	            // but this indexes the grid by port number; the two agree only while every
-           	            // port from 1 up has its capability bit set.
-           	            Buf.role = CbvRole.getValue((string)gridDhcpRelayPortTable[Port, (int)ColumnOrder.Role].Value);
+           	            // in the same order as this loop, so Row counts them the same way to
+           	            // find the grid row of this port.
+           	            Buf.role = CbvRole.getValue((string)gridDhcpRelayPortTable[Row, (int)ColumnOrder.Role].Value);
                     }
 		            catch
 		            {
@@ -465,7 +467,7 @@ namespace NORVIDOR.gui.Editor
 		            // save all three addresses as 0.
 		            try
 		            {
-                        Buf.server_ip_1 = Converter.GetIPAddress(System.Net.IPAddress.Parse(gridDhcpRelayPortTable[Port, (int)ColumnOrder.ServerIp1].Value.ToString()).GetAddressBytes());
+                        Buf.server_ip_1 = Converter.GetIPAddress(System.Net.IPAddress.Parse(gridDhcpRelayPortTable[Row, (int)ColumnOrder.ServerIp1].Value.ToString()).GetAddressBytes());
 		            }
 		            catch
 		            {
@@ -474,7 +476,7 @@ namespace NORVIDOR.gui.Editor
 		            
 		            try
 		            {
-                        Buf.server_ip_2 = Converter.GetIPAddress(System.Net.IPAddress.Parse(gridDhcpRelayPortTable[Port, (int)ColumnOrder.ServerIp2].Value.ToString()).GetAddressBytes());
+                        Buf.server_ip_2 = Converter.GetIPAddress(System.Net.IPAddress.Parse(gridDhcpRelayPortTable[Row, (int)ColumnOrder.ServerIp2].Value.ToString()).GetAddressBytes());
 		            }
 		            catch
 		            {
@@ -483,7 +485,7 @@ namespace NORVIDOR.gui.Editor
 		            
 		            try
 		            {
-                        Buf.server_ip_3 = Converter.GetIPAddress(System.Net.IPAddress.Parse(gridDhcpRelayPortTable[Port, (int)ColumnOrder.ServerIp3].Value.ToString()).GetAddressBytes());
+                        Buf.server_ip_3 = Converter.GetIPAddress(System.Net.IPAddress.Parse(gridDhcpRelayPortTable[Row, (int)ColumnOrder.ServerIp3].Value.ToString()).GetAddressBytes());
 		            }
 		            catch
 		            {
