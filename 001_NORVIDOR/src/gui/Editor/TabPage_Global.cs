@@ -338,7 +338,7 @@ namespace NORVIDOR.gui.Editor
             // than Disabled locks the mirror combo, and the mirror handler does the reverse.
             if ((Byte)comboBox_Portmonitor.SelectedValue == 0)
             {
-                comboBox_Packet_Flooting.Enabled = true;
+                comboBox_Packet_Flooting.Enabled = (cfg.cfg_Cap.Global_Cap_2 & 0x200) != 0x200;
                 comboBox_Port_Monitor_Des_Port.Enabled = false;
                 comboBox_Port_Monitor_Src_Port.Enabled = false;
                 label_Port_Monitor_Des_Port.Enabled = false;
