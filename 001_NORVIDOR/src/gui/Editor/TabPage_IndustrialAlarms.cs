@@ -429,8 +429,8 @@ namespace NORVIDOR.gui.Editor
             // otherwise the stored modes are left unchanged.
             if ((cfg.cfg_Cap.Global_Cap & 0x20) == 0x20 || (cfg.cfg_Cap.Global_Cap & 0x08) == 0x08)
             {
-                cfg.cfg_Ext.Industrial_Alarm_1_Setup = (byte)comboBox_Industrial_Alarm_1_Setup.SelectedValue;
-                cfg.cfg_Ext.Industrial_Alarm_2_Setup = (byte)comboBox_Industrial_Alarm_2_Setup.SelectedValue;
+                cfg.cfg_Ext.Industrial_Alarm_1_Setup = comboBox_Industrial_Alarm_1_Setup.SelectedValue as byte? ?? cfg.cfg_Ext.Industrial_Alarm_1_Setup;
+                cfg.cfg_Ext.Industrial_Alarm_2_Setup = comboBox_Industrial_Alarm_2_Setup.SelectedValue as byte? ?? cfg.cfg_Ext.Industrial_Alarm_2_Setup;
             }
             // Disabled fields are skipped, so a disabled control never overwrites the stored
             // value. The field can be enabled only in mode 8, where it has been given text.
