@@ -189,7 +189,7 @@ namespace NORVIDOR.gui.Editor
                 var table = new DataTable("Port_Selection");
                 table.Columns.Add("Text");
                 table.Columns.Add("Value", typeof(byte));
-                table.Rows.Add("Disabled");
+                table.Rows.Add("Disabled", (byte)0);
 
                 // Port 0 is left out here because the "Disabled" row already takes index 0.
                 for (var value = 1; value < 20; value++)
@@ -203,10 +203,9 @@ namespace NORVIDOR.gui.Editor
                 comboBox_Port_Selection.DataSource = table;
                 comboBox_Port_Selection.DisplayMember = "Text";
                 comboBox_Port_Selection.ValueMember = "Value";
-                // The stored coupling port is used as a list index, not as a port number, so it
-                // matches only while every port from 1 up to that one passes the 0x80000000
-                // capability check; a missing port shifts later entries down by one.
-                comboBox_Port_Selection.SelectedIndex = cfg.cfg_Ext.mrp_to_stp_coupling_port;
+                // The stored coupling port is a port number and is selected by its value, so
+                // ports missing the 0x80000000 capability check do not shift the selection.
+                comboBox_Port_Selection.SelectedValue = cfg.cfg_Ext.mrp_to_stp_coupling_port;
                 groupBox3.Enabled = true;
                 // The last accepted index is kept so a rejected selection in
                 // ComboBoxPortSelectionIndexChanged can be rolled back to it.
@@ -274,9 +273,9 @@ namespace NORVIDOR.gui.Editor
             }
             if (Checks.IsInBit((uint)cfg.cfg_Cap.Global_Cap_10, 0x00002000))
             {
-                // Coupling port and mode are saved as combo indices, mirroring how InitValues
-                // restores them.
-                cfg.cfg_Ext.mrp_to_stp_coupling_port = (byte)(comboBox_Port_Selection.SelectedIndex);
+                // Coupling port is saved as its port value and mode as a combo index, mirroring
+                // how InitValues restores them.
+                cfg.cfg_Ext.mrp_to_stp_coupling_port = Convert.ToByte(comboBox_Port_Selection.SelectedValue);
                 cfg.cfg_Ext.mrp_to_stp_coupling_mode = (byte)(comboBox_MRP_STP_Coupling_Mode.SelectedIndex);
             }
         }
@@ -481,8 +480,8 @@ namespace NORVIDOR.gui.Editor
                     for (var i = 0; i < 5; i++)
                     {
                         //MRP Port Selection
-                        if ((this.comboBox_Port_Selection.SelectedIndex == (CbvRingPorts.getValue(gridMrpConfigTable[i + 1, (int)ColumnOrder.RingPort1].Value.ToString())))
-                            || (this.comboBox_Port_Selection.SelectedIndex == (CbvRingPorts.getValue(gridMrpConfigTable[i + 1, (int)ColumnOrder.RingPort2].Value.ToString()))))
+                        if ((Convert.ToByte(this.comboBox_Port_Selection.SelectedValue) == (CbvRingPorts.getValue(gridMrpConfigTable[i + 1, (int)ColumnOrder.RingPort1].Value.ToString())))
+                            || (Convert.ToByte(this.comboBox_Port_Selection.SelectedValue) == (CbvRingPorts.getValue(gridMrpConfigTable[i + 1, (int)ColumnOrder.RingPort2].Value.ToString()))))
                         {
                             MessageBoxes.ShowError("This port is allready used as MRP ring port");
                             this.comboBox_Port_Selection.SelectedIndex = save_current_port;
@@ -497,13 +496,13 @@ namespace NORVIDOR.gui.Editor
                     save_current_port = this.comboBox_Port_Selection.SelectedIndex;
                     // The coupling port is written to the config immediately, not only on
                     // SaveValues, so ring port validation sees the current choice.
-                    cfg.cfg_Ext.mrp_to_stp_coupling_port = (byte)(comboBox_Port_Selection.SelectedIndex);
+                    cfg.cfg_Ext.mrp_to_stp_coupling_port = Convert.ToByte(comboBox_Port_Selection.SelectedValue);
                 }
 
             }
             else
             {
-                cfg.cfg_Ext.mrp_to_stp_coupling_port = (byte)(comboBox_Port_Selection.SelectedIndex);
+                cfg.cfg_Ext.mrp_to_stp_coupling_port = Convert.ToByte(comboBox_Port_Selection.SelectedValue);
                 save_current_port = this.comboBox_Port_Selection.SelectedIndex;
             }
         }
