@@ -380,10 +380,10 @@ namespace NORVIDOR.gui.Editor
             if (!TabDisabled)
             {
                 cfg.cfg_Ext.MSTP_id_name = tb_mstp_id_name.Text;
-                // The number boxes are limited to their ranges by InitRules; an empty box here
-                // fails to parse.
+                // The number boxes are limited to their ranges by InitRules; an empty revision box
+                // here fails to parse, an empty offset box counts as 0.
                 cfg.cfg_Ext.mstp_id_revision = UInt16.Parse(nb_mstp_id_revision.Text);
-                cfg.cfg_Ext.mstp_instance_id_offset = UInt16.Parse(nb_mstp_instance_id_offset.Text);
+                cfg.cfg_Ext.mstp_instance_id_offset = NbMstpInstanceIdOffset;
             }
         }
 
