@@ -364,9 +364,10 @@ namespace NORVIDOR.gui.Editor
                 tb_radius_realm_separator.Text.Length == 0 ? (char)0 : tb_radius_realm_separator.Text[0];
             cfg.cfg_Ext.radius_mac_address_separator =
                 tb_radius_mac_address_separator.Text.Length == 0 ? (char)0 : tb_radius_mac_address_separator.Text[0];
-            // These unboxing casts need a selected row with a byte value. The tables built in
-            // InitValues provide this.
-            cfg.cfg_Ext.radius_startup_vlan = (byte)comboBox_radius_startup_vlan.SelectedValue;
+            // These unboxing casts need a selected row with a byte value. When no startup-VLAN
+            // row matched the stored value, that stored value is kept.
+            if (comboBox_radius_startup_vlan.SelectedValue != null)
+                cfg.cfg_Ext.radius_startup_vlan = (byte)comboBox_radius_startup_vlan.SelectedValue;
             cfg.cfg_Ext.radius_used_vlan_attribute = (byte)comboBox_radius_used_vlan_attribute.SelectedValue;
 
             // The algorithm and Cisco mode are written only under the same capability bits that
