@@ -382,7 +382,8 @@ namespace NORVIDOR.gui.Editor
       // Committing all changes stored into cfg
 
       // SNMP
-      cfg.cfg_Ext.snmp_protocol_version = (byte)comboBox_snmp_protocol_version.SelectedValue;
+      if (comboBox_snmp_protocol_version.SelectedValue != null)
+        cfg.cfg_Ext.snmp_protocol_version = (byte)comboBox_snmp_protocol_version.SelectedValue;
 
       if (cfg.cfg_Cap.Global_Cap_FW_Version >= 330)
       {
@@ -422,6 +423,7 @@ namespace NORVIDOR.gui.Editor
       {
         cfg.cfg_Ext.snmp_v3_flex_access_mode = (byte)comboBox_snmp_v3_flex_access_mode.SelectedValue;
         cfg.cfg_Ext.SnmpV3FlexUsername = tb_snmp_v3_flex_username.Text;
+        cfg.cfg_Ext.snmp_v3_flex_password = Converter.String2Byte(tb_snmp_v3_flex_auth_password.Text, cfg.cfg_Ext.snmp_v3_flex_password.Length);
         cfg.cfg_Ext.SnmpV3FlexPrivPassword = tb_snmp_v3_flex_priv_password.Text;
       }
       if (groupBoxSnmpV3TrapAccount.Enabled)
