@@ -218,9 +218,13 @@ namespace NORVIDOR.gui.Editor
             try
             {
                 //open script file and write content from form
+                // The worker thread calls this too; the text box is read on the UI thread.
+                string scriptText = InvokeRequired
+                                        ? (string) Invoke(new Func<string>(() => tb_script_file.Text))
+                                        : tb_script_file.Text;
                 using (var sw = new StreamWriter(_fileName, false, Encoding.ASCII))
                 {
-                    sw.Write(tb_script_file.Text);
+                    sw.Write(scriptText);
                     // Redundant with the using block but harmless; disposing closes the writer
                     // again.
                     sw.Close();
@@ -338,6 +342,7 @@ namespace NORVIDOR.gui.Editor
             Thread.CurrentThread.CurrentCulture = new CultureInfo(norvoNia.GuiLanguage);
             // Called from the worker thread; EnableActions marshals to the UI thread itself.
             EnableActions(false); //Do not allow to use toolbar/buttons
+            _logMessages = null; //a dialog from an earlier run must not be reused
             if ((InteractSwitchType) e.Argument == InteractSwitchType.PutScript)
             {
                 pResult = WriteScript(true);
