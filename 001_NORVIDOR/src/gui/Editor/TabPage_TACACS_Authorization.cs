@@ -302,7 +302,7 @@ namespace NORVIDOR.gui.Editor
             //-----------------------
             // Authorization settings
             //-----------------------
-            cfg.cfg_Ext_2.tacplus_author_mode = (byte)comboBox_tacacs_authorization_author_mode.SelectedValue;
+            cfg.cfg_Ext_2.tacplus_author_mode = comboBox_tacacs_authorization_author_mode.SelectedValue != null ? (byte)comboBox_tacacs_authorization_author_mode.SelectedValue : cfg.cfg_Ext_2.tacplus_author_mode;
             // Only the ServerPublicGlobal bit is set or cleared. The other bits of
             // tacplus_author_types are kept.
             cfg.cfg_Ext_2.tacplus_author_types = Converter.SetBitInValueByCondition(CheckBox_tacacs_authorization_author_type.Checked, cfg.cfg_Ext_2.tacplus_author_types, (uint)ConstConfig.ConstTacplus.ServerPublicGlobal);
