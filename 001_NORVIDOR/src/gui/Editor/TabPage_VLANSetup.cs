@@ -504,7 +504,7 @@ namespace NORVIDOR.gui.Editor
 							}
 							cell = new CheckBox("", vlan_isolation);
 							cell.View = gridVLANPortSetup.ViewRowCheckBoxWhite;
-							cell.Editor.Validated += Editor_Validated_Master;
+							cell.Editor.Validated += TabPageChanged;
 						}
 					}
 					else
@@ -791,8 +791,8 @@ namespace NORVIDOR.gui.Editor
 						if (cfg.cfg_Ext.VLAN_Table_Mode != 3)
 						{
 							tabPage_VLANTable.RefreshVLANGrid(e.CellContext.Position.Row,
-							                                  (gridVLANPortSetup[e.CellContext.Position.Row, 3].Value).ToString(),
-							                                  (gridVLANPortSetup[e.CellContext.Position.Row, 4].Value).ToString(),
+							                                  (gridVLANPortSetup[e.CellContext.Position.Row, EditorType == Editor.EditorTypeValues.Master ? 4 : 3].Value).ToString(),
+							                                  (gridVLANPortSetup[e.CellContext.Position.Row, columnIndex].Value).ToString(),
 							                                  (cbvTrunkingMode.getValue((string) e.CellContext.Value)).ToString());
 						}
 					}
@@ -881,13 +881,16 @@ namespace NORVIDOR.gui.Editor
 					{
 						strTrunkingMode = (gridVLANPortSetup[e.CellContext.Position.Row, VoiceVLANPosition].Value).ToString();
 
-						tabPage_VLANTable.RefreshVLANGrid(
-							e.CellContext.Position.Row,
-							((ushort) e.NewValue).ToString(CultureInfo.CurrentCulture),
-							(gridVLANPortSetup[e.CellContext.Position.Row, VoiceVLANPosition].Value).ToString(),
-							(cbvTrunkingMode.getValue((string) gridVLANPortSetup[e.CellContext.Position.Row, trunkingModePosition].Value)).ToString());
-						SaveValues();
-						bEditorValuesValid = true;
+						if (((ushort) e.NewValue).ToString() != strTrunkingMode || (ushort) e.NewValue == 0)
+						{
+							tabPage_VLANTable.RefreshVLANGrid(
+								e.CellContext.Position.Row,
+								((ushort) e.NewValue).ToString(CultureInfo.CurrentCulture),
+								(gridVLANPortSetup[e.CellContext.Position.Row, VoiceVLANPosition].Value).ToString(),
+								(cbvTrunkingMode.getValue((string) gridVLANPortSetup[e.CellContext.Position.Row, trunkingModePosition].Value)).ToString());
+							SaveValues();
+							bEditorValuesValid = true;
+						}
 					}
 				}
 
@@ -898,13 +901,16 @@ namespace NORVIDOR.gui.Editor
 					if (e.CellContext.Position.Column == VoiceVLANPosition && e.CellContext.Position.Row != 1)
 					{
 						strTrunkingMode = (gridVLANPortSetup[e.CellContext.Position.Row, intDefaultVLANPosition].Value).ToString();
-						tabPage_VLANTable.RefreshVLANGrid(
-							e.CellContext.Position.Row,
-							(gridVLANPortSetup[e.CellContext.Position.Row, intDefaultVLANPosition].Value).ToString(),
-							((ushort) e.NewValue).ToString(CultureInfo.CurrentCulture),
-							(cbvTrunkingMode.getValue((string) gridVLANPortSetup[e.CellContext.Position.Row, trunkingModePosition].Value)).ToString());
-						SaveValues();
-						bEditorValuesValid = true;
+						if (((ushort) e.NewValue).ToString() != strTrunkingMode || (ushort) e.NewValue == 0)
+						{
+							tabPage_VLANTable.RefreshVLANGrid(
+								e.CellContext.Position.Row,
+								(gridVLANPortSetup[e.CellContext.Position.Row, intDefaultVLANPosition].Value).ToString(),
+								((ushort) e.NewValue).ToString(CultureInfo.CurrentCulture),
+								(cbvTrunkingMode.getValue((string) gridVLANPortSetup[e.CellContext.Position.Row, trunkingModePosition].Value)).ToString());
+							SaveValues();
+							bEditorValuesValid = true;
+						}
 					}
 				}
 
@@ -980,8 +986,8 @@ namespace NORVIDOR.gui.Editor
 
 		/// <summary>
 		/// Rebuilds the isolation column after the global mode changes. Only mode 2 gives editable
-		/// per-port checkboxes. Every rebuilt box starts unchecked, and Link_Type is indexed by row
-		/// - 1.
+		/// per-port checkboxes. Every rebuilt box starts unchecked, and Link_Type is indexed by the
+		/// port number in column 0.
 		/// </summary>
 		private void ComboBoxPortIsolationSelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -993,7 +999,7 @@ namespace NORVIDOR.gui.Editor
 			{
 				for (int i = 1; i < gridVLANPortSetup.RowsCount; i++)
 				{
-					if (cfg.cfg_Ext.Link_Type[i - 1] == 4)
+					if (cfg.cfg_Ext.Link_Type[(int) gridVLANPortSetup[i, 0].Value] == 4)
 					{
 						cell = new CheckBox("", false);
 						cell.View = gridVLANPortSetup.ViewRowCheckBox;
@@ -1012,7 +1018,7 @@ namespace NORVIDOR.gui.Editor
 						}
 						cell = new CheckBox("", false);
 						cell.View = gridVLANPortSetup.ViewRowCheckBoxWhite;
-						cell.Editor.Validated += Editor_Validated_Master;
+						cell.Editor.Validated += TabPageChanged;
 					}
 
 					gridVLANPortSetup[i, intVLANPortIsolationPosition] = cell;
@@ -1099,7 +1105,7 @@ namespace NORVIDOR.gui.Editor
 
 				// Per-port isolation is stored only in mode 2. With the capability present but
 				// another mode selected, every port is reset to 0.
-				if (Checks.IsInBit((uint) cfg.cfg_Cap.Global_Cap_11, 128u) && comboBox_VLAN_Port_Isolation.SelectedIndex == 2)
+				if (Checks.IsInBit((uint) cfg.cfg_Cap.Global_Cap_11, 128u) && comboBox_VLAN_Port_Isolation.SelectedValue != null && (byte) comboBox_VLAN_Port_Isolation.SelectedValue == 2)
 				{
 					if (!(bool) gridVLANPortSetup[i, columnIndex].Value)
 					{
@@ -1260,15 +1266,17 @@ namespace NORVIDOR.gui.Editor
 
 			for (int i = 1; i < gridVLANPortSetup.RowsCount; i++)
 			{
-				if (cfg.cfg_Ext.Trunking_Mode[i] == 3)
+				int port_Nr = (int) gridVLANPortSetup[i, 0].Value;
+				if (cfg.cfg_Ext.Trunking_Mode[port_Nr] == 3)
 				{
 					cell = new Cell(cbvTrunkingMode.getDisplayText((byte) 1), comboBox);
+					cell.Tag = true; // Required to check whether trunking is enabled
 					cell.View = gridVLANPortSetup.ViewCellWhite;
 					cell.Editor.EditableMode = EditableMode.Focus;
 					cell.AddController(editCursorController);
 
-					gridVLANPortSetup[i + 1, 5] = cell;
-					cfg.cfg_Ext.Trunking_Mode[i] = 1;
+					gridVLANPortSetup[i, EditorType == Editor.EditorTypeValues.Master ? 8 : 5] = cell;
+					cfg.cfg_Ext.Trunking_Mode[port_Nr] = 1;
 				}
 			}
 
