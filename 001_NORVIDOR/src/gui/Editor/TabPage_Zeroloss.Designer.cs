@@ -96,7 +96,7 @@ namespace NORVIDOR.gui.Editor
             this.groupBox2.Enabled = false;
             this.groupBox2.Location = new System.Drawing.Point(8, 179);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(736, 311);
+            this.groupBox2.Size = new System.Drawing.Size(736, 345);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Zeroloss - Port Setup";
