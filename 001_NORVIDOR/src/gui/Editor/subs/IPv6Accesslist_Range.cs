@@ -330,9 +330,18 @@ namespace NORVIDOR.gui.Editor.subs
             }
 
             System.Net.IPAddress address_start;
-            IPAddress.TryParse(tb_ipv6_ip_address_start.Text, out address_start);
+            if (!IPAddress.TryParse(tb_ipv6_ip_address_start.Text, out address_start))
+            {
+                MessageBoxes.ShowEntryError(ResourcesMessageBox.mbtErrorStartIpv6Address);
+                ok = false;
+            }
+            // An empty end box means no end was given, as in the IPv4 range dialog.
             System.Net.IPAddress address_end;
-            IPAddress.TryParse(tb_ipv6_ip_address_end.Text, out address_end);
+            if (!IPAddress.TryParse(tb_ipv6_ip_address_end.Text, out address_end) && tb_ipv6_ip_address_end.Text != "")
+            {
+                MessageBoxes.ShowEntryError("This is not a valid IPv6 Address");
+                ok = false;
+            }
 
 
             // The order check runs only when both boxes parse. A box that fails leaves its address
