@@ -261,7 +261,7 @@ namespace NORVIDOR.gui.Editor.subs
       {
         if (e.UserState is string && (string)e.UserState == "updateGrid")
         {
-          this.tb_NumberMacs.Text = this.gridMacTable.Rows.Count.ToString();
+          this.tb_NumberMacs.Text = this.gridMacTable.Rows.Count(r => r.IsVisible).ToString();
 
           this.gridMacTable.FocusOnFirstRow();
 
@@ -279,7 +279,10 @@ namespace NORVIDOR.gui.Editor.subs
       {
         if (portNo == 15 || portNo == 16)
         {
-          this.gridMacTable.Rows.Add(macString, mac.vlan_id, "15/16", "HSR/PRP", "-");
+          if (Checks.IsInBit(cfg.cfg_Cap.Global_Cap, 0x00002000))
+            this.gridMacTable.Rows.Add(macString, mac.vlan_id, "15/16", "HSR/PRP", "-");
+          else
+            this.gridMacTable.Rows.Add(macString, "15/16", "HSR/PRP", "-");
           rowAdded = true;
         }
       }
@@ -290,7 +293,10 @@ namespace NORVIDOR.gui.Editor.subs
       {
         if (portNo == 11 || portNo == 12)
         {
-          this.gridMacTable.Rows.Add(macString, mac.vlan_id, "11/12", "HSR/PRP", "-");
+          if (Checks.IsInBit(cfg.cfg_Cap.Global_Cap, 0x00002000))
+            this.gridMacTable.Rows.Add(macString, mac.vlan_id, "11/12", "HSR/PRP", "-");
+          else
+            this.gridMacTable.Rows.Add(macString, "11/12", "HSR/PRP", "-");
           rowAdded = true;
         }
       }
