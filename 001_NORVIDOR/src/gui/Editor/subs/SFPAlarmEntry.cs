@@ -24,6 +24,7 @@ namespace NORVIDOR.gui.Editor.subs {
         private Label label2;
         public NumberBox nb_uw;
         private Label label1;
+        private string derivedDbm;
 
         public SFPAlarmEntry() {
             InitializeComponent();
@@ -63,7 +64,8 @@ namespace NORVIDOR.gui.Editor.subs {
         }
 
         void NbDbmValidated(object sender, EventArgs e) {
-            this.SetUW(nb_dbm.Text);
+            if(nb_dbm.Text != this.derivedDbm)
+                this.SetUW(nb_dbm.Text);
         }
 
         /// <summary>
@@ -80,8 +82,9 @@ namespace NORVIDOR.gui.Editor.subs {
             if(dbm == string.Empty)
                 uw = "0";
             else
-                uw = (1000*Math.Pow(10, double.Parse(dbm)/10)).ToString("0"); // 1mW==0dBm
+                uw = Math.Max(1, 1000*Math.Pow(10, double.Parse(dbm)/10)).ToString("0"); // 1mW==0dBm
             this.nb_uw.Text = uw;
+            this.derivedDbm = dbm;
         }
 
         void SetDBM(string uw) {
@@ -93,6 +96,7 @@ namespace NORVIDOR.gui.Editor.subs {
             else
                 dbm = (10*Math.Log10(double.Parse(uw)/1000)).ToString("0"); // 1mW==0dBm
             this.nb_dbm.Text = dbm;
+            this.derivedDbm = dbm;
         }
 
         protected override void Dispose(bool disposing) {
