@@ -92,12 +92,20 @@ namespace NORVIDOR.gui.Logdialogs {
         /// Thread unsafe method
         /// </summary>
         private void ThreadUnsafeUpdateRichtext() {
-            // To avoid a deadlock an asynchronous update and a threadunsafe getIsCanceled-call. (BeginInvoke <-> Invoke)
-            dialog.BeginInvoke(dialog.delegateAppendLogText, parent.LogMessage, parent.LogMessage_Newline, parent.LogMessage_Bold, parent.LogMessage_Red);
-            // This blocks the caller until the dialog thread answers; the append above is queued
-            // ahead of it, so it is shown first.
-            if ((bool)dialog.Invoke(dialog.delegateGetIsCanceled)) {
-                parent.IsCanceled = true;
+            Logdialog currentDialog = dialog;
+            if (currentDialog == null || !currentDialog.IsHandleCreated) {
+                return;
+            }
+            try {
+                // To avoid a deadlock an asynchronous update and a threadunsafe getIsCanceled-call. (BeginInvoke <-> Invoke)
+                currentDialog.BeginInvoke(currentDialog.delegateAppendLogText, parent.LogMessage, parent.LogMessage_Newline, parent.LogMessage_Bold, parent.LogMessage_Red);
+                // This blocks the caller until the dialog thread answers; the append above is queued
+                // ahead of it, so it is shown first.
+                if ((bool)currentDialog.Invoke(currentDialog.delegateGetIsCanceled)) {
+                    parent.IsCanceled = true;
+                }
+            } catch (InvalidOperationException) {
+                // The dialog closed while the message was being passed on.
             }
         }
 
