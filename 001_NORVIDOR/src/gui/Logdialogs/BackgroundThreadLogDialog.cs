@@ -208,17 +208,18 @@ namespace NORVIDOR.gui.Logdialogs {
         /// <returns>true if the user has pressed the close button, false otherwise</returns>
         public bool IsCanceled {
             get {
-                // Once the dialog is gone, the value set while it was hidden is returned, not the
-                // dialog's last state; with no dialog yet this is false unless set.
+                // A dialog thread whose dialog has gone (closed by the user or not shown yet)
+                // counts as cancelled, as BackgroundThread.IsCanceled says; with no dialog thread
+                // this is the value set (or kept by Close), false unless set.
                 if (IsDialogVisible) {
                     return backgroundThread.IsCanceled;
                 } else {
-                    return isCanceled;
+                    return isCanceled || (backgroundThread != null && backgroundThread.IsCanceled);
                 }
             }
             set {
-                // A value set while the dialog is visible goes only to the dialog and is lost when
-                // the dialog closes.
+                // A value set while the dialog is visible goes only to the dialog; once it has
+                // gone, it counts as cancelled.
                 if (IsDialogVisible) {
                     backgroundThread.IsCanceled = value;
                 } else {
@@ -261,6 +262,7 @@ namespace NORVIDOR.gui.Logdialogs {
         /// </summary>
         public void Close() {
             if (backgroundThread != null) {
+                isCanceled = isCanceled || backgroundThread.IsCanceled;
                 backgroundThread.Stop();
             }
             backgroundThread = null;
