@@ -62,7 +62,7 @@ namespace NORVIDOR.gui.Logwindow {
             logwindow.EnableCloseButton(true);
             logwindow.EnableCancelButton(false);
 
-            Result = e.Result;
+            Result = (e.Cancelled || e.Error != null) ? null : e.Result;
 
             // A cancelled run keeps the window open even with auto close checked, so the user
             // still sees the log.
