@@ -166,6 +166,7 @@ namespace NORVIDOR.gui.Main
             Name = "ConfigBasicParameters";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Info";
+            Load += ConfigBasicParametersLoad;
             panel1.ResumeLayout(false);
             ResumeLayout(false);
         }
