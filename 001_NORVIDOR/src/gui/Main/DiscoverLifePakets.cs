@@ -808,17 +808,18 @@ namespace NORVIDOR.gui.Main
 
         private void RestartDiscover()
         {
-            // A round still in progress will send the next broadcast itself, so a second start is
-            // skipped.
-            if (this.backgroundWorker_AutoDiscover.IsBusy)
-            {
-                return;
-            }
             StopBroadcast = false;
             
             this.labelWatingSwitches.Text = ResourcesGlobal.TextAutodiscoverRunningStatus;
             
             DiscoverThread();
+            // A round still in progress will send the next broadcast itself, so a second
+            // broadcast start is skipped.
+            if (this.backgroundWorker_AutoDiscover.IsBusy)
+            {
+                this.buttonStopContinue.Enabled = true;
+                return;
+            }
             SendUDPRequestLifePaket();
         }
 
@@ -1085,11 +1086,14 @@ namespace NORVIDOR.gui.Main
             {
                 oldSwitchlistObject = SwitchListForDiscovery[Converter.MacAddrWithoutMC(switchlistObject.MacAddress)];
                 SwitchListForDiscovery[Converter.MacAddrWithoutMC(switchlistObject.MacAddress)] = switchlistObject;
-                // The view model is assigned to itself here. Later reads of
-                // "Previous...NextMACAddress" therefore see the NextMACAddress already stored in
-                // this same view model before UpdateFromSwitchListObject overwrites it. This only
-                // works because the assignment comes before the update call.
-                switchListDiscoveryViewModel.PreviousSwitchListDiscoveryViewModel = switchListDiscoveryViewModel;
+                // A separate view model holds the previous state. Later reads of
+                // "Previous...NextMACAddress" therefore see the NextMACAddress stored in this
+                // view model before UpdateFromSwitchListObject overwrites it. This only works
+                // because the snapshot is taken before the update call.
+                var previousViewModel = new SwitchListDiscoveryViewModel();
+                previousViewModel.UpdateFromSwitchListObject(oldSwitchlistObject, this._ipVersion);
+                previousViewModel.NextMACAddress = switchListDiscoveryViewModel.NextMACAddress;
+                switchListDiscoveryViewModel.PreviousSwitchListDiscoveryViewModel = previousViewModel;
                 switchListDiscoveryViewModel.UpdateFromSwitchListObject(switchlistObject, this._ipVersion);
             }
             if (switchlistObject.IpAddress == Resources.FixedIPAddress)
@@ -2501,20 +2505,21 @@ namespace NORVIDOR.gui.Main
         private void btn_UpdateAllSwitches_Click(object sender, EventArgs e)
         {
             this.actionList = new SortedList<int, SwitchlistObject>();
+            var allActions = new List<KeyValuePair<int, SwitchlistObject>>();
             List<KeyValuePair<int, SwitchlistObject>> sortedActionList = null;
 
             foreach (SwitchListDiscoveryViewModel srec in this._switchListDiscoveryViewModels)
             {
-                // actionList is keyed by chain Order, and Add throws on a duplicate. Two devices
-                // with the same Order, for example both -1, cannot be updated together.
+                // Entries are collected with their chain Order in a list, so two devices with
+                // the same Order, for example both -1, can be updated together.
                 this._switchlistObject = this.SwitchListForDiscovery[srec.GetMACAddressWithoutMC()];
                 if (!Checks.IsEmptyIPAddress(this._switchlistObject.IPAddressVX(this._ipVersion)))
                 {
                     this._switchlistObject.FirmwareUpdateStatus = string.Empty;
-                    this.actionList.Add(srec.Order, this._switchlistObject);
+                    allActions.Add(new KeyValuePair<int, SwitchlistObject>(srec.Order, this._switchlistObject));
                     // Updates run from the highest order down, so the device furthest along the
                     // chain is updated first. For example, orders 1, 2, 3 are updated as 3, 2, 1.
-                    sortedActionList = this.actionList.OrderByDescending(m => m.Key).ToList();
+                    sortedActionList = allActions.OrderByDescending(m => m.Key).ToList();
                 }
             }
             if (sortedActionList != null && sortedActionList.Count != 0)
@@ -3044,6 +3049,10 @@ namespace NORVIDOR.gui.Main
                     catch (NullReferenceException)
                     {
                         break;
+                    }
+                    catch (KeyNotFoundException)
+                    {
+                        continue;
                     }
 
                     if (this._switchlistObject.SwitchDescription == String.Empty)
