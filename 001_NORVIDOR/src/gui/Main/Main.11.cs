@@ -337,7 +337,7 @@ namespace NORVIDOR.gui.Main
             catch (Exception ex)
             {
                 TraceHelper.Write(ex);
-                e.Cancel = true;
+                throw;
             }
         }
 
@@ -352,6 +352,15 @@ namespace NORVIDOR.gui.Main
         /// <param name="e">arguments of the Event</param>
         private void InteractSwitchBackgroundWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                EnableSingleGridActions(true);
+                EnableSimultaneousGridActions(true, false, false, false);
+                _readcliall = false;
+                _useScheduler = false;
+                return;
+            }
+
             InteractSwitchBackgroundWorkerArguments args = e.Result as InteractSwitchBackgroundWorkerArguments;
             if (args == null)
             {
