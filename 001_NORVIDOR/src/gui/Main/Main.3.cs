@@ -547,12 +547,14 @@ namespace NORVIDOR.gui.Main
             {
                 NORVIDOR.common.TraceHelper.Write(ex);
                 NORVIDOR.gui.common.MessageBoxes.ShowWarning(String.Format(ResourcesMessageBox.mbtErrorFirmwareVersion, FileUtils.Filename(workConfigFile.Filename)));
+                RemoveEditorLock(editorName, switchlistObject, editorFilename, editorType);
                 return;
             }
             catch (Exception ex)
             {
                 NORVIDOR.common.TraceHelper.Write(ex);
                 NORVIDOR.gui.common.MessageBoxes.ShowWarning(ex.Message);
+                RemoveEditorLock(editorName, switchlistObject, editorFilename, editorType);
                 return;
             }
 
@@ -567,6 +569,7 @@ namespace NORVIDOR.gui.Main
             if (editor.CloseEditorImmediately)
             {
                 _bReopenWithTempFile = false;
+                RemoveEditorLock(editorName, switchlistObject, editorFilename, editorType);
                 return;
             }
 
@@ -702,6 +705,15 @@ namespace NORVIDOR.gui.Main
                 {
                     ShowEditor(ipAddress, editorName, editorType, switchName, switchlistObject, editorFilename, lastSelectedTabPage, bEditorValuesChanged,
                      pingDeviceAfterEditorClosed, prevEditorName);
+
+                    // A reopen that did not place an editor leaves the window empty, so it is
+                    // closed and unregistered here.
+                    if (_openEditors.ContainsKey(prevEditorName) && _openEditors[prevEditorName].Controls.Count == 0)
+                    {
+                        _openEditors[prevEditorName].Close();
+                        _openEditors.Remove(prevEditorName);
+                        BringDeviceListToFront();
+                    }
                 }
                 else
                 {
@@ -779,6 +791,18 @@ namespace NORVIDOR.gui.Main
         }
 
 
+
+        private void RemoveEditorLock(string editorName, SwitchlistObject switchlistObject, string editorFilename, NORVIDOR.gui.Editor.Editor.EditorTypeValues editorType)
+        {
+            if (editorType != Editor.Editor.EditorTypeValues.Master)
+            {
+                NORVIDOR.gui.common.UtilFuncs.LockDatabaseFileRemove(editorName, switchlistObject, NorvoNia.dbPath, editorType);
+            }
+            else
+            {
+                NORVIDOR.gui.common.UtilFuncs.LockDatabaseFileRemove(Path.GetFileNameWithoutExtension(editorFilename), switchlistObject, System.IO.Path.GetDirectoryName(editorFilename) + "\\", editorType);
+            }
+        }
 
         private void radDock1_DockWindowSerializing(object sender, DockWindowCancelEventArgs e)
         {
