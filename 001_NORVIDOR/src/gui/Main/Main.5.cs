@@ -150,18 +150,20 @@ namespace NORVIDOR.gui.Main
                 return;
             }
             // The scheduler flag is set before the device checks. If one of the later guards
-            // returns, the flag stays true.
+            // returns, the flag is cleared again.
             _useScheduler = true;
             _dateTimeSchedule = scheduleTime.ScheduledDateTime;
             bool uncheckSuccessful = true;
             var switchActionList = GetCheckSwitchFromGrid(out uncheckSuccessful);
             if ( switchActionList == null )
             {
+                _useScheduler = false;
                 return;
             }
             if ( !_isRegisteredVersion && switchActionList.Count > 5 )
             {
                 MessageBoxes.ShowInfo(string.Format(ResourcesMessageBox.mbtEvaluationOnlyXDeviceCopyMaster, 5));
+                _useScheduler = false;
                 return;
             }
             _masterConfigFilename = GetMasterConfigFile();
@@ -766,9 +768,14 @@ namespace NORVIDOR.gui.Main
                 foreach (var switchListViewModel in _switchListViewModels)
                 {
 
-                    // Unlike check-all, this sets the view models directly without updating the
-                    // rows or marking _gridHasChanges.
-                    switchListViewModel.Check = false;
+                    // This sets the view models directly, updating changed rows and marking
+                    // _gridHasChanges.
+                    if (switchListViewModel.Check)
+                    {
+                        switchListViewModel.Check = false;
+                        UpdateSwitchListViewModelInGrid(switchListViewModel);
+                        _gridHasChanges = true;
+                    }
                 }
             }
             finally
