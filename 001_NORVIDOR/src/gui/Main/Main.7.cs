@@ -67,13 +67,15 @@ namespace NORVIDOR.gui.Main
                 // marked unsuccessful.
                 switchlistObject.Value.ActionSuccess = false;
 				// In client-server mode the device is locked unless another user already holds it;
-				// unlocking always happens after the transfer.
+				// only a lock taken here is released after the transfer.
+				bool switchLocked = false;
 				if (Globals.ClientServer)
 				{
 				    var isSwitchIsLockedDto = ViewModelLocator.Current.SwitchListCategoryViewModel.IsSwitchIsLocked(((IdentifyableDomain) switchlistObject.Value).Id);
                     if (isSwitchIsLockedDto.IsLocked==false || ((IdentifyableDomain)isSwitchIsLockedDto.User).Id == ((IdentifyableDomain)ViewModelLocator.Current.LoginViewModel.CurrentUser).Id)
                     {
 					ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(((IdentifyableDomain)switchlistObject.Value).Id, true);
+					switchLocked = true;
 				}
 				}
                 if (interactSwitchType==InteractSwitchType.READ_CONFIG)
@@ -132,7 +134,7 @@ namespace NORVIDOR.gui.Main
                         success = interactSwitch.DoInteractSwitch((int)interactSwitchType);
                     }   
                 }
-                if (Globals.ClientServer)
+                if (switchLocked)
 				{
                     ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(((IdentifyableDomain)switchlistObject.Value).Id, false);
 				}
