@@ -430,6 +430,12 @@ namespace NORVIDOR.gui.Main
                                 }
 
 
+                                if (selectedswitchList == null)
+                                {
+                                    MessageBoxes.ShowInfo("Please select a switchlist first.");
+                                    return;
+                                }
+
                                 vm.SwitchListAddRootElement(promptResult, selectedswitchList.Id);
                             }
                         });
