@@ -48,7 +48,7 @@ namespace NORVIDOR.gui.common
             prompt.Controls.Add(cancelButton);
             prompt.Controls.Add(textLabel);
             // Cancel gets focus so pressing Enter does not update the existing device by accident.
-            cancelButton.Focus();
+            prompt.ActiveControl = cancelButton;
 
             prompt.ShowDialog();
             return result;
