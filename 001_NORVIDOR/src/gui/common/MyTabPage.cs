@@ -372,13 +372,13 @@ namespace NORVIDOR.gui.common
         #region IP Address
         protected Control GetControlByName(string controlName)
         {
-            // Case-insensitive search that descends only into controls whose type is exactly named
-            // GroupBox (derived types are not searched); returns null if nothing is found.
+            // Case-insensitive search that descends into every control that has children; returns
+            // null if nothing is found.
             for (int index = 0; index < this.Controls.Count; index++)
                 if (this.Controls[index].Name.ToLower().Equals(controlName.ToLower()))
                     return this.Controls[index];
                 else
-                    if (this.Controls[index].GetType().Name.Equals("GroupBox"))
+                    if (this.Controls[index].Controls.Count > 0)
                     {
                         Control foundControl;
                         foundControl = GetControlByName(this.Controls[index], controlName);
@@ -395,7 +395,7 @@ namespace NORVIDOR.gui.common
                 if (root.Controls[index].Name.ToLower().Equals(controlName.ToLower()))
                     return root.Controls[index];
                 else
-                    if (root.Controls[index].GetType().Name.Equals("GroupBox"))
+                    if (root.Controls[index].Controls.Count > 0)
                     {
                         Control foundControl;
                         foundControl = GetControlByName(root.Controls[index], controlName);
