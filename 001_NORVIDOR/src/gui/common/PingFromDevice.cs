@@ -112,14 +112,14 @@ namespace NORVIDOR.gui.common
 
         /// <summary>
         /// RunWorkerCompleted is raised on the thread that started the worker, here the UI thread,
-        /// so closing the form here is allowed. If DoWork threw, reading e.Result throws instead of
-        /// returning a value.
+        /// so closing the form here is allowed. If DoWork threw, e.Result cannot be read, so the
+        /// error's message is shown instead.
         /// </summary>
         void BackgroundWorkerPingFromDeviceRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (messageForm != null)
             {
-                messageForm.YourTag = e.Result;
+                messageForm.YourTag = e.Error != null ? e.Error.Message : e.Result;
                 messageForm.Close();
             }
         }
