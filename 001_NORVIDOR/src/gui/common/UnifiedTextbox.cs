@@ -86,12 +86,9 @@ namespace NORVIDOR.gui.common
                 // so the tooltip ends as Text_Allowed_Chars alone.
                 ToolTipText = ResourcesGlobal.Text_Allowed_Chars;
             }
-            // Subscribed only once, at construction; setting ValidateOnTextChanged or IsPassword
-            // later does not hook or unhook TextChanged.
-            if (ValidateOnTextChanged || IsPassword)
-            {
-                TextChanged += Textbox_TextChanged;
-            }
+            // Subscribed once, at construction; the handler checks ValidateOnTextChanged and
+            // IsPassword on each change, so setting them later takes effect.
+            TextChanged += Textbox_TextChanged;
         }
 
         #endregion Constructors
@@ -241,6 +238,11 @@ namespace NORVIDOR.gui.common
 
         private void Textbox_TextChanged(object sender, EventArgs e)
         {
+            if (!ValidateOnTextChanged && !IsPassword)
+            {
+                return;
+            }
+
             // Only warns; the over-long text is left as it is.
             if (MaxLength > 0 && ((UnifiedTextbox)sender).Text.Length > MaxLength)
             {
