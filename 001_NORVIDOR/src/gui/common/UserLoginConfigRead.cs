@@ -113,9 +113,15 @@ namespace NORVIDOR.gui.common
 
         private void btnRead_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on non-numeric text; empty text becomes 0 only if Text is
-            // null, otherwise a FormatException.
-            _max_threads = Convert.ToInt32(nb_max_threads.Text);
+            // Empty or non-numeric text keeps the dialog open and asks for a valid number.
+            int maxThreads;
+            if (!int.TryParse(nb_max_threads.Text, out maxThreads))
+            {
+                MessageBox.Show(this, "Please enter a valid number.", Text);
+                DialogResult = DialogResult.None;
+                return;
+            }
+            _max_threads = maxThreads;
             // Setting DialogResult closes the modal dialog and passes FormClosing.
             DialogResult = DialogResult.OK;
         }
