@@ -53,8 +53,8 @@ namespace NORVIDOR.common
             {
                 UserName = dialog.Username;
                 Password = dialog.Password;
-                // A deselected file is left as a folder name, so only existing files count. The
-                // running or master configuration goes last, as the device takes it at once.
+                // Only existing files count. The running or master configuration goes last, as
+                // the device takes it at once.
                 AddFile(dialog.ScriptFilename, RemoteRequests.FileTransferScript);
                 AddFile(dialog.FactoryFileName, RemoteRequests.FileTransferCustomerDefault);
                 AddFile(dialog.RebootFileName, RemoteRequests.FileTransferCustomerReboot);

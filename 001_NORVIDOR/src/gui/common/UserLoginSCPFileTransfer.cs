@@ -841,7 +841,7 @@ namespace NORVIDOR.gui.common
 
         private void btn_remove_runnig_Click(object sender, EventArgs e)
         {
-            _runningFileName = _database_path;
+            _runningFileName = null;
             btn_open_running.Enabled = false;
             btn_remove_runnig.Enabled = false;
             
@@ -855,7 +855,7 @@ namespace NORVIDOR.gui.common
 
         private void btn_remove_reboot_Click(object sender, EventArgs e)
         {
-            _rebootFileName = _master_path;
+            _rebootFileName = null;
             btn_open_reboot.Enabled = false;
             btn_remove_reboot.Enabled = false;
             lb_reboot.Text = "";
@@ -863,7 +863,7 @@ namespace NORVIDOR.gui.common
 
         private void btn_remove_factory_Click(object sender, EventArgs e)
         {
-            _factoryFileName = _master_path;
+            _factoryFileName = null;
             btn_open_factory.Enabled = false;
             btn_remove_factory.Enabled = false;
             lb_factory.Text = "";
@@ -881,26 +881,26 @@ namespace NORVIDOR.gui.common
             {
                 return;
             }
-            // The name is stored before the file is parsed. If parsing fails below, the buttons
-            // and label are not updated.
-            masterConfigFilename = ofDialog.FileName;
-            if(masterConfigFilename == string.Empty)
+            // The name and file are stored only after the file is parsed. If parsing fails below,
+            // the buttons and label are not updated.
+            string selectedFilename = ofDialog.FileName;
+            if(selectedFilename == string.Empty)
             {
                 return;
             }
 
             // A new ConfigFile is made for each selection, so a failed read never mixes with an
             // earlier master file.
-            masterConfigFile = new ConfigFile();
+            ConfigFile selectedFile = new ConfigFile();
             try
             {
-                masterConfigFile.ReadConfigFile(masterConfigFilename);
+                selectedFile.ReadConfigFile(selectedFilename);
             }
             catch (ChecksumException ex)
             {
                 TraceHelper.Write(ex);
                 MessageBoxes.ShowWarning(
-                    string.Format(ResourcesMessageBox.mbtErrorFirmwareVersion, FileUtils.Filename(masterConfigFilename)));
+                    string.Format(ResourcesMessageBox.mbtErrorFirmwareVersion, FileUtils.Filename(selectedFilename)));
                 return;
             }
             catch (Exception ex)
@@ -910,6 +910,8 @@ namespace NORVIDOR.gui.common
                 return;
             }
 
+            masterConfigFilename = selectedFilename;
+            masterConfigFile = selectedFile;
             btn_start_update.Enabled = true;
             btn_remove_master.Enabled = true;
 
@@ -934,14 +936,14 @@ namespace NORVIDOR.gui.common
             masterConfigFile = null;
             btn_remove_master.Enabled = false;
             
-            cb_running_config.Enabled = true;
+            cb_running_config.Enabled = _runningFileName != null;
             
             lb_master.Text = string.Empty;
         }
 
         private void btn_remove_script_Click(object sender, EventArgs e)
         {
-            _scriptFileName = _database_path;
+            _scriptFileName = null;
             btn_edit_script.Enabled = false;
             btn_remove_script.Enabled = false;
             lb_script.Text = string.Empty;
