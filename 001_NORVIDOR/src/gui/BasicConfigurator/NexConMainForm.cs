@@ -642,7 +642,7 @@ namespace NORVIDOR.gui.BasicConfigurator
             WaitingProgressForm.DoWorkEventArgs = new object[] { BackgroundAction.Read, request };
             WaitingProgressForm.ShowDialog();
 
-            return WaitingProgressForm.RunWorkerCompletedEventArgsResult as IDictionary<string, BasicConfiguratorResponseObject>;
+            return WaitingProgressForm.RunWorkerCompletedEventArgsResult as IDictionary<string, BasicConfiguratorResponseObject> ?? new Dictionary<string, BasicConfiguratorResponseObject>();
         }
 
         private void BackgroundWorkerProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -933,7 +933,7 @@ namespace NORVIDOR.gui.BasicConfigurator
             
             WaitingProgressForm.ShowDialog();
 
-            return WaitingProgressForm.RunWorkerCompletedEventArgsResult as IDictionary<string, BasicConfiguratorResponseObject>;
+            return WaitingProgressForm.RunWorkerCompletedEventArgsResult as IDictionary<string, BasicConfiguratorResponseObject> ?? new Dictionary<string, BasicConfiguratorResponseObject>();
         }
 
         private void NexConMainFormShown(object sender, EventArgs e)

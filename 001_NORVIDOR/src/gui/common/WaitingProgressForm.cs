@@ -76,8 +76,8 @@ namespace NORVIDOR.gui.common
         void BackgroundWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The result is stored before closing, so it can still be read after ShowDialog
-            // returns. Reading e.Result throws when the work ended in an error or was cancelled.
-            this.RunWorkerCompletedEventArgsResult = e.Result;
+            // returns. After an error or a cancel it stays null, as reading e.Result would throw.
+            this.RunWorkerCompletedEventArgsResult = (e.Error == null && !e.Cancelled) ? e.Result : null;
             this.Close();
         }
         
