@@ -44,10 +44,10 @@ namespace RalreTra.Application.Controls.Business.Commands
 
                 foreach (SwitchlistObject entityInDomain in model.Entities)
                 {
-                    Dispatcher.DeleteEntity<SwitchlistObject>(entityInDomain, false);
+                    count += Dispatcher.DeleteEntity<SwitchlistObject>(entityInDomain, false);
                 }
 
-                // count is never incremented, so a run that succeeds returns 0.
+                // count holds the number of switches deleted locally.
                 return count;
             }
             catch (Exception ex)
