@@ -79,8 +79,8 @@ namespace RalreTra.Application.Controls.Dialogs
 
         private Window CreateDialogWindow()
         {
-            // Throws if no Windows Forms form is open, because index 0 is read unconditionally.
-            var currentForm = System.Windows.Forms.Application.OpenForms[0];
+            // Null if no Windows Forms form is open; only the path without an active WPF window uses it.
+            var currentForm = System.Windows.Forms.Application.OpenForms.Count > 0 ? System.Windows.Forms.Application.OpenForms[0] : null;
             // SingleOrDefault throws if more than one WPF window reports IsActive.
             var currentWindow = System.Windows.Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive);
 
@@ -219,10 +219,13 @@ namespace RalreTra.Application.Controls.Dialogs
         {
             if (System.Windows.Application.Current.Dispatcher.CheckAccess() == false)
             {
-                System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                if ((this.Mode & BusyIndicatorMode.WaitCursor) == BusyIndicatorMode.WaitCursor)
                 {
-                    RestoreCursorIfRequired();
-                }));
+                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        Mouse.OverrideCursor = null;
+                    }));
+                }
                 return;
             }
 
