@@ -94,9 +94,9 @@ namespace RalreTra.Application.Controls.Dialogs
         {
             window.ShowInTaskbar=false;
             window.IsTabStop = false;
-            // OpenForms[0] throws when no Windows Forms form is open, even in cases where an
+            // mainForm is null when no Windows Forms form is open; it is only used when no
             // active WPF window is found below.
-            Form mainForm = System.Windows.Forms.Application.OpenForms[0];
+            Form mainForm = System.Windows.Forms.Application.OpenForms.OfType<Form>().FirstOrDefault();
 
             // SingleOrDefault throws if more than one WPF window reports IsActive.
             Window dialogOwner = System.Windows.Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive);
