@@ -43,19 +43,12 @@ namespace RalreTra.Application.Controls.Dialogs
         {
             CommonServices = commonServices;
             DialogInstans = InitWindow();
-            // Only the constructor's window gets this handler, so a window recreated after Close
-            // keeps its system menu.
-            DialogInstans.Loaded += (s, a) => {
-                var hWnd = new WindowInteropHelper(DialogInstans).Handle;
-                // Clears WS_SYSMENU so the title bar loses its system menu and close button.
-                SetWindowLong(hWnd, GWL_STYLE, GetWindowLong(hWnd, GWL_STYLE) & ~WS_SYSMENU); // lock menu button
-            };
 
         }
 
         private Window InitWindow()
         {
-            return new Window {
+            var window = new Window {
                 Title = "Server Notification",
                 Icon = Properties.Resources.nortavel_desktop.IconToImageSource(),
                 Width = 360,
@@ -63,6 +56,13 @@ namespace RalreTra.Application.Controls.Dialogs
                 ResizeMode = ResizeMode.NoResize,
                 WindowStartupLocation = WindowStartupLocation.CenterScreen,
             };
+            // Every window gets this handler, including one recreated after Close.
+            window.Loaded += (s, a) => {
+                var hWnd = new WindowInteropHelper(window).Handle;
+                // Clears WS_SYSMENU so the title bar loses its system menu and close button.
+                SetWindowLong(hWnd, GWL_STYLE, GetWindowLong(hWnd, GWL_STYLE) & ~WS_SYSMENU); // lock menu button
+            };
+            return window;
 
         }
         public void Close()
