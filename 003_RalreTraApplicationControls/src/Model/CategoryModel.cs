@@ -444,6 +444,7 @@ namespace RalreTra.Application.Controls.Model
         /// </summary>
         public void SetPositionToPositionIndex(int index)
         {
+            this.CalcPositionIndex();
             if (this.Parent != null)
             {
                 // PositionIndexInParent must be valid before the move, since Move throws for -1 or
