@@ -131,12 +131,24 @@ namespace RalreTra.Application.Controls.Model
 
         #region EnableScheduledImport
 
+        private bool _enableScheduledImport;
+
         /// <summary>
-        /// Plain auto-property. Toggling it raises no change notification and does not re-run
-        /// validation on the fields marked ValidateEmptyIfEnabled("EnableScheduledImport"). Their
-        /// errors reflect the flag as it was when each of them was last set.
+        /// Toggling it raises a change notification and re-runs validation on the fields marked
+        /// ValidateEmptyIfEnabled("EnableScheduledImport"), so their errors follow the current flag.
         /// </summary>
-        public bool EnableScheduledImport { get; set; }
+        public bool EnableScheduledImport
+        {
+            get { return _enableScheduledImport; }
+            set
+            {
+                Set(() => EnableScheduledImport, ref _enableScheduledImport, value);
+                ValidateProperty("ImportDevicesFile", ImportDevicesFile);
+                ValidateProperty("CategorySeparator", CategorySeparator);
+                ValidateProperty("FileValueSeparator", FileValueSeparator);
+                ValidateProperty("OfflineSwitchTimeout", OfflineSwitchTimeout);
+            }
+        }
 
         #region TimeToImport
 
