@@ -219,9 +219,9 @@ namespace RalreTra.Application.Controls.Model
             {
                 Set(() => Ports, ref _ports, value);
                 ValidateProperty("Ports", value);
-                // Unlike Roles, this raises Ports itself rather than PortValues, so a binding on
-                // PortValues is not refreshed by adding or removing ports.
-                Ports.CollectionChanged += (sender, args) => RaisePropertyChanged<ObservableCollection<Port>>(() => Ports);
+                // Like Roles, this raises PortValues, so a binding on PortValues is refreshed by
+                // adding or removing ports.
+                Ports.CollectionChanged += (sender, args) => RaisePropertyChanged(() => PortValues);
             }
         }
 
