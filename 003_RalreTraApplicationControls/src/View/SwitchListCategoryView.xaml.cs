@@ -17,6 +17,8 @@ namespace RalreTra.Application.Controls.View
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
 
+        private bool categoryViewModelUnregistered;
+
         private Point _dragStart;
 
         private ViewModelLocator Locator
@@ -51,10 +53,16 @@ namespace RalreTra.Application.Controls.View
             // Unloading drops every messenger registration of the category view model, so it
             // receives no messages until re-registered.
             Messenger.Default.Unregister(Locator.SwitchListCategoryViewModel);
+            categoryViewModelUnregistered = true;
         }
 
         private void SwitchListCategoryView_Loaded(object sender, RoutedEventArgs e)
         {
+            if (categoryViewModelUnregistered)
+            {
+                Locator.SwitchListCategoryViewModel.Initialize();
+                categoryViewModelUnregistered = false;
+            }
             Locator.StartScheduler();
         }
 
