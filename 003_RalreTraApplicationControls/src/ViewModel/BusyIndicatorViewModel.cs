@@ -8,10 +8,10 @@ using RalreTra.Common.Interfaces;
 namespace RalreTra.Application.Controls.ViewModel
 {
     /// <summary>
-    /// The base type is parameterised with AddSwitchToDatabaseViewModel, not this class.
+    /// The base type is parameterised with this class.
     /// </summary>
     public class BusyIndicatorViewModel
-        : ClosableViewModelBase<AddSwitchToDatabaseViewModel>
+        : ClosableViewModelBase<BusyIndicatorViewModel>
     {
         
 
