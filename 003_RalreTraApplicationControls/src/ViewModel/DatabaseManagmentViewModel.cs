@@ -299,8 +299,16 @@ namespace RalreTra.Application.Controls.ViewModel
                     switchesToInsert = selectedItems.ToList();
                 }
 
-                CommandDispatcher.Dispatch<InsertDevicesCommandModel, int>(
-                    new InsertDevicesCommandModel(ApplicationState.CurrentDeviceListId.Value, switchesToInsert));
+                try
+                {
+                    CommandDispatcher.Dispatch<InsertDevicesCommandModel, int>(
+                        new InsertDevicesCommandModel(ApplicationState.CurrentDeviceListId.Value, switchesToInsert));
+                }
+                catch
+                {
+                    MessengerInstance.Send(new BulkCommandEvent(false));
+                    throw;
+                }
 
                 // SelectedSwitches is bound to the grid, so it is cleared on the UI dispatcher
                 // rather than on the worker thread.
@@ -314,6 +322,10 @@ namespace RalreTra.Application.Controls.ViewModel
 
             bw.RunWorkerCompleted += (sender, args) =>
             {
+                if (args.Error != null)
+                {
+                    WPFMessageBoxes.ShowError(args.Error.Message);
+                }
                 IsBusy = false;
             };
 
@@ -645,13 +657,22 @@ namespace RalreTra.Application.Controls.ViewModel
                 // Send task as message - bulk task
                 MessengerInstance.Send(new BulkCommandEvent(true, this));
 
-                CommandDispatcher.Dispatch<DeleteSwitchesCommandModel, int>(new DeleteSwitchesCommandModel(savedSelection));
-                
-                MessengerInstance.Send(new BulkCommandEvent(false, this));
+                try
+                {
+                    CommandDispatcher.Dispatch<DeleteSwitchesCommandModel, int>(new DeleteSwitchesCommandModel(savedSelection));
+                }
+                finally
+                {
+                    MessengerInstance.Send(new BulkCommandEvent(false, this));
+                }
             };
 
             bw.RunWorkerCompleted += (sender, args) =>
             {
+                if (args.Error != null)
+                {
+                    WPFMessageBoxes.ShowError(args.Error.Message);
+                }
                 IsBusy = false;
             };
 
