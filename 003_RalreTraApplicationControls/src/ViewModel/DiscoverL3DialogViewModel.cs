@@ -385,6 +385,11 @@ namespace RalreTra.Application.Controls.ViewModel
             }
             catch (Exception ex)
             {
+                if (_discoveryCancellationTokenSource.IsCancellationRequested && (ex is OperationCanceledException || ex is AggregateException))
+                {
+                    // The run was cancelled by the user; FreeResources adds the summary.
+                    return;
+                }
                 WPFMessageBoxes.ShowError(ex.ToString());
                 Logger.Error(ex);
             }
@@ -485,9 +490,9 @@ namespace RalreTra.Application.Controls.ViewModel
                 TimeFinished = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
                 // Counts are taken from the rows present when this runs. Row adds queued at
                 // Background priority may not all have been processed yet.
-                DevicesSuccessCount = DiscoveryResults.Count(r => r.IsSuccess && r.Switch != null);
+                DevicesSuccessCount = DiscoveryResults.Count(r => r.IsSuccess && r.Switch != null && r.StatusText != " Skipped");
                 DevicesFailedCount = DiscoveryResults.Count(r => !r.IsSuccess);
-                DevicesSkippedCount = DiscoveryResults.Count(r => r.IsSuccess && r.Switch == null);
+                DevicesSkippedCount = DiscoveryResults.Count(r => r.IsSuccess && r.StatusText == " Skipped");
 
                 var summaryBlock = new DiscoveryResultModel() { IsSummaryBlock = true,
                                                                TimeStarted = this.TimeStarted,
@@ -541,7 +546,17 @@ namespace RalreTra.Application.Controls.ViewModel
                 if (_discoveryTask.Status == TaskStatus.Running)
                 {
                     _discoveryCancellationTokenSource.Cancel(); 
-                    _discoveryTask.Wait();
+                    // Keeps the UI dispatcher processing while waiting, so calls the discovery
+                    // thread marshals onto it can complete.
+                    var frame = new DispatcherFrame();
+                    _discoveryTask.ContinueWith(t => frame.Continue = false);
+                    System.Windows.Threading.Dispatcher.PushFrame(frame);
+                    // A call that came in while the frame ran (cancel again, hide, close) has
+                    // already released the run.
+                    if (_discoveryCancellationTokenSource == null)
+                    {
+                        return;
+                    }
                 }
                 _discoveryCancellationTokenSource.Dispose();
                 _discoveryTask.Dispose();
