@@ -1075,7 +1075,11 @@ namespace RalreTra.Application.Controls.ViewModel
                                 if ((_ipv4 && o.IPAddressVX(AddressFamily.InterNetwork).IsEmptyIPAddress()) || (_ipv6 && o.IPAddressVX(AddressFamily.InterNetworkV6).IsEmptyIPAddress()))
                                 {
                                     var switchObj = Mapper.Map<SwitchlistObject>(o);
-                                    WriteBasicConfigToDevice(switchObj);
+                                    if (!WriteBasicConfigToDevice(switchObj))
+                                    {
+                                        _autoBasicConfigCancellationTokenSource.Cancel();
+                                        break;
+                                    }
                                 }
                             }
                             // With a 5-second pause, a Stop request takes effect only after the
