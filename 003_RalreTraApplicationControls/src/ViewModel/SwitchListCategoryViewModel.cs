@@ -957,7 +957,7 @@ namespace RalreTra.Application.Controls.ViewModel
         {
             foreach (var entity in entities)
             {
-                if (entity.SwitchListId == SelectedUserSwitchList.Id)
+                if (SelectedUserSwitchList != null && entity.SwitchListId == SelectedUserSwitchList.Id)
                 {
                     var category = CommonSwitchLists.First(c => c.Id == 0);
 
@@ -985,11 +985,24 @@ namespace RalreTra.Application.Controls.ViewModel
             worker.DoWork += (sender, args) =>
             {
                 MessengerInstance.Send(new BulkCommandEvent(true));
-                Refresh();
-                MessengerInstance.Send(new BulkCommandEvent(false));
+                try
+                {
+                    Refresh();
+                }
+                finally
+                {
+                    MessengerInstance.Send(new BulkCommandEvent(false));
+                }
             };
             worker.RunWorkerCompleted += (sender, args) =>
             {
+                if (args.Error != null)
+                {
+                    IsBusy = false;
+                    WPFMessageBoxes.ShowWarning(args.Error.Message);
+                    return;
+                }
+
                 LockCategoryTree = !LockCategoryTree;
                 if (LockCategoryTree)
                 {
@@ -1164,7 +1177,7 @@ namespace RalreTra.Application.Controls.ViewModel
                     // The removal is recursive, so the subcategories of a deleted category leave
                     // the tree with it.
                     switchlist.RemoveCategoryRecusively(c => c.Id == categoryModel.Id);
-                    categoryModel.RootCategory().RecalculateFields();
+                    (categoryModel.RootCategory() ?? categoryModel).RecalculateFields();
                 }
 
                 if (SelectedCategory != null && SelectedCategory.Id == category.Id)
