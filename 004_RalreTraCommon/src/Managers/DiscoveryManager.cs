@@ -252,8 +252,16 @@ namespace RalreTra.Common.Managers
                 DiscoveryManagerState = DiscoveryManagerState.Stopping;
                 Messenger.Default.Send(new DiscoveryManagerStateChangedMessage(this, DiscoveryManagerState));
                 _layer2DiscoveryCancellationTokenSource.Cancel();
-                // Rethrows, wrapped in AggregateException, if the loop failed.
-                _layer2DiscoveryTask.Wait();
+                // A loop failure arrives here wrapped in AggregateException; it was already logged
+                // by the loop, so cleanup continues.
+                try
+                {
+                    _layer2DiscoveryTask.Wait();
+                }
+                catch (AggregateException ex)
+                {
+                    _logger.Error(ex, "[DiscoveryManager] Layer2 discovery task ended with an error");
+                }
                 _layer2DiscoveryCancellationTokenSource.Dispose();
                 _layer2DiscoveryTask.Dispose();
                 DiscoveryManagerState = DiscoveryManagerState.Stopped;
@@ -414,7 +422,9 @@ namespace RalreTra.Common.Managers
                 // object disposed.
                 if (disposing)
                 {
+                    Messenger.Default.Unregister<SettingsSavedMessage>(this);
                     StopLayer2Discovery();
+                    StopNscmUDPListener();
                 }
 
                 _disposed = true;
