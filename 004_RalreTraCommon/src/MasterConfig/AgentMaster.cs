@@ -224,7 +224,8 @@ namespace RalreTra.Common.MasterConfig
                     {
                         // Enum.IsDefined with a string only matches an exact, case-sensitive
                         // member name, so a stored number or a name in different case is skipped.
-                        if (Enum.IsDefined(typeof (MgtAgentGetName_Values),
+                        if (MasterConfigValues[VALUE_AGENT_NAME_METHOD] is string &&
+                            Enum.IsDefined(typeof (MgtAgentGetName_Values),
                                            (string) MasterConfigValues[VALUE_AGENT_NAME_METHOD]))
                         {
                             var getNameMethod =
@@ -422,10 +423,11 @@ namespace RalreTra.Common.MasterConfig
             // from the master.
             var mac = Converter.MacAddrChar2String(configFile.Cfg.cfg_EEPROM.MacAdr);
 
-            if (mgtAgentGetName_Values == MgtAgentGetName_Values.GetName_Method_File_MAC_Name ||
+            var withoutColons = mgtAgentGetName_Values == MgtAgentGetName_Values.GetName_Method_File_MAC_Name ||
                 mgtAgentGetName_Values == MgtAgentGetName_Values.GetName_Method_File_MAC_Name_Location ||
                 mgtAgentGetName_Values == MgtAgentGetName_Values.GetName_Method_File_MAC_Name_Location_Contact ||
-                mgtAgentGetName_Values == MgtAgentGetName_Values.GetName_Method_File_MAC_Name_Location_Contact_Domain)
+                mgtAgentGetName_Values == MgtAgentGetName_Values.GetName_Method_File_MAC_Name_Location_Contact_Domain;
+            if (withoutColons)
             {
                 // The MAC-based methods look up the address with colons removed. For example,
                 // 00:11:22:33:44:55 becomes 001122334455. The device-name methods keep the colons.
@@ -435,7 +437,7 @@ namespace RalreTra.Common.MasterConfig
             var result = CSVMacFile.GetValuesAfterMacAdressFromFile(filename, mac, ';');
 
             // When the switch MAC is not found, the memory card MAC is tried next. It is passed
-            // with colons, whatever method is used.
+            // in the same form as the switch MAC.
             if (result.Count == 0)
             {
                 // mc mac
@@ -444,6 +446,10 @@ namespace RalreTra.Common.MasterConfig
                 // otherwise the empty result is returned.
                 if (Checks.IsMacAddress(mcMac))
                 {
+                    if (withoutColons)
+                    {
+                        mcMac = mcMac.Replace(":", "");
+                    }
                     result = CSVMacFile.GetValuesAfterMacAdressFromFile(filename, mcMac, ';');
                 }
             }
@@ -533,7 +539,7 @@ namespace RalreTra.Common.MasterConfig
                 if (!MasterConfigValues.ContainsKey(VALUE_AGENT_NAME_METHOD))
                 {
                     // The value can be DBNull; copyMaster2Switch then skips the name case, because
-                    // its cast to string fails on DBNull.
+                    // the value is not a string.
                     MasterConfigValues.Add(VALUE_AGENT_NAME_METHOD, dt.Rows[0][VALUE_AGENT_NAME_METHOD]);
                 }
                 else
