@@ -63,7 +63,7 @@ namespace RalreTra.Common.MasterConfig
 			m.GuiObjectName = "tb_Port_Description";
 			// The port name prefixes every display text so entries of different ports can be told
 			// apart.
-			m.DisplayText = PortName + " -> Admin Username";
+			m.DisplayText = PortName + " -> Port Description";
 			m.Id = ++count;
 			masterObjects.Add(m);
 			
