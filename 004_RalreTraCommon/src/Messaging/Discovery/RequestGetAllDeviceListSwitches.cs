@@ -18,6 +18,7 @@ namespace RalreTra.Common.Messaging.Discovery
             this.DeviceListID = deviceListID;
         }
 
+        [DataMember]
         public int DeviceListID { get; private set; }
     }
 }
