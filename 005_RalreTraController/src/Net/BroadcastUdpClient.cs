@@ -25,7 +25,8 @@ namespace RalreTra.Controller.Net
             // 327680 bytes of receive buffer lets many replies queue up while they are processed.
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveBuffer, 327680);
             // ipv6
-            socket.SetSocketOption(SocketOptionLevel.IPv6, SocketOptionName.AddMembership, new IPv6MulticastOption(IpAddressHelper.IPv6Broadcast()));
+            if (socket.AddressFamily == AddressFamily.InterNetworkV6)
+                socket.SetSocketOption(SocketOptionLevel.IPv6, SocketOptionName.AddMembership, new IPv6MulticastOption(IpAddressHelper.IPv6Broadcast()));
         }
 
         /// <summary>
