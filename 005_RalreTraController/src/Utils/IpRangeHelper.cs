@@ -26,8 +26,20 @@ namespace RalreTra.Controller.Utils
             }
 
             // Both bounds are inclusive; if lower is above upper no address matches.
-            return ip.ToUint() >= lower.ToUint() 
-                && ip.ToUint() <= upper.ToUint();
+            return CompareAddressBytes(ip, lower) >= 0
+                && CompareAddressBytes(ip, upper) <= 0;
+        }
+
+        private static int CompareAddressBytes(IPAddress a, IPAddress b)
+        {
+            byte[] x = a.GetAddressBytes();
+            byte[] y = b.GetAddressBytes();
+            for (int i = 0; i < x.Length; i++)
+            {
+                if (x[i] != y[i])
+                    return x[i].CompareTo(y[i]);
+            }
+            return 0;
         }
 
         private static bool HasSameAddressFamily(IPAddress ip, IPAddress lower, IPAddress upper)
