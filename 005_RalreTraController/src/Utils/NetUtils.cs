@@ -95,11 +95,10 @@ namespace RalreTra.Controller.Utils
                     continue;
                 }
 
-                // The cast yields null if the WMI property is null, and then the Length check
-                // throws.
+                // The cast yields null if the WMI property is null, so that case is skipped too.
                 string[] ip = (string[])moi["IPAddress"];
                 // There are some cases when no IP is there and the next gets an Exception
-                if (ip.Length == 0)
+                if (ip == null || ip.Length == 0)
                 {
                     continue; // if no IP, no point of continuing....
                 }
