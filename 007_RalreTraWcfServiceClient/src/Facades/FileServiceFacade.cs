@@ -38,7 +38,15 @@ namespace RalreTra.WcfServiceClient.Facades
                     // The client is created inside the delegate so that the base class owns its
                     // lifetime and closes it once the returned client is back.
                     var client = ClientFactory.CreateFileService(ClientFactory.GetFileServiceLocation());
-                    client.UploadDefaultFile(msg.FileName, msg.FileStream);
+                    try
+                    {
+                        client.UploadDefaultFile(msg.FileName, msg.FileStream);
+                    }
+                    catch
+                    {
+                        client.Abort();
+                        throw;
+                    }
                     return client;
                 });
         }
@@ -50,7 +58,15 @@ namespace RalreTra.WcfServiceClient.Facades
                     // A new client is created per upload, the same as for default files, and the
                     // base class closes it after the call.
                     var client = ClientFactory.CreateFileService(ClientFactory.GetFileServiceLocation());
-                    client.UploadPredefinedFile(msg.FileName, msg.FileStream);
+                    try
+                    {
+                        client.UploadPredefinedFile(msg.FileName, msg.FileStream);
+                    }
+                    catch
+                    {
+                        client.Abort();
+                        throw;
+                    }
                     return client;
                 });
         }
