@@ -489,6 +489,7 @@ namespace NORVIDOR_StandAlone
 
 				if (dlgRes == DialogResult.Cancel)
 				{
+					UtilFuncs.LockDatabaseFileRemove(ipAddress, null, norvoNia.dbPath);
 					Application.Exit();
 					return;
 				}
@@ -496,6 +497,7 @@ namespace NORVIDOR_StandAlone
 				{
                     if (!this.getConfig(ipAddress))
 					{
+						UtilFuncs.LockDatabaseFileRemove(ipAddress, null, norvoNia.dbPath);
 						Application.Exit();
 						return;
 					}
