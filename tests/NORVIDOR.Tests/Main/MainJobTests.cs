@@ -137,6 +137,22 @@ namespace NORVIDOR.Tests.Main
 		}
 
 		[Fact]
+		public void AnEntryWithABadVlanListIsLoadedAndSavedWithTheEntriesAfterIt()
+		{
+			window.Run(() =>
+			{
+				string file = MakeList("BadVlan.xml", 3);
+				File.WriteAllText(file, File.ReadAllText(file).Replace("<ipaddr>127.0.0.3</ipaddr>", "<ipaddr>127.0.0.3</ipaddr><activevlanids>1,x</activevlanids>"));
+				Open(file);
+				Ui.Click("saveSwitchlistToolStripMenuItem");
+				Ui.Settle();
+
+				Assert.Equal(3, Ui.Get(() => Devices.Count));
+				Assert.Equal(new[] { "127.0.0.2", "127.0.0.3", "127.0.0.4" }, SavedAddresses(file));
+			});
+		}
+
+		[Fact]
 		public void SaveAsWritesTheListAndOpeningAnotherAsksToSaveTheChanges()
 		{
 			window.Run(() =>
