@@ -193,6 +193,26 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Equal("127.0.9.20", new System.Net.IPAddress(saved.Cfg_Ext.dhcp_relay_port_cfg[1].server_ip_1).ToString());
 		}
 
+		[Fact]
+		public void ARelayPortAfterAPortWithoutTheRelayCapabilitySavesItsOwnRoleAndServer()
+		{
+			config.Cfg_Cap.Port_Global_Cap[1] &= ~0x80000000u;
+			var relay = config.Cfg_Ext.dhcp_relay_port_cfg[2];
+			relay.role = 1;
+			relay.server_ip_1 = BitConverter.ToUInt32(System.Net.IPAddress.Parse("127.0.9.21").GetAddressBytes(), 0);
+			config.Cfg_Ext.dhcp_relay_port_cfg[2] = relay;
+			EditorHost.Run(EditorHost.Default, () =>
+			{
+				Editor ed = Open();
+				Show(ed, "DHCP Relay Agent");
+				Menu(ed, "&Save");
+			});
+			var saved = new ConfigFile { Filename = file };
+			saved.ReadConfigFile();
+			Assert.Equal(1, saved.Cfg_Ext.dhcp_relay_port_cfg[2].role);
+			Assert.Equal("127.0.9.21", new System.Net.IPAddress(saved.Cfg_Ext.dhcp_relay_port_cfg[2].server_ip_1).ToString());
+		}
+
 		[Theory]
 		[InlineData("Accounts", "tb_Admin_Username", "")]
 		[InlineData("Global", "tb_ATU_Ageing", "99")]
