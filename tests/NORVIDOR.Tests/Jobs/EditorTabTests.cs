@@ -213,6 +213,33 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Equal("127.0.9.21", new System.Net.IPAddress(saved.Cfg_Ext.dhcp_relay_port_cfg[2].server_ip_1).ToString());
 		}
 
+		[Fact]
+		public void AWeakPasswordWhoseStrengthDialogIsCancelledIsNotSaved()
+		{
+			config.Cfg_Cap.Global_Cap_7 |= 8192;
+			config.Cfg_Ext.password_strength_checker = 1;
+			config.Cfg_All.UserIdent.Username = Converter.String2Byte("user", config.Cfg_All.UserIdent.Username.Length);
+			config.Cfg_All.UserIdent.Password = Converter.String2Byte("Us3r#Pass", config.Cfg_All.UserIdent.Password.Length);
+			config.WriteConfigFile();
+			byte[] before = File.ReadAllBytes(file);
+			EditorHost.Run(form =>
+			{
+				if (!(form is PasswordConfirm))
+					return EditorHost.Default(form);
+				form.BeginInvoke(new Action(EditorHost.Find<Button>(form, "BtnCancel").PerformClick));
+				return true;
+			}, () =>
+			{
+				Editor ed = Open();
+				TabPage page = Show(ed, "Accounts");
+				TextBox box = EditorHost.Find<TextBox>(page, "tb_Admin_Password");
+				ed.ActiveControl = box;
+				box.Text = EditorHost.Find<TextBox>(page, "tb_Confirm_Admin_Password").Text = "a";
+				Menu(ed, "&Save");
+			});
+			Assert.Equal(before, File.ReadAllBytes(file));
+		}
+
 		[Theory]
 		[InlineData("Accounts", "tb_Admin_Username", "")]
 		[InlineData("Global", "tb_ATU_Ageing", "99")]
