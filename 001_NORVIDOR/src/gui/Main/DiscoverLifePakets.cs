@@ -2541,6 +2541,7 @@ namespace NORVIDOR.gui.Main
                 return;
             }
             this.actionList = new SortedList<int, SwitchlistObject>();
+            var selectedActions = new List<KeyValuePair<int, SwitchlistObject>>();
             List<KeyValuePair<int, SwitchlistObject>> sortedActionList = null;
 
             foreach (SwitchListDiscoveryViewModel selectedViewModel in selectedViewModels)
@@ -2549,8 +2550,8 @@ namespace NORVIDOR.gui.Main
                 if (!Checks.IsEmptyIPAddress(this._switchlistObject.IPAddressVX(this._ipVersion)))
                 {
                     this._switchlistObject.FirmwareUpdateStatus = string.Empty;
-                    this.actionList.Add(selectedViewModel.Order, this._switchlistObject);
-                    sortedActionList = this.actionList.OrderByDescending(m => m.Key).ToList();
+                    selectedActions.Add(new KeyValuePair<int, SwitchlistObject>(selectedViewModel.Order, this._switchlistObject));
+                    sortedActionList = selectedActions.OrderByDescending(m => m.Key).ToList();
                 }
             }
             if (sortedActionList != null && sortedActionList.Count != 0)
