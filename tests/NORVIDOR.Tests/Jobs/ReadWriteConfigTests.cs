@@ -115,6 +115,20 @@ namespace NORVIDOR.Tests.Jobs
 		}
 
 		[Fact]
+		public void ALogWindowShutAtTheEndOfAJobEndsTheJob()
+		{
+			const string item = "readConfigOfCheckedDevicesAndUpdateDeviceListDatabaseToolStripMenuItem";
+			program.Driver.Check(Tftp);
+			program.Driver.Menu(item);
+			program.Driver.Click("Question", "Yes");
+			program.Login("UserLogin", "admin");
+			Assert.Contains("Verify Config: ok", program.Driver.Log(60, true));
+
+			// The job has ended: the next one starts.
+			Assert.Contains("Verify Config: ok", program.Job(item, "UserLogin", "admin", Tftp));
+		}
+
+		[Fact]
 		public void AWrongPasswordFailsTheLogin()
 		{
 			string log = program.Job("readConfigOfCheckedDevicesAndUpdateDeviceListDatabaseToolStripMenuItem", "UserLogin", "falsch", Tftp);

@@ -119,7 +119,7 @@ namespace NORVIDOR.Tests.Jobs
 		/// <summary>
 		/// Cancels every window but the main window (what a failed test left open), and waits until they have gone. A job's
 		/// log window is ended as its Cancel and Close buttons end it, through its flag, until its job closes it: the job
-		/// waits for that flag, and for ever on a log window closed otherwise, holding the menus' jobs off for good.
+		/// waits for that flag (or for its window to have gone).
 		/// </summary>
 		public void Tidy()
 		{
@@ -373,8 +373,11 @@ namespace NORVIDOR.Tests.Jobs
 			});
 		}
 
-		/// <summary>Waits for the log window to offer its Close button (or to close by itself), and returns its text after closing it.</summary>
-		public string Log(int seconds)
+		/// <summary>
+		/// Waits for the log window to offer its Close button (or to close by itself), and returns its text after closing it
+		/// (with its Close button, or as the window manager closes a window when shut).
+		/// </summary>
+		public string Log(int seconds, bool shut = false)
 		{
 			Form log = Find("Logdialog", seconds);
 			var box = (Control)Member(log, "richTextBox_logMessages");
@@ -401,7 +404,7 @@ namespace NORVIDOR.Tests.Jobs
 			{
 				try
 				{
-					log.BeginInvoke(new MethodInvoker(() => Press(close)));
+					log.BeginInvoke(shut ? new MethodInvoker(log.Close) : () => Press(close));
 				}
 				catch (InvalidOperationException) when (!log.IsHandleCreated)
 				{
