@@ -275,8 +275,9 @@ namespace NORVIDOR.gui.Main
 
                 // In client-server mode the device is locked before it is touched.
                 // LockUnlockSwitch is only called when the device is unlocked or already locked by
-                // the current user. Every exit path below must release the lock again with the
-                // false argument.
+                // the current user. Every exit path below must release a lock taken here again with
+                // the false argument, and only such a lock.
+                bool switchLocked = false;
                 if (ClientServerGlobals.ClientServer)
                 {
                     var lockedObject = ViewModelLocator.Current.SwitchListCategoryViewModel.IsSwitchIsLocked(swObject.Value.Id);
@@ -284,6 +285,7 @@ namespace NORVIDOR.gui.Main
                     if (!lockedObject.IsLocked || lockedObject.User.Id == ViewModelLocator.Current.LoginViewModel.CurrentUser.Id)
                     {
                         ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, true);
+                        switchLocked = true;
                     }
                 }
 
@@ -317,7 +319,7 @@ namespace NORVIDOR.gui.Main
                 // treated as a reason to stop the whole loop rather than just skip this device.
                 if (!doInteractWithSwitch && interactSwitch.LogDialog == null)
                 {
-                    if (ClientServerGlobals.ClientServer)
+                    if (switchLocked)
                     {
                         ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, false);
                     }
@@ -340,7 +342,7 @@ namespace NORVIDOR.gui.Main
                     interactSwitch.LogDialog.AppendLogText("User Abort", true, true, true);
                     interactSwitch.LogDialog.EnableCancelButton = false;
 
-                    if (ClientServerGlobals.ClientServer)
+                    if (switchLocked)
                     {
                         ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, false);
                     }
@@ -367,7 +369,7 @@ namespace NORVIDOR.gui.Main
                             ex.StackTrace);
                     }
 
-                    if (ClientServerGlobals.ClientServer)
+                    if (switchLocked)
                     {
                         ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, false);
                     }
@@ -388,7 +390,7 @@ namespace NORVIDOR.gui.Main
                     TraceHelper.Write(cEx);
                     InvokeMessageBox(MessageBoxes.ShowWarning,
                         String.Format(ResourcesMessageBox.mbtErrorFirmwareVersion, FileUtils.Filename(tempFilename)));
-                    if (ClientServerGlobals.ClientServer)
+                    if (switchLocked)
                     {
                         ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, false);
                     }
@@ -398,7 +400,7 @@ namespace NORVIDOR.gui.Main
                 {
                     TraceHelper.Write(ex);
                     InvokeMessageBox(MessageBoxes.ShowError, ex.Message);
-                    if (ClientServerGlobals.ClientServer)
+                    if (switchLocked)
                     {
                         ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, false);
                     }
@@ -516,7 +518,7 @@ namespace NORVIDOR.gui.Main
                 {
                     TraceHelper.Write(ex);
                     InvokeMessageBox(MessageBoxes.ShowError, ex.Message);
-                    if (ClientServerGlobals.ClientServer)
+                    if (switchLocked)
                     {
                         ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, false);
                     }
@@ -569,7 +571,7 @@ namespace NORVIDOR.gui.Main
 
                 // The lock is released before the cancel check below, so a cancelled run still
                 // leaves this device unlocked.
-                if (ClientServerGlobals.ClientServer)
+                if (switchLocked)
                 {
                     ViewModelLocator.Current.SwitchListCategoryViewModel.LockUnlockSwitch(swObject.Value.Id, false);
                 }
