@@ -718,8 +718,15 @@ namespace NORVIDOR.gui.common
             }
 
             // This is read only on success, so Max_Threads reflects the box at the moment Copy was
-            // accepted.
-            max_threads = Convert.ToInt32(nb_max_threads.Text);
+            // accepted. Empty or non-numeric text keeps the dialog open and asks for a number.
+            int threads;
+            if (!int.TryParse(nb_max_threads.Text, out threads))
+            {
+                MessageBoxes.ShowEntryError("Please enter a valid number.");
+                DialogResult = DialogResult.None;
+                return;
+            }
+            max_threads = threads;
             DialogResult = DialogResult.OK;
         }
 
