@@ -180,5 +180,28 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Equal("", Converter.CharArr2String(held.Cfg_All.SwIdent.Contact));
 			Assert.Equal("Halle 6", Converter.CharArr2String(held.Cfg_All.SwIdent.Name));
 		}
+
+		[Fact]
+		public void AMasterFileThatCannotBeReadLeavesNoLockBehind()
+		{
+			string master = Path.Combine(window.Dir, "MasterPath", "Unreadable.dat");
+			File.WriteAllText(master, "no configuration");
+			try
+			{
+				window.Run(() =>
+				{
+					Ui.NextFile = Path.Combine(Ui.Dir, "MasterPath", "Unreadable.dat");
+					Ui.Click("openMasterToolStripMenuItem");
+					Assert.Empty(Ui.Get(() => Editors.Keys.ToArray()));
+				});
+				Assert.Empty(Directory.GetFiles(window.Dir, "*Unreadable.lock", SearchOption.AllDirectories));
+			}
+			finally
+			{
+				File.Delete(master);
+				foreach (string lockFile in Directory.GetFiles(window.Dir, "*Unreadable.lock", SearchOption.AllDirectories))
+					File.Delete(lockFile);
+			}
+		}
 	}
 }
