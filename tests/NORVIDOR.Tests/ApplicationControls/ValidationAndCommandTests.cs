@@ -62,6 +62,17 @@ namespace NORVIDOR.Tests.ApplicationControls
 		}
 
 		[Fact]
+		public void AnImportFileLeftEmptyIsReportedOnceScheduledImportIsTurnedOn()
+		{
+			var general = new GeneralSettingsModel { ImportDevicesFile = string.Empty };
+			general.EnableScheduledImport = true;
+			Assert.True(general.HasErrors);
+			Assert.Equal(new[] { "Please enter a value." }, general.GetErrorMessages("ImportDevicesFile").ToArray());
+			general.EnableScheduledImport = false;
+			Assert.Empty(general.GetErrorMessages("ImportDevicesFile"));
+		}
+
+		[Fact]
 		public void CommandHandsTheExceptionOfItsActionOn()
 		{
 			var recipient = new object();
