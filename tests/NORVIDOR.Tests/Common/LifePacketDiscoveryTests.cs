@@ -110,6 +110,53 @@ namespace NORVIDOR.Tests.Common
 			Assert.All(devices, d => Assert.True(IPAddress.TryParse(d.Value.IPAddress, out _)));
 		}
 
+		/// <summary>Sends one life packet over the connected client; true once loopback answers that no socket holds the port.</summary>
+		static bool NobodyListens(UdpClient device, byte[] packet)
+		{
+			try
+			{
+				device.Send(packet, packet.Length);
+				IPEndPoint from = null;
+				device.Receive(ref from);
+			}
+			catch (SocketException e) { return e.SocketErrorCode == SocketError.ConnectionRefused; }
+			return false;
+		}
+
+		[Fact]
+		public void DisposingTheManagerStopsTheListenerEvenWithASubscriberLeft()
+		{
+			bool received = false;
+			EventHandler<UdpLifePacketResponseEventArgs> handler = (s, e) => received = true;
+			var manager = Manager(TimeSpan.FromSeconds(1));
+			try
+			{
+				using (var device = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0)))
+				{
+					device.Connect(new IPEndPoint(IPAddress.Loopback, NscmUDPClient.UDPPortLifePacket));
+					device.Client.ReceiveTimeout = 100;
+					byte[] own = LifePacket(Cfg.UDP_VENDOR_VALUE, "Halle 7", "0080634a0b0e");
+					manager.Layer2DataReceived += handler;
+					manager.StartLayer2Discovery(null);
+					for (int i = 0; i < 300 && !received; i++)
+						if (NobodyListens(device, own))
+							Thread.Sleep(100);
+					Assert.True(received);
+
+					manager.Dispose();
+
+					bool stopped = false;
+					for (int i = 0; i < 300 && !stopped; i++)
+						stopped = NobodyListens(device, own);
+					Assert.True(stopped);
+				}
+			}
+			finally
+			{
+				manager.Layer2DataReceived -= handler;
+			}
+		}
+
 		[Fact]
 		public void DiscoveryWithoutBroadcastIntervalDoesNotStart()
 		{
