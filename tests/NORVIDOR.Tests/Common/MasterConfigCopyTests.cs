@@ -3,6 +3,7 @@ using System.IO;
 using RalreTra.Common.MasterConfig;
 using RalreTra.Common.MasterConfig.Action;
 using RalreTra.Controller.IO;
+using RalreTra.Controller.Utils;
 using Xunit;
 
 namespace NORVIDOR.Tests.Common
@@ -41,6 +42,28 @@ namespace NORVIDOR.Tests.Common
 			Assert.Equal(2, target.Cfg.cfg_Ext_2.tacplus_acct_mode);
 			Assert.Equal(4949, target.Cfg.cfg_Ext_2.tacplus_acct_port);
 			Assert.Equal("own-secret", target.Cfg.cfg_Ext_2.Tacplus_acct_secret);
+		}
+
+		[Fact]
+		public void TheNameIsFoundByTheMemoryCardMacWhenTheSwitchMacIsNotInTheFile()
+		{
+			string csv = Path.Combine(TestPaths.NewTempDir(), "names.csv");
+			File.WriteAllLines(csv, new[] { "0080634A0B0E;Halle 7" });
+			var ds = new DataSet();
+			DataTable table = ds.Tables.Add("agent");
+			table.Columns.Add("master_agent_Name");
+			table.Columns.Add(AgentMaster.VALUE_AGENT_NAME_METHOD);
+			table.Columns.Add(AgentMaster.VALUE_AGENT_NAME_FILE);
+			table.Rows.Add("True", "GetName_Method_File_MAC_Name", csv);
+
+			var section = new AgentMaster(ref ds);
+			var master = new ConfigFile();
+			var target = new ConfigFile();
+			target.Cfg.cfg_EEPROM.MacAdr = "0080634A0B01".ToCharArray();
+			target.Cfg.cfg_MMCInfo.MacAdr = "0080634A0B0E".ToCharArray();
+			section.copyMaster2Switch(ref master, ref target);
+
+			Assert.Equal("Halle 7", Converter.CharArr2String(target.Cfg.cfg_All.SwIdent.Name));
 		}
 	}
 }
