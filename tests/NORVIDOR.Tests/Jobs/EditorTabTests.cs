@@ -261,5 +261,83 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Equal(before, File.ReadAllBytes(file));
 			Assert.False(File.Exists(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
 		}
+
+		/// <summary>Edits, saves, and reads the saved file back; the save must have stored the file in the database.</summary>
+		ConfigFile SaveAfter(Action<Editor> edit)
+		{
+			EditorHost.Run(EditorHost.Default, () =>
+			{
+				Editor ed = Open();
+				edit(ed);
+				Menu(ed, "&Save");
+			});
+			Assert.True(File.Exists(Path.Combine(settings.dbPath, "127_0_9_2.dat")), string.Join(" / ", EditorHost.Messages));
+			var saved = new ConfigFile { Filename = file };
+			saved.ReadConfigFile();
+			return saved;
+		}
+
+		[Fact]
+		public void StoredValuesThatNoListOffersAreKeptBySave()
+		{
+			// With RADIUS (bit 4096): startup VLAN 3 needs bit 16384 of Global_Cap_13, SNMP version 9 bit 512 of
+			// Global_Cap_10, and the authorization modes are 1 and 2 only.
+			config.Cfg_Cap.Global_Cap |= 4096;
+			config.Cfg_Ext.radius_startup_vlan = 3;
+			config.Cfg_Ext.snmp_protocol_version = 9;
+			config.Cfg_Ext_2.tacplus_author_mode = 0;
+			config.Cfg_Ext_2.tacplus_author_timeout = 5;
+			ConfigFile saved = SaveAfter(ed =>
+			{
+				Show(ed, "RADIUS Global Auth");
+				Show(ed, "SNMP Access");
+				Show(ed, "TACACS Authorization");
+			});
+			Assert.Equal(3, saved.Cfg_Ext.radius_startup_vlan);
+			Assert.Equal(9, saved.Cfg_Ext.snmp_protocol_version);
+			Assert.Equal(0, saved.Cfg_Ext_2.tacplus_author_mode);
+		}
+
+		[Fact]
+		public void AnEmptyInstanceIdOffsetIsSavedAsZero()
+		{
+			config.Cfg_Ext.MSTP_id_name = "Halle";
+			config.Cfg_Ext.mstp_instance_id_offset = 100;
+			ConfigFile saved = SaveAfter(ed => EditorHost.Find<NumberBox>(Show(ed, "Multiple Spanning Tree"), "nb_mstp_instance_id_offset").Text = string.Empty);
+			Assert.Equal(0, saved.Cfg_Ext.mstp_instance_id_offset);
+		}
+
+		[Fact]
+		public void TheFlexibleSnmpV3PasswordIsSaved()
+		{
+			config.Cfg_Cap.Global_Cap_7 |= 0x8000;
+			ConfigFile saved = SaveAfter(ed => EditorHost.Find<TextBox>(Show(ed, "SNMP Access"), "tb_snmp_v3_flex_auth_password").Text = "Flexibel123");
+			Assert.Equal("Flexibel123", saved.Cfg_Ext.SnmpV3FlexPassword);
+		}
+
+		[Fact]
+		public void TheMrpCouplingPortIsSavedAsThePortPicked()
+		{
+			// MRP to STP coupling, on a device whose port 1 may not be used: the list is Disabled, 2, 3, ...
+			config.Cfg_Cap.Global_Cap_10 |= 0x2000;
+			config.Cfg_Cap.Port_Global_Cap[1] &= ~0x80000000u;
+			ConfigFile saved = SaveAfter(ed =>
+			{
+				var ports = EditorHost.Find<ComboBox>(Show(ed, "MRP"), "comboBox_Port_Selection");
+				ports.SelectedIndex = ports.FindString("3 (");
+			});
+			Assert.Equal(3, saved.Cfg_Ext.mrp_to_stp_coupling_port);
+		}
+
+		[Fact]
+		public void PerPortIsolationIsKeptBySaveWhereItIsTheOnlyMode()
+		{
+			// Without the legacy isolation bit, mode 2 is the list's only entry.
+			config.Cfg_Cap.Global_Cap_11 |= 128;
+			config.Cfg_Ext.VLAN_GLOBAL_Port_Isolation = 2;
+			config.Cfg_Ext.vlan_port_isolation[3] = 1;
+			ConfigFile saved = SaveAfter(ed => Show(ed, "VLAN Setup"));
+			Assert.Equal(1, saved.Cfg_Ext.vlan_port_isolation[3]);
+		}
 	}
 }
