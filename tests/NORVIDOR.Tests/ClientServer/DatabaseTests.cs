@@ -16,7 +16,7 @@ using static NORVIDOR.Tests.ClientServer.StandInServer;
 
 namespace NORVIDOR.Tests.ClientServer
 {
-	/// <summary>The database management: switches and device lists through the commands as DatabaseManagmentViewModel and the import (001 Main.9) dispatch them, and the server's switches.</summary>
+	/// <summary>The database management: switches and device lists through the commands as DatabaseManagmentViewModel and the import (Main.BackgroundWorkers) dispatch them, and the server's switches.</summary>
 	public class DatabaseTests : IClassFixture<StandInServer>
 	{
 		static List<SwitchlistObject> Import(params string[] macs)

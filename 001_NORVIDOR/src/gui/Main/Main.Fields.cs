@@ -14,8 +14,8 @@ using Telerik.WinControls.UI;
 
 namespace NORVIDOR.gui.Main
 {
-    // The fields of the main window: the controls InitializeComponent (Main.2.Designer.cs) creates,
-    // the grid context menu items PrepareContextMenuEntries (Main.12.cs) builds, and the state the
+    // The fields of the main window: the controls InitializeComponent (Main.Designer.cs) creates,
+    // the grid context menu items PrepareContextMenuEntries (Main.GridCellsAndContextMenu.cs) builds, and the state the
     // other parts of the class share.
     public partial class Main
     {
