@@ -1,5 +1,5 @@
-// Stand-in for the RalreTra WCF server: the discovery service (007's IDiscoveryService) on the
-// in-memory store. Layer 2 and layer 3 discovery run through 004's DiscoveryManager and
+// Stand-in for the RalreTra WCF server: the discovery service (RalreTra.WcfServiceClient's IDiscoveryService) on the
+// in-memory store. Layer 2 and layer 3 discovery run through RalreTra.Common's DiscoveryManager and
 // Layer2DeviceListener on the server's address; log listening takes syslog lines on UDP.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the RalreTra WCF server: the file service (007's IFileService: UploadDefaultFile,
+// Stand-in for the RalreTra WCF server: the file service (RalreTra.WcfServiceClient's IFileService: UploadDefaultFile,
 // UploadPredefinedFile), by hand on an HttpListener. The client sends MTOM (basicHttp, Streamed);
 // Mono's ServiceHost dies on the MTOM request its own client sends (that client writes the MIME
 // headers into the body, not into the HTTP Content-Type), so the multipart request is read here: the

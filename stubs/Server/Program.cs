@@ -1,5 +1,5 @@
-// Stand-in for the RalreTra WCF server: hosts the six services of 007 (basicHttp) at the paths the
-// settings name (002's DoConfig ... True: http://localhost:8080/UsersService/ and so on) under the
+// Stand-in for the RalreTra WCF server: hosts the six services of RalreTra.WcfServiceClient (basicHttp) at the paths the
+// settings name (NorvoNia's DoConfig ... True: http://localhost:8080/UsersService/ and so on) under the
 // base address given.
 //   mono Server.exe <base-url> [syslog-port]      e.g. mono Server.exe http://127.0.0.1:8080 5514
 using System;
@@ -58,7 +58,7 @@ namespace RalreTra.StandInServer
 			behavior.InstanceContextMode = InstanceContextMode.Single;
 			behavior.ConcurrencyMode = ConcurrencyMode.Multiple;
 			host.Description.Behaviors.Add(new FaultCodes());
-			// The quotas of the client's binding (007 ClientFactory); the exact host, so only the
+			// The quotas of the client's binding (RalreTra.WcfServiceClient ClientFactory); the exact host, so only the
 			// address given is bound (not all interfaces).
 			host.AddServiceEndpoint(contract, new BasicHttpBinding
 			{

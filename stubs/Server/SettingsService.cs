@@ -1,4 +1,4 @@
-// Stand-in for the RalreTra WCF server: the settings service (007's ISettingsService) on the
+// Stand-in for the RalreTra WCF server: the settings service (RalreTra.WcfServiceClient's ISettingsService) on the
 // in-memory store. Saved settings leave a controller log message, as the server reports a change.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the RalreTra WCF server: the switch-list and categories services (007's
+// Stand-in for the RalreTra WCF server: the switch-list and categories services (RalreTra.WcfServiceClient's
 // ISwitchListService, ICategoriesService) on the in-memory store.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the RalreTra WCF server: the users service (007's IUsersService) on the in-memory store.
+// Stand-in for the RalreTra WCF server: the users service (RalreTra.WcfServiceClient's IUsersService) on the in-memory store.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,7 @@
 // Stand-in switch (not a real device; for NORVIDOR's tests and for trying the program by hand):
-// what the switch holds - its configuration file config.dat (written by 005's ConfigFile), its
+// what the switch holds - its configuration file config.dat (written by RalreTra.Controller's ConfigFile), its
 // local log, counters, customer files and firmware version - and how it answers the program's
-// requests from that, with the packet types of 005.
+// requests from that, with the packet types of RalreTra.Controller.
 using System;
 using System.Collections.Generic;
 using System.IO;

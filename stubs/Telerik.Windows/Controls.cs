@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WPF: the controls, themes and event arguments that 003's code and XAML use,
+// Stand-in for Telerik UI for WPF: the controls, themes and event arguments that RalreTra.Application.Controls's code and XAML use,
 // built on the plain WPF controls. Written from those uses only.
 using System;
 using System.Collections.Generic;

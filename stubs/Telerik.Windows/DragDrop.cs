@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WPF: reading drag-and-drop payloads from a WPF IDataObject, as 003 calls it.
+// Stand-in for Telerik UI for WPF: reading drag-and-drop payloads from a WPF IDataObject, as RalreTra.Application.Controls calls it.
 using System.Windows;
 
 namespace Telerik.Windows.DragDrop

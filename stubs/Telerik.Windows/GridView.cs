@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WPF: the grid base, rows, sort descriptors and grid event arguments that 003 uses,
+// Stand-in for Telerik UI for WPF: the grid base, rows, sort descriptors and grid event arguments that RalreTra.Application.Controls uses,
 // built on the WPF MultiSelector. Written from those uses only.
 using System;
 using System.Collections.ObjectModel;

@@ -118,7 +118,7 @@ namespace NORVIDOR.Tests.ClientServer
 			ioc.Register<ISchedulerFactory>(() => new StdSchedulerFactory());
 			ioc.Register(() => ServiceLocator.Current.GetInstance<ISchedulerFactory>().GetScheduler().GetAwaiter().GetResult());
 			ioc.Register<SchedulerConfiguration>();
-			// ClientDomain is internal to 003.
+			// ClientDomain is internal to RalreTra.Application.Controls.
 			var domain = (IClientDomain)Activator.CreateInstance(typeof(ApplicationState).Assembly.GetType("RalreTra.Application.Controls.ClientDomain"), true);
 			ioc.Register(() => domain);
 			ioc.Register<IApplicationState, ApplicationState>();

@@ -9,13 +9,13 @@ using System.Windows.Forms;
 namespace NORVIDOR.Tests.Jobs
 {
 	/// <summary>
-	/// The program (008) started as a user starts it (FormStart.Main with the command line, its exe .config,
+	/// The program (NORVIDORStandAlone) started as a user starts it (FormStart.Main with the command line, its exe .config,
 	/// NORVIDOR.config from DoConfig in the current folder), in an AppDomain of its own so that the test can
 	/// reach its windows: find them, call their handlers on the UI thread, read and set their members.
 	/// </summary>
 	sealed class ProgramDomain : IDisposable
 	{
-		static readonly string Bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe"));
+		static readonly string Bin = Path.GetDirectoryName(TestPaths.Exe("NORVIDORStandAlone", "NORVIDORStandAlone.exe"));
 		readonly AppDomain domain;
 		readonly Thread thread;
 		public readonly Remote P;
@@ -23,10 +23,10 @@ namespace NORVIDOR.Tests.Jobs
 		public string Ended;
 		public bool Running => thread.IsAlive;
 
-		/// <summary>The settings file as 002's DoConfig writes it, the folders set by SetValue (made once; the folder is filled in).</summary>
+		/// <summary>The settings file as NorvoNia's DoConfig writes it, the folders set by SetValue (made once; the folder is filled in).</summary>
 		static readonly Lazy<string> Settings = new Lazy<string>(() =>
 		{
-			string settings = Path.Combine(TestPaths.NewTempDir(), "NORVIDOR.config"), tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
+			string settings = Path.Combine(TestPaths.NewTempDir(), "NORVIDOR.config"), tool = TestPaths.Exe("NorvoNia", "NorvoNia.exe");
 			TestPaths.RunMono(tool, "DoConfig", settings, "3", "70");
 			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })
 				TestPaths.RunMono(tool, "SetValue", settings, key, Path.Combine(Placeholder, key));

@@ -16,7 +16,7 @@ namespace NORVIDOR.Tests.Jobs
 		public void TheDailyScheduledReadReadsEveryDeviceAtItsTime()
 		{
 			// The first time the program can reach after it has started, also on a busy machine (its start, ten runs of
-			// 002's tool and the program's windows, takes seconds there, more than a dozen).
+			// NorvoNia's tool and the program's windows, takes seconds there, more than a dozen).
 			DateTime at = DateTime.Now.AddSeconds(30);
 			at = new DateTime(at.Year, at.Month, at.Day, at.Hour, at.Minute, 1);
 			if (at < DateTime.Now.AddSeconds(30))

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 namespace NORVIDOR.Tests.Jobs
 {
 	/// <summary>
-	/// The program (008) started as the README starts it (its exe and .config in a folder with NORVIDOR.config from
+	/// The program (NORVIDORStandAlone) started as the README starts it (its exe and .config in a folder with NORVIDOR.config from
 	/// DoConfig and SetValue, started from that folder), but in an application domain of the test process, so that
 	/// the Driver in there can answer its windows and click its menus through the forms' own members.
 	/// </summary>
@@ -26,10 +26,10 @@ namespace NORVIDOR.Tests.Jobs
 		{
 			this.devices = devices;
 			Dir = TestPaths.NewTempDir();
-			string bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), config = Path.Combine(Dir, "NORVIDOR.config");
+			string bin = Path.GetDirectoryName(TestPaths.Exe("NORVIDORStandAlone", "NORVIDORStandAlone.exe")), config = Path.Combine(Dir, "NORVIDOR.config");
 			foreach (string file in new[] { "NORVIDORStandAlone.exe", "NORVIDORStandAlone.exe.config" })
 				TestPaths.Copy(Path.Combine(bin, file), Path.Combine(Dir, file));
-			string tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
+			string tool = TestPaths.Exe("NorvoNia", "NorvoNia.exe");
 			TestPaths.RunMono(tool, "DoConfig", config, "3", "70");
 			var values = new List<string> { "PingSwitchList", "False" };
 			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })

@@ -27,7 +27,7 @@ namespace NORVIDOR.Tests.Main
 
 		static string[] Header(string template)
 		{
-			string file = Path.Combine(Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), template);
+			string file = Path.Combine(Path.GetDirectoryName(TestPaths.Exe("NORVIDORStandAlone", "NORVIDORStandAlone.exe")), template);
 			using (var reader = ExcelReaderFactory.CreateBinaryReader(File.OpenRead(file)))
 			{
 				Assert.Equal(1, reader.ResultsCount);

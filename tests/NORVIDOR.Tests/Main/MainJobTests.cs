@@ -450,7 +450,7 @@ namespace NORVIDOR.Tests.Main
 				// The Excel inventory copies its template from beside the program, then writes through Jet OLE DB (Windows
 				// only): here the copy is made and Mono's OleDbConnection refuses.
 				string template = Path.Combine(Ui.Dir, "InventoryTemplate.xls"), inventory = Path.Combine(Ui.Dir, "InventoryPath", "inventory.xls");
-				TestPaths.Copy(Path.Combine(Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), "InventoryTemplate.xls"), template);
+				TestPaths.Copy(Path.Combine(Path.GetDirectoryName(TestPaths.Exe("NORVIDORStandAlone", "NORVIDORStandAlone.exe")), "InventoryTemplate.xls"), template);
 				Ui.Reset();
 				Ui.NextFile = inventory;
 				Ui.Click("createExcelInventoryListForCheckedDevicesFromDatabaseToolStripMenuItem");

@@ -10,7 +10,7 @@ using Xunit;
 namespace NORVIDOR.Tests.Main
 {
 	/// <summary>
-	/// The program (008) started as the README starts it (NORVIDOR.config from DoConfig and SetValue beside a copy of
+	/// The program (NORVIDORStandAlone) started as the README starts it (NORVIDOR.config from DoConfig and SetValue beside a copy of
 	/// the exe and its .config), but in a second AppDomain of the test process, so the tests reach its main window.
 	/// Jobs run in that domain (<see cref="Run"/>); <see cref="Ui"/> works the window there.
 	/// </summary>
@@ -27,12 +27,12 @@ namespace NORVIDOR.Tests.Main
 		protected MainWindow(Action<string> edit)
 		{
 			Dir = TestPaths.NewTempDir();
-			string bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe")), settings = Path.Combine(Dir, "NORVIDOR.config");
+			string bin = Path.GetDirectoryName(TestPaths.Exe("NORVIDORStandAlone", "NORVIDORStandAlone.exe")), settings = Path.Combine(Dir, "NORVIDOR.config");
 			TestPaths.Copy(Path.Combine(bin, "NORVIDORStandAlone.exe"), Path.Combine(Dir, "NORVIDORStandAlone.exe"));
 			// The settings file is named by its full path: the test process does not start from the program's folder.
 			File.WriteAllText(Path.Combine(Dir, "NORVIDORStandAlone.exe.config"),
 				File.ReadAllText(Path.Combine(bin, "NORVIDORStandAlone.exe.config")).Replace("file=\"NORVIDOR.config\"", "file=\"" + settings + "\""));
-			string tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
+			string tool = TestPaths.Exe("NorvoNia", "NorvoNia.exe");
 			TestPaths.RunMono(tool, "DoConfig", settings, "3", "70");
 			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })
 			{

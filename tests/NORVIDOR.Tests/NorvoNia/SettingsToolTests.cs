@@ -4,10 +4,10 @@ using Xunit;
 
 namespace NORVIDOR.Tests.NorvoNia
 {
-	/// <summary>The settings tool (002), started as the README starts it.</summary>
+	/// <summary>The settings tool (NorvoNia), started as the README starts it.</summary>
 	public class SettingsToolTests
 	{
-		static readonly string Exe = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
+		static readonly string Exe = TestPaths.Exe("NorvoNia", "NorvoNia.exe");
 
 		static XmlNodeList Keys(string file)
 		{

@@ -9,12 +9,12 @@ using Xunit;
 namespace NORVIDOR.Tests.Start
 {
 	/// <summary>
-	/// The program (008) started as the README starts it, on a settings file the settings tool wrote; its windows
+	/// The program (NORVIDORStandAlone) started as the README starts it, on a settings file the settings tool wrote; its windows
 	/// are found by title on the X display the tests run on and answered as a window manager closes them.
 	/// </summary>
 	public class StartTests
 	{
-		static readonly string Bin = Path.GetDirectoryName(TestPaths.Exe("008_NORVIDORStandAlone", "NORVIDORStandAlone.exe"));
+		static readonly string Bin = Path.GetDirectoryName(TestPaths.Exe("NORVIDORStandAlone", "NORVIDORStandAlone.exe"));
 
 		/// <summary>The program and its exe .config in a folder of their own, NORVIDOR.config beside them from DoConfig, folders set by SetValue.</summary>
 		static string Install()
@@ -22,7 +22,7 @@ namespace NORVIDOR.Tests.Start
 			string dir = TestPaths.NewTempDir(), settings = Path.Combine(dir, "NORVIDOR.config");
 			foreach (string file in new[] { "NORVIDORStandAlone.exe", "NORVIDORStandAlone.exe.config" })
 				TestPaths.Copy(Path.Combine(Bin, file), Path.Combine(dir, file));
-			string tool = TestPaths.Exe("002_NorvoNia", "NorvoNia.exe");
+			string tool = TestPaths.Exe("NorvoNia", "NorvoNia.exe");
 			TestPaths.RunMono(tool, "DoConfig", settings, "3", "70");
 			foreach (string key in new[] { "DatabasePath", "ListPath", "MasterPath", "FirmwarePath", "InventoryPath", "BasicConfigPath" })
 				TestPaths.RunMono(tool, "SetValue", settings, key, Path.Combine(dir, key));

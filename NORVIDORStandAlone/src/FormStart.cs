@@ -181,7 +181,7 @@ namespace NORVIDOR_StandAlone
             
             Form mainForm = null;
 
-            // Client-server mode when the settings name the server's services (002's DoConfig ... True).
+            // Client-server mode when the settings name the server's services (NorvoNia's DoConfig ... True).
             Globals globals = new Globals(ConfigurationManager.AppSettings["usersServiceLocation"] != null);
 
             try
@@ -393,7 +393,7 @@ namespace NORVIDOR_StandAlone
 				else
 				{
 					if (Globals.ClientServer)
-						// The client's WPF part (003) dereferences System.Windows.Application.Current and
+						// The client's WPF part (RalreTra.Application.Controls) dereferences System.Windows.Application.Current and
 						// runs on its view model locator, whose prompts the main window shows (IsLegacyApp).
 						// As a lambda this is a method of its own: standalone never loads WPF (Mono has none).
 						new Action(() =>

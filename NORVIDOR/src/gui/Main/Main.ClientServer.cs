@@ -11,7 +11,7 @@ namespace NORVIDOR.gui.Main
 {
     // Client-server mode only (user and database management, syslog server, password, log off,
     // import into the database, live information): the menu entries and buttons that call them are
-    // shown in that mode only. The dialogs are 003's, opened through the commands of its ribbon menu.
+    // shown in that mode only. The dialogs are RalreTra.Application.Controls's, opened through the commands of its ribbon menu.
     public partial class Main
     {
         private void userManagementToolStripMenuItem_Click(object sender, EventArgs e)

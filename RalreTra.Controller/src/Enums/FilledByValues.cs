@@ -20,7 +20,7 @@ namespace RalreTra.Controller.Enums
         Manual,
         Ping,
         UDP_StateRequestIPv6,
-        // Further sources the client's device grid (003 SwitchModel) tells apart.
+        // Further sources the client's device grid (RalreTra.Application.Controls SwitchModel) tells apart.
         File,
         Temporary,
         SNMP,
@@ -38,7 +38,7 @@ namespace RalreTra.Controller.Enums
         FromLifePacket = UDP_DiscoveryRequest,
         FromVersionState = UDP_StateRequestIPv4,
 
-        // Names the main window and its device grid use (001): a device read from the device list
+        // Names the main window and its device grid use (NORVIDOR): a device read from the device list
         // file, found by discovery, by IPv4 or IPv6 state reply, ping only, offline, added by hand.
         SWITCHLIST = DeviceList,
         typeSwitchlist = DeviceList,
