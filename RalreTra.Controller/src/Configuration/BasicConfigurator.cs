@@ -114,8 +114,8 @@ namespace RalreTra.Controller.Configuration
                 ReturnCodes returnCode;
 
                 //send udp broadcast messages to all LAN devices to identify all net devices supporting basic configurator
-                IList<Byte[]> response = UDPBroadcast.SendXReceiveToBroadcastIp(IPAddress.Parse(devicePair.Key), 50266,
-                    50266, data, 300, out returnCode);
+                IList<Byte[]> response = UDPBroadcast.SendXReceiveToBroadcastIp(IPAddress.Parse(devicePair.Key), NscmUDPClient.UDPPort,
+                    NscmUDPClient.UDPPort, data, 300, out returnCode);
 
                 // Interfaces that cannot be found or that fail are skipped, and the loop moves on
                 // to the next interface.

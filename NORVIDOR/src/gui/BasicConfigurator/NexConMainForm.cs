@@ -727,7 +727,7 @@ namespace NORVIDOR.gui.BasicConfigurator
                 // The request is sent through the interface address that is the dictionary key,
                 // with the same port for sending and receiving.
                 var receiveUdpPackages = UDPBroadcast.SendXReceiveToBroadcastIp(IPAddress.Parse(networkdevicePair.Key),
-                                                                                50266, 50266,
+                                                                                NscmUDPClient.UDPPort, NscmUDPClient.UDPPort,
                                                                                 StructLayoutSerializer.RawSerialize(
                                                                                     context[1]),
                                                                                 300, out returnCodes);

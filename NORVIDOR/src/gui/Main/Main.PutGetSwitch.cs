@@ -198,7 +198,7 @@ namespace NORVIDOR.gui.Main
 				            sr.Close();
 				            StreamWriter sw = new StreamWriter(NORVIDOR.IO.FileUtils.GetCLIConfigFilename(
 				                switchlistObject.Value.IPAddressVX(NorvoNia.managerInternetProtocolVersion).ToString(), NorvoNia));
-				            sw.WriteLine(string.Format(@"! Config read via {1} at {0}", DateTime.Now.ToString(@"dd.MM.yyyy HH:mm:ss"), Resources.ToolName));
+				            sw.WriteLine(string.Format(@"! Config read via {1} at {0}", DateTime.Now.ToString(LogTimeFormat), Resources.ToolName));
 				            sw.Write(content);
 				            sw.Close();
 				        }
@@ -214,7 +214,7 @@ namespace NORVIDOR.gui.Main
 				            sr.Close();
 				            StreamWriter sw = new StreamWriter(NORVIDOR.IO.FileUtils.GetLocalLogFilename(
 				                switchlistObject.Value.IPAddressVX(NorvoNia.managerInternetProtocolVersion).ToString(), NorvoNia));
-				            sw.WriteLine(string.Format(@"Local Logging messages read via {1} at {0}", DateTime.Now.ToString(@"dd.MM.yyyy HH:mm:ss"), Resources.ToolName));
+				            sw.WriteLine(string.Format(@"Local Logging messages read via {1} at {0}", DateTime.Now.ToString(LogTimeFormat), Resources.ToolName));
 				            sw.Write(content);
 				            sw.Close();
 				        }
