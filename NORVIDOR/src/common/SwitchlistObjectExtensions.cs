@@ -33,9 +33,9 @@ namespace NORVIDOR.common
                     }
                 }
                 switchlistObject.SwitchDescription = responseState.switch_descr.Trim();
-                switchlistObject.SwitchType = (int)responseState.switch_type;
-                switchlistObject.MgmtHWVersion = (int)responseState.mgmt_hw_version;
-                switchlistObject.Alarms = (int)responseState.alarms_pending;
+                switchlistObject.SwitchType = responseState.switch_type;
+                switchlistObject.MgmtHWVersion = responseState.mgmt_hw_version;
+                switchlistObject.Alarms = responseState.alarms_pending;
                 switchlistObject.SwitchLocation = responseState.switch_location.Trim();
 
                 switchlistObject.RSTPState = responseState.rstp_state;
@@ -46,7 +46,7 @@ namespace NORVIDOR.common
                 switchlistObject.SystemUptime = responseState.system_up_time;
                 switchlistObject.PortSecuritySetup = responseState.security_mode;
                 switchlistObject.ActiveLinks = responseState.port_state;
-                switchlistObject.InputPowerPoE = (uint)responseState.input_poe_power;
+                switchlistObject.InputPowerPoE = responseState.input_poe_power;
                 switchlistObject.InputVoltagePoE = responseState.input_poe_voltage;
                 // A voltage state of 0 means the input voltage is in order; any other value sets
                 // false.
@@ -86,7 +86,7 @@ namespace NORVIDOR.common
             switchlistObject.McMacAddress = responseState2.McMacAddrAscii;
             // Stored as text, unlike the numeric fields.
             switchlistObject.TotalBoots = responseState2.TotalBoots.ToString();
-            switchlistObject.MgmtHWSubVersion = (int)responseState2.mgmt_hw_sub_version;
+            switchlistObject.MgmtHWSubVersion = responseState2.mgmt_hw_sub_version;
             switchlistObject.TpHeadPosition = responseState2.tp_head_position;
             switchlistObject.FirmwareUpdateTime = responseState2.sntp_upgrade_time.update_time;
             switchlistObject.FirmwareUpdateName = Converter.ByteArr2String(responseState2.upgrade_version_name);

@@ -1784,9 +1784,7 @@ namespace RalreTra.Application.Controls.ViewModel
 
             // Only the first dragged item is used, so a drag of several categories moves only the
             // first one.
-            var result = dragData.FirstOrDefault() as CategoryModel;
-
-            return result;
+            return dragData.FirstOrDefault() as CategoryModel;
         }
 
         /// <summary>

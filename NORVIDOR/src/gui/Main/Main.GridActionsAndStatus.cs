@@ -160,9 +160,7 @@ namespace NORVIDOR.gui.Main
             {
                 // This count uses SwitchListDictionary, not _switchListViewModels. A null Category
                 // throws, and the catch then returns 0.
-                var switches = SwitchListDictionary.Count(x => x.Value.Category.Equals(category));
-
-                return switches;
+                return SwitchListDictionary.Count(x => x.Value.Category.Equals(category));
             }
             catch (Exception ex)
             {
