@@ -37,7 +37,7 @@ namespace NORVIDOR.gui.Main
     /// </summary>
     public partial class Main : RadForm, IMessageBoxInvokableForm
     {
-        #region Instanzvariablen
+        #region Background workers
 
 
         private void InitializeBackgroundWorker()
