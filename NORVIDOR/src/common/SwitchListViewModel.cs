@@ -86,17 +86,7 @@ namespace NORVIDOR.common {
 		}
 
 		public SwitchListViewModel(SwitchlistObject switchListObject, int? switchListId = null) {
-			if (switchListObject.FilledBy == FilledByValues.Saved) {
-				FillSavedValues(switchListObject);
-				switchListObject.IsNew = true;
-			}
-			else if (switchListObject.FilledBy == FilledByValues.LegacyConfig || switchListObject.FilledBy == FilledByValues.SnmpDm)
-				switchListObject.IsNew = true;
-
-			UpdateFromSwitchListObjectInternal(switchListObject, switchListObject.IsOnline, switchListObject.IsNew, switchListId);
-			Category = switchListObject.Category;
-			if (Globals.ClientServer)
-				HasBeenUpdated = true;
+			FillFromSwitchlistObject(switchListObject, switchListObject.IsOnline, switchListId);
 		}
 
 		#endregion
@@ -1221,20 +1211,24 @@ namespace NORVIDOR.common {
 		/// </summary>
 		public static SwitchListViewModel CreateFromSwitchlistObject(SwitchlistObject switchlistObject, bool isOnline, int? switchListId) {
 			var viewModel = new SwitchListViewModel();
+			viewModel.FillFromSwitchlistObject(switchlistObject, isOnline, switchListId);
+			return viewModel;
+		}
+
+		private void FillFromSwitchlistObject(SwitchlistObject switchlistObject, bool isOnline, int? switchListId) {
 			if (switchlistObject.FilledBy == FilledByValues.Saved) {
-				viewModel.FillSavedValues(switchlistObject);
+				FillSavedValues(switchlistObject);
 				switchlistObject.IsNew = true;
 			}
 			else if (switchlistObject.FilledBy == FilledByValues.LegacyConfig || switchlistObject.FilledBy == FilledByValues.SnmpDm)
 				switchlistObject.IsNew = true;
 
-			viewModel.UpdateFromSwitchListObjectInternal(switchlistObject, isOnline, switchlistObject.IsNew, switchListId);
+			UpdateFromSwitchListObjectInternal(switchlistObject, isOnline, switchlistObject.IsNew, switchListId);
 			// Written again after the fill, because the client/server path may have replaced it
 			// with the category path of the device.
-			viewModel.Category = switchlistObject.Category;
+			Category = switchlistObject.Category;
 			if (Globals.ClientServer)
-				viewModel.HasBeenUpdated = true;
-			return viewModel;
+				HasBeenUpdated = true;
 		}
 
 		public void RefreshSavedValues() {
