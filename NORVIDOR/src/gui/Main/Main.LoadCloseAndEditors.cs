@@ -679,14 +679,7 @@ namespace NORVIDOR.gui.Main
 
                 // Release the lock under the same directory and name scheme that ShowEditor used
                 // to take it, or the file stays locked.
-                if (editorType != Editor.Editor.EditorTypeValues.Master)
-                {
-                    NORVIDOR.gui.common.UtilFuncs.LockDatabaseFileRemove(prevEditorName, switchlistObject, NorvoNia.dbPath, editorType);
-                }
-                else
-                {
-                    NORVIDOR.gui.common.UtilFuncs.LockDatabaseFileRemove(Path.GetFileNameWithoutExtension(editorFilename), switchlistObject, System.IO.Path.GetDirectoryName(editorFilename) + "\\", editorType);
-                }
+                RemoveEditorLock(prevEditorName, switchlistObject, editorFilename, editorType);
 
 
                 // Clear the old editor control first so the window can be reused. The window is
