@@ -157,7 +157,6 @@ namespace NORVIDOR.gui.Main
                 return this.mainForm.GetAllDevicesSwitchList();
             }
         }
-        private SortedList<int, SwitchlistObject> actionList;
         private DateTime _lastTimeAddOrUpdateGrid;
         private readonly bool KlimaTest;
         private readonly Internet_Protocol_Version_Values _ipVersion;
@@ -2504,7 +2503,6 @@ namespace NORVIDOR.gui.Main
 
         private void btn_UpdateAllSwitches_Click(object sender, EventArgs e)
         {
-            this.actionList = new SortedList<int, SwitchlistObject>();
             var allActions = new List<KeyValuePair<int, SwitchlistObject>>();
             List<KeyValuePair<int, SwitchlistObject>> sortedActionList = null;
 
@@ -2540,7 +2538,6 @@ namespace NORVIDOR.gui.Main
                 MessageBox.Show("No Devices to Update");
                 return;
             }
-            this.actionList = new SortedList<int, SwitchlistObject>();
             var selectedActions = new List<KeyValuePair<int, SwitchlistObject>>();
             List<KeyValuePair<int, SwitchlistObject>> sortedActionList = null;
 
