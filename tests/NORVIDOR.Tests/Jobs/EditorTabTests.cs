@@ -201,14 +201,7 @@ namespace NORVIDOR.Tests.Jobs
 			relay.role = 1;
 			relay.server_ip_1 = BitConverter.ToUInt32(System.Net.IPAddress.Parse("127.0.9.21").GetAddressBytes(), 0);
 			config.Cfg_Ext.dhcp_relay_port_cfg[2] = relay;
-			EditorHost.Run(EditorHost.Default, () =>
-			{
-				Editor ed = Open();
-				Show(ed, "DHCP Relay Agent");
-				Menu(ed, "&Save");
-			});
-			var saved = new ConfigFile { Filename = file };
-			saved.ReadConfigFile();
+			ConfigFile saved = SaveAfter(ed => Show(ed, "DHCP Relay Agent"));
 			Assert.Equal(1, saved.Cfg_Ext.dhcp_relay_port_cfg[2].role);
 			Assert.Equal("127.0.9.21", new System.Net.IPAddress(saved.Cfg_Ext.dhcp_relay_port_cfg[2].server_ip_1).ToString());
 		}
