@@ -566,12 +566,12 @@ namespace RalreTra.Controller.Net
             }
             else if (ipProtocolVersion == Internet_Protocol_Version_Values.IPv4_only)
             {
-                udpTxSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                udpTxSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { EnableBroadcast = true };
             }
             else
             {
                 udpTxSocket = new Socket(AddressFamily.InterNetworkV6, SocketType.Dgram, ProtocolType.Udp);
-                udpTxSocket2 = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                udpTxSocket2 = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { EnableBroadcast = true };
             }
 
             IPEndPoint udpTargetEndPoint = null;
@@ -580,8 +580,9 @@ namespace RalreTra.Controller.Net
 
             if (Checks.IsEmptyIPAddress(sentAddress))
             {
-                udpTargetEndPoint = new IPEndPoint(IPAddress.Broadcast, UDPPort);
-                udpTargetEndPoint2 = new IPEndPoint(IpAddressHelper.IPv6Broadcast(), UDPPort);
+                // udpTxSocket is IPv6 unless only IPv4 is used; udpTxSocket2 is IPv4.
+                udpTargetEndPoint = new IPEndPoint(udpTxSocket.AddressFamily == AddressFamily.InterNetworkV6 ? IpAddressHelper.IPv6Broadcast() : IPAddress.Broadcast, UDPPort);
+                udpTargetEndPoint2 = new IPEndPoint(IPAddress.Broadcast, UDPPort);
             }
             else
             {
@@ -600,8 +601,8 @@ namespace RalreTra.Controller.Net
 
             try
             {
-                udpTxSocket.SendTo(packetBytes, packetBytes.Length, SocketFlags.None, udpTargetEndPoint);
-                udpTxSocket2?.SendTo(packetBytes, packetBytes.Length, SocketFlags.None, udpTargetEndPoint2);
+                if (udpTargetEndPoint.AddressFamily == udpTxSocket.AddressFamily) udpTxSocket.SendTo(packetBytes, packetBytes.Length, SocketFlags.None, udpTargetEndPoint);
+                if (udpTargetEndPoint2.AddressFamily == udpTxSocket2?.AddressFamily) udpTxSocket2.SendTo(packetBytes, packetBytes.Length, SocketFlags.None, udpTargetEndPoint2);
             }
             catch
             {
