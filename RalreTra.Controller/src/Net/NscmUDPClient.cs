@@ -757,6 +757,10 @@ namespace RalreTra.Controller.Net
                     {
                         int rcv = udpSocket.ReceiveFrom(receivedBytes, ref endpoint);
                     }
+                    else
+                    {
+                        throw new SocketException((int)SocketError.TimedOut);
+                    }
                 }
                 catch (Exception ex)
                 {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.Net;
@@ -48,7 +50,31 @@ namespace NORVIDOR.Tests.Controller
 			var nobody = IPAddress.Parse("127.0.0.32");
 			Assert.Null(Client().GetBothStates(nobody, 300, 100, 1, DateTime.MinValue)[0]);
 			var failed = Assert.Throws<Exception>(() => Client().GetCounters(nobody, 1, 1));
-			Assert.Equal("Received wrong vendor value.", failed.Message);
+			Assert.Equal("FAILED (No response: Please check network connection)", failed.Message);
+		}
+
+		[Fact]
+		public void ACounterRequestTheDeviceMissesIsSentAgain()
+		{
+			using (var device = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.33"), NscmUDPClient.UDPPort)))
+			{
+				new Thread(() =>
+				{
+					try
+					{
+						IPEndPoint sender = null;
+						device.Receive(ref sender); // the first request goes unanswered
+						device.Receive(ref sender);
+						var counters = new UDP_Counter_Values_t { vendor_value = Cfg.UDP_VENDOR_VALUE, response_type = 15 };
+						counters.values[0] = 7;
+						byte[] reply = StructLayoutSerializer.RawSerialize(counters);
+						device.Send(reply, reply.Length, sender);
+					}
+					catch (Exception) { }
+				}) { IsBackground = true }.Start();
+
+				Assert.Equal(7u, Client().GetCounters(IPAddress.Parse("127.0.0.33"), 1, 1).Counter_Values[0].Value);
+			}
 		}
 	}
 }
