@@ -14,9 +14,13 @@ namespace NORVIDOR.common
 
         public static void ActivateErrorLoggingIfNecessary(NorvoNia config, bool writeActivationChangedToLogfile)
         {
-            // Only removes and closes the listener when it is already registered; the config
-            // argument is not read here, so this never adds the listener.
-            if(Trace.Listeners.Contains(_errorTraceListener))
+            // Adds the listener when the config asks for error logging; otherwise removes and
+            // closes it when it is registered.
+            if(config.errorLoggingActivated)
+            {
+                if(!Trace.Listeners.Contains(_errorTraceListener)) Trace.Listeners.Add(_errorTraceListener);
+            }
+            else if(Trace.Listeners.Contains(_errorTraceListener))
             {
                 // The message is written before removal, so it still reaches the listener that is
                 // being detached.

@@ -536,6 +536,37 @@ namespace NORVIDOR.Tests.Main
 		}
 
 		[Fact]
+		public void ErrorLoggingTurnedOnInThePreferencesWritesTheTraceToTheErrorLog()
+		{
+			window.Run(() =>
+			{
+				// The error log's listener writes where the program runs.
+				string log = Path.GetFullPath("NORVIDOR_Error_Log.txt");
+				bool existed = File.Exists(log), on = true;
+				Ui.Dialog = form =>
+				{
+					if (!(form is Preferences)) return false;
+					((CheckBox)Ui.Field(form, "checkBoxErrorLogging")).Checked = on;
+					((Button)Ui.Field(form, "btnSave")).PerformClick();
+					return true;
+				};
+				try
+				{
+					Ui.Click("preferencesToolStripMenuItem");
+					System.Diagnostics.Trace.WriteLine("Error log test entry");
+					System.Diagnostics.Trace.Flush();
+					Assert.True(File.Exists(log) && TestPaths.ReadShared(log).Contains("Error log test entry"), "Nothing in the error log");
+				}
+				finally
+				{
+					on = false;
+					Ui.Click("preferencesToolStripMenuItem");
+					if (!existed) File.Delete(log);
+				}
+			});
+		}
+
+		[Fact]
 		public void TheGlobalLogIsShownInTheLogWindowAndCleared()
 		{
 			window.Run(() =>
