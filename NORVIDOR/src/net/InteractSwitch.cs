@@ -1765,7 +1765,7 @@ namespace NORVIDOR.net
                                     client.SingleAction = true; 
                                     // Any exception here leaves bChangeSCP false and is reported
                                     // below as no response.
-                                    bChangeSCP = SCPClient.CheckAccess();
+                                    bChangeSCP = client.CheckAccess();
                                 }
                                 catch (Exception) { }
 

@@ -50,7 +50,7 @@ namespace NORVIDOR.net
         public string CurrentFirmwareVersion { get; set; }
 
         /// <summary>
-        /// A client set to single action is the one the static CheckAccess logs in with.
+        /// Only the last client set to single action reports it set.
         /// </summary>
         public bool SingleAction
         {
@@ -70,15 +70,14 @@ namespace NORVIDOR.net
         }
 
         /// <summary>
-        /// Logs in to the device of the last client set to single action; false when there is none
-        /// or the login fails.
+        /// Logs in to this client's device with its user name and password; false when the login
+        /// fails.
         /// </summary>
-        public static bool CheckAccess()
+        public bool CheckAccess()
         {
-            var client = _singleActionClient;
             try
             {
-                using (var scp = client.Connect())
+                using (var scp = Connect())
                 {
                     return scp.IsConnected;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Threading;
+using NORVIDOR.net;
 using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.IO;
@@ -182,6 +183,16 @@ namespace NORVIDOR.Tests.Jobs
 			program.Driver.Menu("stopCopyTemplatesToolStripMenuItem");
 			Thread.Sleep(2000);
 			Assert.False(File.Exists(Path.Combine(switches.B.Folder, "script.cfg")));
+		}
+
+		[Fact]
+		public void TheScpLoginCheckAfterAWriteTakesItsOwnDeviceAndLogin()
+		{
+			// A job's check comes after the next job, started meanwhile, has set its own client to single action.
+			var wrong = new SCPClient(switches.B.Address, "admin", "wrong", null) { SingleAction = true };
+			var right = new SCPClient(switches.B.Address, "admin", "admin", null) { SingleAction = true };
+			Assert.False(wrong.CheckAccess());
+			Assert.True(right.CheckAccess());
 		}
 
 		[Fact]
