@@ -331,29 +331,37 @@ namespace RalreTra.Controller.Net
                         throw;
                     }
 
-                    if (!cancellationTokenSource.IsCancellationRequested)
+                    // One datagram that cannot be read, or a failing handler, costs only that datagram; the listener goes on.
+                    try
                     {
-                        if (portToListen == UDPPortNewDevice || portToListen == UDPPortLifePacket)
+                        if (!cancellationTokenSource.IsCancellationRequested)
                         {
-                            GetUDPResponseLifePaketFromReceivedBytes(receivedBytes, udpRemoteEndPoint);
-                        }
-                        else if (portToListen == UDPPortSyslog)
-                        {
-                            GetUDPResponseSyslogFromReceivedBytes(receivedBytes, udpRemoteEndPoint);
-                        }
-                        else if (portToListen == UDPPortSnmpTrap)
-                        {
-                            try
+                            if (portToListen == UDPPortNewDevice || portToListen == UDPPortLifePacket)
                             {
-                                GetUDPResponseSnmpTrapFromReceivedBytes(receivedBytes, rcv, udpRemoteEndPoint);
+                                GetUDPResponseLifePaketFromReceivedBytes(receivedBytes, udpRemoteEndPoint);
                             }
-                            catch (SnmpAuthenticationException sae)
+                            else if (portToListen == UDPPortSyslog)
                             {
-                                this._logger?.Error(sae);
+                                GetUDPResponseSyslogFromReceivedBytes(receivedBytes, udpRemoteEndPoint);
+                            }
+                            else if (portToListen == UDPPortSnmpTrap)
+                            {
+                                try
+                                {
+                                    GetUDPResponseSnmpTrapFromReceivedBytes(receivedBytes, rcv, udpRemoteEndPoint);
+                                }
+                                catch (SnmpAuthenticationException sae)
+                                {
+                                    this._logger?.Error(sae);
+                                }
+
                             }
 
                         }
-
+                    }
+                    catch (Exception ex)
+                    {
+                        this._logger?.Error(ex);
                     }
 
                 }

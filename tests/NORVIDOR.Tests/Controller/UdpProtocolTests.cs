@@ -143,5 +143,39 @@ namespace NORVIDOR.Tests.Controller
 			Assert.Equal("00:80:63:4A:0B:0D", received[0].MAC_Addr_ASCII);
 			Assert.Equal(7, received[0].Switch_type);
 		}
+
+		[Fact]
+		public void ListenerGoesOnAfterAHandlerFailsOnAPacket()
+		{
+			int received = 0;
+			var client = Client();
+			client.DataReceived += packet =>
+			{
+				if (Interlocked.Increment(ref received) == 1) throw new InvalidOperationException("handler fails once");
+			};
+			var stop = new CancellationTokenSource();
+			var listener = client.StartListenerLifePakets(stop, null);
+			try
+			{
+				var life = new UDP_Response_Life_Packet_t { vendor_value = Cfg.UDP_VENDOR_VALUE, response_type = 9 };
+				byte[] packet = StructLayoutSerializer.RawSerialize(life);
+				using (var device = new UdpClient(new IPEndPoint(Device, 0)))
+				{
+					var target = new IPEndPoint(IPAddress.Loopback, NscmUDPClient.UDPPortLifePacket);
+					for (int i = 0; i < 300 && Volatile.Read(ref received) < 2 && !listener.IsCompleted; i++)
+					{
+						device.Send(packet, packet.Length, target);
+						Thread.Sleep(100);
+					}
+				}
+			}
+			finally
+			{
+				stop.Cancel();
+				((IAsyncResult)listener).AsyncWaitHandle.WaitOne(30000);
+			}
+
+			Assert.True(received >= 2, "the listener took no packet after the handler failed");
+		}
 	}
 }
