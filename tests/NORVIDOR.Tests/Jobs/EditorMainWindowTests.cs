@@ -2,13 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using NORVIDOR.gui.common;
 using NORVIDOR.gui.Editor;
 using NORVIDOR.gui.Logdialogs;
+using NORVIDOR.net;
 using NORVIDOR.Tests.Main;
+using RalreTra.Controller.Enums;
 using RalreTra.Controller.IO;
+using RalreTra.Controller.Net;
 using RalreTra.Controller.Resources;
 using RalreTra.Controller.Utils;
 using Telerik.WinControls.UI.Docking;
@@ -55,17 +59,17 @@ namespace NORVIDOR.Tests.Jobs
 		/// <summary>The running test's closer of log dialogs (in the program's domain); it ends once this is another.</summary>
 		static object logCloser;
 
-		/// <summary>Opens a list holding the switch; logins are answered with its admin account, log dialogs closed once done.</summary>
-		static void OpenList()
+		/// <summary>Opens a list holding the switch; logins are answered with the account (its name is its password; by default the admin account), log dialogs closed once done.</summary>
+		static void OpenList(string ip = "127.0.9.6", string name = "Halle 6", string account = "admin")
 		{
 			string list = Path.Combine(Ui.Dir, "ListPath", "Editor.xml");
-			File.WriteAllText(list, "<devicelist version=\"1.0\"><listname>Editor.xml</listname><categories /><entry><ipaddr>127.0.9.6</ipaddr><switchname>Halle 6</switchname></entry></devicelist>");
+			File.WriteAllText(list, "<devicelist version=\"1.0\"><listname>Editor.xml</listname><categories /><entry><ipaddr>" + ip + "</ipaddr><switchname>" + name + "</switchname></entry></devicelist>");
 			MainJobTests.Open(list);
 			Ui.Dialog = form =>
 			{
 				if (!(form is UserLogin || form is UserLogin2Fields)) return false;
-				form.GetType().GetProperty("Username").SetValue(form, "admin");
-				form.GetType().GetProperty("Password").SetValue(form, "admin");
+				form.GetType().GetProperty("Username").SetValue(form, account);
+				form.GetType().GetProperty("Password").SetValue(form, account);
 				EditorHost.All(form).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
 				return true;
 			};
@@ -179,6 +183,72 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.Equal("Master Rack", Converter.CharArr2String(held.Cfg_All.SwIdent.Location));
 			Assert.Equal("", Converter.CharArr2String(held.Cfg_All.SwIdent.Contact));
 			Assert.Equal("Halle 6", Converter.CharArr2String(held.Cfg_All.SwIdent.Name));
+		}
+
+		[Fact]
+		public void AMasterCopyWhoseWriteTheDeviceRefusesLeavesItsStoredConfiguration()
+		{
+			string stored = Path.Combine(window.Dir, "DatabasePath", "127_0_9_8.dat"), master = Path.Combine(window.Dir, "MasterPath", "Refused.dat");
+			try
+			{
+				using (var device = new SwitchProcess("127.0.9.8", "Halle 8", "00:80:63:09:00:08", "-life", "0"))
+				{
+					// The switch gets (from its admin) a user account, which may read its configuration but not write it.
+					var config = new ConfigFile();
+					config.ReadConfigFile(Path.Combine(device.Folder, "config.dat"));
+					var all = config.Cfg_All;
+					all.UserIdent.Username = Converter.String2Byte("user", all.UserIdent.Username.Length);
+					all.UserIdent.Password = Converter.String2Byte("user", all.UserIdent.Password.Length);
+					config.Cfg_All = all;
+					config.WriteConfigFile(stored, true);
+					var log = new StringBuilder();
+					new NscmUDPClient(DateTime.MinValue, TimeSpan.FromMilliseconds(100), 1, TimeSpan.FromMilliseconds(10000), Internet_Protocol_Version_Values.IPv4_only)
+						.CheckAccess(device.Address, 10000, 0, 100, true, "admin", "admin", ref log);
+					new TFTPClient(device.Address).Put(stored, RemoteRequests.Upload, new CancellationTokenSource());
+					File.Copy(stored, master, true);
+					byte[] before = File.ReadAllBytes(stored);
+
+					window.Run(() =>
+					{
+						string[] account = Ui.Get(() => new[] { Ui.Settings.username, Ui.Settings.password });
+						try
+						{
+							OpenList("127.0.9.8", "Halle 8", "user");
+							Ui.NextFile = Path.Combine(Ui.Dir, "MasterPath", "Refused.dat");
+							Ui.Click("openMasterToolStripMenuItem");
+							Ui.Do(() =>
+							{
+								Editor ed = EditorOf("Refused");
+								TabPage agent = (TabPage)((Func<string, TabPage>)(t => ed.delegateGetTabPage(t)))(ResourcesGlobal.EditorTabAgent);
+								EditorHost.Find<TextBox>(agent, "tb_Location").Text = "Master Rack";
+								EditorHost.Find<MasterCheckBox>(agent, "master_agent_Location").Checked = true;
+								ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Save").PerformClick();
+							});
+							CloseEditors();
+
+							// Read as the user, the merged configuration is refused at the write.
+							Ui.Do(() => MainJobTests.Device("127.0.9.8").Check = true);
+							Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtNoCheckParameters, 1) ? DialogResult.Yes : (DialogResult?)null;
+							Ui.NextFile = Path.Combine(Ui.Dir, "MasterPath", "Refused.dat");
+							Ui.Click("copyMasterToCheckedSwitchesToolStripMenuItem");
+							Ui.WaitFor(() => !((System.ComponentModel.BackgroundWorker)Ui.Member("_interactSwitchBackgroundWorker")).IsBusy, "The copy did not end", 60);
+						}
+						finally
+						{
+							Ui.Do(() => { Ui.Settings.username = account[0]; Ui.Settings.password = account[1]; });
+						}
+					});
+					var held = new ConfigFile();
+					held.ReadConfigFile(Path.Combine(device.Folder, "config.dat"));
+					Assert.Equal("", Converter.CharArr2String(held.Cfg_All.SwIdent.Location));
+					Assert.Equal(before, File.ReadAllBytes(stored));
+				}
+			}
+			finally
+			{
+				foreach (string file in Directory.GetFiles(window.Dir, "127_0_9_8*", SearchOption.AllDirectories).Concat(Directory.GetFiles(window.Dir, "Refused.*", SearchOption.AllDirectories)))
+					File.Delete(file);
+			}
 		}
 
 		[Fact]

@@ -549,8 +549,9 @@ namespace NORVIDOR.gui.Main
                 NorvoNia.password = interactSwitch.Password;
 
                 // The device's stored configuration is named after its address, in the same way as
-                // the temp file, but without a timestamp. The previous copy is moved into history
-                // first, up to maxHistoryEntries, before the temp file replaces it.
+                // the temp file, but without a timestamp. After a successful write the previous copy
+                // is moved into history first, up to maxHistoryEntries, before the temp file replaces
+                // it; after a failed write the stored copy stays and the temp file is only removed.
                 var devFilename = String.Format(@"{0}{1}.dat", NorvoNia.dbPath,
                     swObject.Value.IPAddressVX(NorvoNia.managerInternetProtocolVersion).ToString().Replace(".", "_").Replace(":", "_"));
 
@@ -558,9 +559,12 @@ namespace NORVIDOR.gui.Main
                 {
                     if (File.Exists(tempFilename))
                     {
-                        FileUtils.BackupConfigHistory(devFilename, NorvoNia.maxHistoryEntries);
+                        if (doInteractWithSwitch)
+                        {
+                            FileUtils.BackupConfigHistory(devFilename, NorvoNia.maxHistoryEntries);
 
-                        File.Copy(tempFilename, devFilename, true);
+                            File.Copy(tempFilename, devFilename, true);
+                        }
                         File.Delete(tempFilename);
                     }
                 }
