@@ -207,6 +207,32 @@ namespace NORVIDOR.Tests.Jobs
 		}
 
 		[Fact]
+		public void ADhcpServerAddressIsDeletedInItsCell()
+		{
+			var relay = config.Cfg_Ext.dhcp_relay_port_cfg[1];
+			relay.role = 1;
+			relay.server_ip_1 = BitConverter.ToUInt32(System.Net.IPAddress.Parse("127.0.9.21").GetAddressBytes(), 0);
+			config.Cfg_Ext.dhcp_relay_port_cfg[1] = relay;
+			EditorHost.Run(form =>
+			{
+				if (!(form is IPAddressForm))
+					return EditorHost.Default(form);
+				// Delete where the dialog offers it, else Cancel, as a user can do no more.
+				Button delete = EditorHost.All(form).OfType<Button>().First(b => b.Text == "Delete");
+				form.BeginInvoke(new Action((delete.Visible ? delete : (Button)form.CancelButton).PerformClick));
+				return true;
+			}, () =>
+			{
+				Editor ed = Open();
+				ClickCell(ed, "DHCP Relay Agent", "gridDhcpRelayPortTable", 1, (int)TabPage_DHCPRelayAgent.ColumnOrder.ServerIp1);
+				Menu(ed, "&Save");
+			});
+			var saved = new ConfigFile { Filename = file };
+			saved.ReadConfigFile();
+			Assert.Equal(0u, saved.Cfg_Ext.dhcp_relay_port_cfg[1].server_ip_1);
+		}
+
+		[Fact]
 		public void AWeakPasswordWhoseStrengthDialogIsCancelledIsNotSaved()
 		{
 			config.Cfg_Cap.Global_Cap_7 |= 8192;

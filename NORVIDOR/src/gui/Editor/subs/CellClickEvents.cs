@@ -58,8 +58,8 @@ namespace NORVIDOR.gui.Editor.subs
             // the cell must always hold parseable text.
             ipaddress.IPAddress = IPAddress.Parse(sender.DisplayText);
 
-            // Only an empty address gets the delete button.
-            if (Checks.IsEmptyIPAddress(ipaddress.IPAddress))
+            // Only a non-empty address gets the delete button.
+            if (!Checks.IsEmptyIPAddress(ipaddress.IPAddress))
             {
                 ipaddress.DeleteButton = true;
             }
