@@ -318,6 +318,18 @@ namespace NORVIDOR.Tests.Jobs
 		}
 
 		[Fact]
+		public void AStoredPoePowerSourceTheListLacksIsKeptBySave()
+		{
+			// Source 3 is offered only with the PoE_AT bit (16 of Global_Cap_2), which the switch lacks; the power
+			// source list needs bit 2 of Global_Cap_9, the save a high temperature limit in its range (30...100).
+			config.Cfg_Cap.Global_Cap_9 |= 2;
+			config.Cfg_Ext.poe_power_source = 3;
+			config.Cfg_Ext.temperature_high_limit = 70;
+			ConfigFile saved = SaveAfter(ed => Show(ed, "Global Alarms"));
+			Assert.Equal(3, saved.Cfg_Ext.poe_power_source);
+		}
+
+		[Fact]
 		public void AnEmptyInstanceIdOffsetIsSavedAsZero()
 		{
 			config.Cfg_Ext.MSTP_id_name = "Halle";

@@ -184,8 +184,8 @@ namespace NORVIDOR.gui.Editor
                 poe_power_source.Rows.Add(new object[] { "AF Power from TP uplink, max. 2x Class-1 or 1x Class-2 devices allowed (Port power limits forced to max. 7 W)", (byte)0 });
                 poe_power_source.Rows.Add(new object[] { "AF Power from TP uplink, max. 2x Class-1 or 2x Class-2 devices allowed (Port power limits forced to max. 4 W)", (byte)2 });
                 // Codes 3 and 4 are offered only with the PoE_AT bit. If a stored source is
-                // missing from the list, no row is selected, and the byte cast in SaveValues or
-                // the change handler would fail on a null value.
+                // missing from the list, no row is selected, and SaveValues keeps the stored
+                // source.
                 if (Checks.IsInBit((uint)cfg.cfg_Cap.Global_Cap_2, (uint)eCapBits2.PoE_AT))
                 {
                     poe_power_source.Rows.Add(new object[] { "AT Power from TP uplink, max. 20 W allowed (Port power limits not forced)", (byte)3 });
@@ -268,7 +268,7 @@ namespace NORVIDOR.gui.Editor
                 cfg.cfg_Ext.over_temp_action = (byte)comboBox_over_temp_action.SelectedValue;
             }
 
-            if (comboBox_poe_power_source.Enabled)
+            if (comboBox_poe_power_source.Enabled && comboBox_poe_power_source.SelectedValue != null)
             {
                 cfg.cfg_Ext.poe_power_source = (byte)comboBox_poe_power_source.SelectedValue;
             }
