@@ -233,6 +233,29 @@ namespace NORVIDOR.Tests.Jobs
 		}
 
 		[Fact]
+		public void AnEthertypeCellRejectsTextThatIsNoEthertype()
+		{
+			// Port 1 as a Zeroloss user port (port bit 8, role 2) has an editable Ethertype cell.
+			config.Cfg_Cap.Port_Global_Cap[1] |= 8;
+			var port = config.Cfg_Ext.zpacket_loss_port_cfg[1];
+			port.role = 2;
+			port.ethertype = 0x88B8;
+			config.Cfg_Ext.zpacket_loss_port_cfg[1] = port;
+			object kept = null;
+			EditorHost.Run(EditorHost.Default, () =>
+			{
+				var grid = EditorHost.Find<FWFGrid>(Show(Open(), "Zeroloss"), "gridZerolossPortSetup");
+				var cell = new SourceGrid.CellContext(grid, new SourceGrid.Position(1, (int)TabPage_Zeroloss.ColumnOrder.Ethertype));
+				// The text as the grid's edit puts it into the cell: that runs while the tab's own check shows its
+				// error box, in a posted call whose exception Mono drops (.NET reports it as unhandled).
+				foreach (string text in new[] { "XYZ", "10000" })
+					cell.Value = text;
+				kept = cell.Cell.Tag;
+			});
+			Assert.Equal((ushort)0x88B8, kept);
+		}
+
+		[Fact]
 		public void AWeakPasswordWhoseStrengthDialogIsCancelledIsNotSaved()
 		{
 			config.Cfg_Cap.Global_Cap_7 |= 8192;

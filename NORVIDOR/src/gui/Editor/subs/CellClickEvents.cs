@@ -149,8 +149,10 @@ namespace NORVIDOR.gui.Editor.subs
             base.OnValueChanged(sender, e);
            
             // Parses the typed text as hex into Tag, e.g. "86DD" becomes 34525. Text that is not
-            // hex, or is above FFFF, throws.
-            Grid[sender.Position.Row, sender.Position.Column].Tag = UInt16.Parse(sender.Value.ToString(), System.Globalization.NumberStyles.HexNumber);
+            // hex, or is above FFFF, is rejected: Tag keeps the last Ethertype.
+            UInt16 ethertype;
+            if (UInt16.TryParse(sender.Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out ethertype))
+                Grid[sender.Position.Row, sender.Position.Column].Tag = ethertype;
              Grid.RefreshGrid();
         }
     }
