@@ -10,6 +10,7 @@ using NORVIDOR.gui.Editor;
 using NORVIDOR.gui.Logdialogs;
 using NORVIDOR.net;
 using NORVIDOR.Tests.Main;
+using RalreTra.Controller.Configuration;
 using RalreTra.Controller.Enums;
 using RalreTra.Controller.IO;
 using RalreTra.Controller.Net;
@@ -147,6 +148,44 @@ namespace NORVIDOR.Tests.Jobs
 				Assert.Contains(ResourcesMessageBox.mbtErrorTooManyEditors, Ui.SeenText);
 				CloseEditors();
 			});
+		}
+
+		[Fact]
+		public void AnAlarmRaisedByAnotherDeviceOfTheListShowsThatDevicesName()
+		{
+			// The editor opens on the switch's configuration in the database (put there unless a test saved it there, and then
+			// removed again).
+			string database = Path.Combine(window.Dir, "DatabasePath", "127_0_9_6.dat");
+			bool saved = File.Exists(database);
+			if (!saved)
+				File.Copy(Path.Combine(sw.Device.Folder, "config.dat"), database);
+			try
+			{
+				window.Run(() =>
+				{
+					string list = Path.Combine(Ui.Dir, "ListPath", "Alarm.xml");
+					File.WriteAllText(list, "<devicelist version=\"1.0\"><listname>Alarm.xml</listname><categories /><entry><ipaddr>127.0.9.6</ipaddr><switchname>Halle 6</switchname></entry>"
+						+ "<entry><ipaddr>127.0.9.7</ipaddr><switchname>Halle 7</switchname></entry></devicelist>");
+					MainJobTests.Open(list);
+					MainJobTests.Select("127.0.9.6");
+					Ui.Click("openSwitcheditorFromDatabaseToolStripMenuItem");
+					string source = Ui.Get(() =>
+					{
+						Editor ed = EditorOf("127.0.9.6");
+						ed.delegateSwitchTab(ResourcesGlobal.EditorTabInputOutputState);
+						// The switch's state: its industrial alarm 1 raised by 127.0.9.7 (0x7F000907 as the state carries it).
+						ed.delegateRefreshState(new List<object> { new UDP_Response_State(new UDP_Response_State_t { industrial_alarm_1_state = 11, industrial_alarm_1_remote_ip = 0x7F000907, industrial_alarm_1_remote_time = 3 }) });
+						return EditorHost.Find<TextBox>(ed, "tb_industrial_alarm_1_remote_ip").Text;
+					});
+					Assert.Equal("Halle 7 (127.0.9.7)", source);
+				});
+			}
+			finally
+			{
+				window.Run(CloseEditors);
+				if (!saved)
+					File.Delete(database);
+			}
 		}
 
 		[Fact]

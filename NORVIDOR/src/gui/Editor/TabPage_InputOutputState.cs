@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using NORVIDOR.common;
 using NORVIDOR.gui.common;
@@ -516,23 +517,28 @@ namespace NORVIDOR.gui.Editor
 		}
 
 		/// <summary>
-		/// The IPv6 address is preferred when it is non-empty. The text is prefixed with the
-		/// editor's switch name whenever that name is set.
+		/// The IPv6 address is preferred when it is non-empty. The text is prefixed with the name
+		/// of the device the main window's device list holds under that address, when it has one.
 		/// </summary>
 		private string GetIpAdressAndNameFromDeviceList(string ipAdress, string ipv6Address)
 		{
+			string address = string.IsNullOrEmpty(ipv6Address) ? ipAdress : ipv6Address;
+			var mainForm = Application.OpenForms.OfType<Main.Main>().FirstOrDefault();
+			var device = mainForm?.GetAllDevicesSwitchList().Values.FirstOrDefault(s => s.IpAddress == address || s.ActiveIPv6Address == address);
+			string switchName = device?.SwitchName;
+
 			if (string.IsNullOrEmpty(ipv6Address))
 			{
-				if (!string.IsNullOrEmpty(editorForm.SwitchName))
+				if (!string.IsNullOrEmpty(switchName))
 				{
-					return $"{editorForm.SwitchName} ({ipAdress})";
+					return $"{switchName} ({ipAdress})";
 				}
 				return ipAdress;
 			}
 
-			if (!string.IsNullOrEmpty(editorForm.SwitchName))
+			if (!string.IsNullOrEmpty(switchName))
 			{
-				return $"{editorForm.SwitchName} ({ipv6Address})";
+				return $"{switchName} ({ipv6Address})";
 			}
 			return ipv6Address;
 		}
