@@ -198,9 +198,6 @@ namespace RalreTra.Common.MasterConfig
                     configFile.Cfg.cfg_Ext.password_encryption_mode = masterConfigFile.Cfg.cfg_Ext.password_encryption_mode;
                     break;
                 case 5:
-                    // The strength-checker option also brings over the minimum length, so
-                    // selecting it alone copies both values.
-                    configFile.Cfg.cfg_Ext.password_length_strength_checker = masterConfigFile.Cfg.cfg_Ext.password_length_strength_checker;    
                     configFile.Cfg.cfg_Ext.password_strength_checker = masterConfigFile.Cfg.cfg_Ext.password_strength_checker;
                     break;
                 case 6:

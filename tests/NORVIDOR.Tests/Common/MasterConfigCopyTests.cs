@@ -45,6 +45,27 @@ namespace NORVIDOR.Tests.Common
 		}
 
 		[Fact]
+		public void TheStrengthCheckerAloneLeavesTheMinimumPasswordLength()
+		{
+			var ds = new DataSet();
+			DataTable table = ds.Tables.Add("accounts");
+			table.Columns.Add("master_accounts_password_strength_checker");
+			table.Columns.Add("master_accounts_password_length_strength_checker");
+			table.Rows.Add("True", "False");
+
+			var section = new AccountsMaster(ref ds);
+			var master = new ConfigFile();
+			master.Cfg.cfg_Ext.password_strength_checker = 1;
+			master.Cfg.cfg_Ext.password_length_strength_checker = 14;
+			var target = new ConfigFile();
+			target.Cfg.cfg_Ext.password_length_strength_checker = 10;
+			section.copyMaster2Switch(ref master, ref target);
+
+			Assert.Equal(1, target.Cfg.cfg_Ext.password_strength_checker);
+			Assert.Equal(10, target.Cfg.cfg_Ext.password_length_strength_checker);
+		}
+
+		[Fact]
 		public void TheNameIsFoundByTheMemoryCardMacWhenTheSwitchMacIsNotInTheFile()
 		{
 			string csv = Path.Combine(TestPaths.NewTempDir(), "names.csv");
