@@ -60,10 +60,8 @@ namespace RalreTra.Application.Controls.ViewModel.Base
 			get { return BusyIndicator.IsBusy; }
 			set
 			{
-				Set(() => IsBusy, ref  _isBusy, value);
-				// The indicator is written after change notification, so a listener reading IsBusy
-				// during the notification still gets the old value.
 				BusyIndicator.IsBusy = value;
+				Set(() => IsBusy, ref  _isBusy, value);
 			}
 		}
 
