@@ -18,8 +18,6 @@ namespace NORVIDOR.net
     {
         private const int SshPort = 22;
 
-        private static SCPClient _singleActionClient;
-
         private readonly string _userName;
         private readonly string _password;
         private ScpClient _scp;
@@ -49,18 +47,7 @@ namespace NORVIDOR.net
         public bool Retry { get; private set; }
         public string CurrentFirmwareVersion { get; set; }
 
-        /// <summary>
-        /// Only the last client set to single action reports it set.
-        /// </summary>
-        public bool SingleAction
-        {
-            get { return _singleActionClient == this; }
-            set
-            {
-                if (value) _singleActionClient = this;
-                else if (_singleActionClient == this) _singleActionClient = null;
-            }
-        }
+        public bool SingleAction { get; set; }
 
         public event NetClientDataReceivedEventHandler.NetClientDataReceived StatusMessageReceivedEvent;
 
