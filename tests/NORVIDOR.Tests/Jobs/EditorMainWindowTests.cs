@@ -99,6 +99,33 @@ namespace NORVIDOR.Tests.Jobs
 			Ui.Do(() => { foreach (DocumentWindow w in Editors.Values.ToList()) EditorOf(w.Name).Close(); });
 		}
 
+		/// <summary>
+		/// Saves the master <paramref name="name"/> with the location "Master Rack", its group ticked, and what
+		/// <paramref name="fill"/> puts on the agent tab, then copies it to the checked device at <paramref name="ip"/>.
+		/// </summary>
+		static void CopyMasterToChecked(string name, string ip, Action<TabPage> fill)
+		{
+			string master = Path.Combine(Ui.Dir, "MasterPath", name + ".dat");
+			Ui.NextFile = master;
+			Ui.Click("openMasterToolStripMenuItem");
+			Ui.Do(() =>
+			{
+				Editor ed = EditorOf(name);
+				TabPage agent = (TabPage)((Func<string, TabPage>)(t => ed.delegateGetTabPage(t)))(ResourcesGlobal.EditorTabAgent);
+				EditorHost.Find<TextBox>(agent, "tb_Location").Text = "Master Rack";
+				fill(agent);
+				EditorHost.Find<MasterCheckBox>(agent, "master_agent_Location").Checked = true;
+				ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Save").PerformClick();
+			});
+			CloseEditors();
+
+			Ui.Do(() => MainJobTests.Device(ip).Check = true);
+			Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtNoCheckParameters, 1) ? DialogResult.Yes : (DialogResult?)null;
+			Ui.NextFile = master;
+			Ui.Click("copyMasterToCheckedSwitchesToolStripMenuItem");
+			Ui.WaitFor(() => !((System.ComponentModel.BackgroundWorker)Ui.Member("_interactSwitchBackgroundWorker")).IsBusy, "The copy did not end", 60);
+		}
+
 		[Fact]
 		public void TheEditorOpensDockedFromTheSwitchTheDatabaseAndADoubleClickAtMostFour()
 		{
@@ -195,26 +222,8 @@ namespace NORVIDOR.Tests.Jobs
 			window.Run(() =>
 			{
 				OpenList();
-				string master = Path.Combine(Ui.Dir, "MasterPath", "Copy.dat");
 				// The master: a location and a contact, the location's group ticked.
-				Ui.NextFile = master;
-				Ui.Click("openMasterToolStripMenuItem");
-				Ui.Do(() =>
-				{
-					Editor ed = EditorOf("Copy");
-					TabPage agent = (TabPage)((Func<string, TabPage>)(t => ed.delegateGetTabPage(t)))(ResourcesGlobal.EditorTabAgent);
-					EditorHost.Find<TextBox>(agent, "tb_Location").Text = "Master Rack";
-					EditorHost.Find<TextBox>(agent, "tb_Contact").Text = "Master Contact";
-					EditorHost.Find<MasterCheckBox>(agent, "master_agent_Location").Checked = true;
-					ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Save").PerformClick();
-				});
-				CloseEditors();
-
-				Ui.Do(() => MainJobTests.Device("127.0.9.6").Check = true);
-				Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtNoCheckParameters, 1) ? DialogResult.Yes : (DialogResult?)null;
-				Ui.NextFile = master;
-				Ui.Click("copyMasterToCheckedSwitchesToolStripMenuItem");
-				Ui.WaitFor(() => !((System.ComponentModel.BackgroundWorker)Ui.Member("_interactSwitchBackgroundWorker")).IsBusy, "The copy did not end", 60);
+				CopyMasterToChecked("Copy", "127.0.9.6", agent => EditorHost.Find<TextBox>(agent, "tb_Contact").Text = "Master Contact");
 				Assert.Contains(string.Format(ResourcesMessageBox.mbtNoCheckParameters, 1), Ui.SeenText);
 			});
 			var held = new ConfigFile();
@@ -253,24 +262,8 @@ namespace NORVIDOR.Tests.Jobs
 						try
 						{
 							OpenList("127.0.9.8", "Halle 8", "user");
-							Ui.NextFile = Path.Combine(Ui.Dir, "MasterPath", "Refused.dat");
-							Ui.Click("openMasterToolStripMenuItem");
-							Ui.Do(() =>
-							{
-								Editor ed = EditorOf("Refused");
-								TabPage agent = (TabPage)((Func<string, TabPage>)(t => ed.delegateGetTabPage(t)))(ResourcesGlobal.EditorTabAgent);
-								EditorHost.Find<TextBox>(agent, "tb_Location").Text = "Master Rack";
-								EditorHost.Find<MasterCheckBox>(agent, "master_agent_Location").Checked = true;
-								ed.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "&Save").PerformClick();
-							});
-							CloseEditors();
-
 							// Read as the user, the merged configuration is refused at the write.
-							Ui.Do(() => MainJobTests.Device("127.0.9.8").Check = true);
-							Ui.Answer = (caption, text) => text == string.Format(ResourcesMessageBox.mbtNoCheckParameters, 1) ? DialogResult.Yes : (DialogResult?)null;
-							Ui.NextFile = Path.Combine(Ui.Dir, "MasterPath", "Refused.dat");
-							Ui.Click("copyMasterToCheckedSwitchesToolStripMenuItem");
-							Ui.WaitFor(() => !((System.ComponentModel.BackgroundWorker)Ui.Member("_interactSwitchBackgroundWorker")).IsBusy, "The copy did not end", 60);
+							CopyMasterToChecked("Refused", "127.0.9.8", agent => { });
 						}
 						finally
 						{
