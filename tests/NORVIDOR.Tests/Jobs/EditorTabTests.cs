@@ -213,7 +213,7 @@ namespace NORVIDOR.Tests.Jobs
 			relay.role = 1;
 			relay.server_ip_1 = BitConverter.ToUInt32(System.Net.IPAddress.Parse("127.0.9.21").GetAddressBytes(), 0);
 			config.Cfg_Ext.dhcp_relay_port_cfg[1] = relay;
-			EditorHost.Run(form =>
+			ConfigFile saved = SaveAfter(ed => ClickCell(ed, "DHCP Relay Agent", "gridDhcpRelayPortTable", 1, (int)TabPage_DHCPRelayAgent.ColumnOrder.ServerIp1), form =>
 			{
 				if (!(form is IPAddressForm))
 					return EditorHost.Default(form);
@@ -221,14 +221,7 @@ namespace NORVIDOR.Tests.Jobs
 				Button delete = EditorHost.All(form).OfType<Button>().First(b => b.Text == "Delete");
 				form.BeginInvoke(new Action((delete.Visible ? delete : (Button)form.CancelButton).PerformClick));
 				return true;
-			}, () =>
-			{
-				Editor ed = Open();
-				ClickCell(ed, "DHCP Relay Agent", "gridDhcpRelayPortTable", 1, (int)TabPage_DHCPRelayAgent.ColumnOrder.ServerIp1);
-				Menu(ed, "&Save");
 			});
-			var saved = new ConfigFile { Filename = file };
-			saved.ReadConfigFile();
 			Assert.Equal(0u, saved.Cfg_Ext.dhcp_relay_port_cfg[1].server_ip_1);
 		}
 
@@ -304,10 +297,10 @@ namespace NORVIDOR.Tests.Jobs
 			Assert.False(File.Exists(Path.Combine(settings.dbPath, "127_0_9_2.dat")));
 		}
 
-		/// <summary>Edits, saves, and reads the saved file back; the save must have stored the file in the database.</summary>
-		ConfigFile SaveAfter(Action<Editor> edit)
+		/// <summary>Edits, saves, and reads the saved file back; the save must have stored the file in the database. Dialogs get <paramref name="answer"/>, by default EditorHost.Default.</summary>
+		ConfigFile SaveAfter(Action<Editor> edit, Func<Form, bool> answer = null)
 		{
-			EditorHost.Run(EditorHost.Default, () =>
+			EditorHost.Run(answer ?? EditorHost.Default, () =>
 			{
 				Editor ed = Open();
 				edit(ed);
